@@ -56,7 +56,7 @@ namespace PHP.Library
 		/// Invokes a method 'SWFAction' of class SWFAction.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFAction(ScriptContext context, object script)
+		public virtual object SWFAction(ScriptContext context, object script)
 		{
 			object[] args = new object[] { script };
 			return Externals.InvokeMethod("php_ming", "swfaction", "swfaction", this, context, ref args, null);
@@ -65,7 +65,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'SWFAction' of class SWFAction.
 		/// </summary>
-		public override void SWFAction(string script)
+		public virtual void SWFAction(string script)
 		{
 			object[] args = new object[] { script };
 			Externals.InvokeMethod("php_ming", "swfaction", "swfaction", this, ScriptContext.CurrentContext, ref args, null);
@@ -124,7 +124,7 @@ namespace PHP.Library
 		/// Invokes a method 'getShape2' of class SWFMorph.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getShape2(ScriptContext context)
+		public virtual object getShape2(ScriptContext context)
 		{
 			object[] args = null;
 			return Externals.InvokeMethod("php_ming", "swfmorph", "getshape2", this, context, ref args, null);
@@ -133,7 +133,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'getShape2' of class SWFMorph.
 		/// </summary>
-		public override PhpObject getShape2()
+		public virtual PhpObject getShape2()
 		{
 			object[] args = null;
 			return Externals.InvokeMethod("php_ming", "swfmorph", "getshape2", this, ScriptContext.CurrentContext, ref args, null) as PhpObject;
@@ -158,7 +158,7 @@ namespace PHP.Library
 		/// Invokes a method 'getShape1' of class SWFMorph.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getShape1(ScriptContext context)
+		public virtual object getShape1(ScriptContext context)
 		{
 			object[] args = null;
 			return Externals.InvokeMethod("php_ming", "swfmorph", "getshape1", this, context, ref args, null);
@@ -167,7 +167,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'getShape1' of class SWFMorph.
 		/// </summary>
-		public override PhpObject getShape1()
+		public virtual PhpObject getShape1()
 		{
 			object[] args = null;
 			return Externals.InvokeMethod("php_ming", "swfmorph", "getshape1", this, ScriptContext.CurrentContext, ref args, null) as PhpObject;
@@ -192,7 +192,7 @@ namespace PHP.Library
 		/// Invokes a method 'SWFMorph' of class SWFMorph.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFMorph(ScriptContext context)
+		public virtual object SWFMorph(ScriptContext context)
 		{
 			object[] args = null;
 			return Externals.InvokeMethod("php_ming", "swfmorph", "swfmorph", this, context, ref args, null);
@@ -201,7 +201,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'SWFMorph' of class SWFMorph.
 		/// </summary>
-		public override void SWFMorph()
+		public virtual void SWFMorph()
 		{
 			object[] args = null;
 			Externals.InvokeMethod("php_ming", "swfmorph", "swfmorph", this, ScriptContext.CurrentContext, ref args, null);
@@ -262,7 +262,7 @@ namespace PHP.Library
 		/// Invokes a method 'add' of class SWFSprite.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object add(ScriptContext context, object @object)
+		public virtual object add(ScriptContext context, object @object)
 		{
 			object[] args = new object[] { @object };
 			return Externals.InvokeMethod("php_ming", "swfsprite", "add", this, context, ref args, null);
@@ -271,7 +271,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'add' of class SWFSprite.
 		/// </summary>
-		public override PhpObject add(PhpObject @object)
+		public virtual PhpObject add(PhpObject @object)
 		{
 			object[] args = new object[] { @object };
 			return Externals.InvokeMethod("php_ming", "swfsprite", "add", this, ScriptContext.CurrentContext, ref args, null) as PhpObject;
@@ -296,7 +296,7 @@ namespace PHP.Library
 		/// Invokes a method 'setFrames' of class SWFSprite.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setFrames(ScriptContext context, object numberofframes)
+		public virtual object setFrames(ScriptContext context, object numberofframes)
 		{
 			object[] args = new object[] { numberofframes };
 			return Externals.InvokeMethod("php_ming", "swfsprite", "setframes", this, context, ref args, null);
@@ -305,7 +305,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'setFrames' of class SWFSprite.
 		/// </summary>
-		public override void setFrames(int numberofframes)
+		public virtual void setFrames(int numberofframes)
 		{
 			object[] args = new object[] { numberofframes };
 			Externals.InvokeMethod("php_ming", "swfsprite", "setframes", this, ScriptContext.CurrentContext, ref args, null);
@@ -330,7 +330,7 @@ namespace PHP.Library
 		/// Invokes a method 'nextFrame' of class SWFSprite.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object nextFrame(ScriptContext context)
+		public virtual object nextFrame(ScriptContext context)
 		{
 			object[] args = null;
 			return Externals.InvokeMethod("php_ming", "swfsprite", "nextframe", this, context, ref args, null);
@@ -339,7 +339,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'nextFrame' of class SWFSprite.
 		/// </summary>
-		public override void nextFrame()
+		public virtual void nextFrame()
 		{
 			object[] args = null;
 			Externals.InvokeMethod("php_ming", "swfsprite", "nextframe", this, ScriptContext.CurrentContext, ref args, null);
@@ -364,7 +364,7 @@ namespace PHP.Library
 		/// Invokes a method 'remove' of class SWFSprite.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object remove(ScriptContext context, object @object)
+		public virtual object remove(ScriptContext context, object @object)
 		{
 			object[] args = new object[] { @object };
 			return Externals.InvokeMethod("php_ming", "swfsprite", "remove", this, context, ref args, null);
@@ -373,7 +373,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'remove' of class SWFSprite.
 		/// </summary>
-		public override void remove(PhpObject @object)
+		public virtual void remove(PhpObject @object)
 		{
 			object[] args = new object[] { @object };
 			Externals.InvokeMethod("php_ming", "swfsprite", "remove", this, ScriptContext.CurrentContext, ref args, null);
@@ -398,7 +398,7 @@ namespace PHP.Library
 		/// Invokes a method 'SWFSprite' of class SWFSprite.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFSprite(ScriptContext context)
+		public virtual object SWFSprite(ScriptContext context)
 		{
 			object[] args = null;
 			return Externals.InvokeMethod("php_ming", "swfsprite", "swfsprite", this, context, ref args, null);
@@ -407,7 +407,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'SWFSprite' of class SWFSprite.
 		/// </summary>
-		public override void SWFSprite()
+		public virtual void SWFSprite()
 		{
 			object[] args = null;
 			Externals.InvokeMethod("php_ming", "swfsprite", "swfsprite", this, ScriptContext.CurrentContext, ref args, null);
@@ -432,7 +432,7 @@ namespace PHP.Library
 		/// Invokes a method 'labelframe' of class SWFSprite.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object labelframe(ScriptContext context)
+		public virtual object labelframe(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_ming", "swfsprite", "labelframe", this, context, ref args, null);
@@ -441,7 +441,7 @@ namespace PHP.Library
 		/// <summary>
 		/// Invokes a method 'labelframe' of class SWFSprite.
 		/// </summary>
-		public override object labelframe(params object[] args)
+		public virtual object labelframe(params object[] args)
 		{
 			return Externals.InvokeMethod("php_ming", "swfsprite", "labelframe", this, ScriptContext.CurrentContext, ref args, null);
 		}

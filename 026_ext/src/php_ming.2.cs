@@ -25,13 +25,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setLineSpacing(ScriptContext context, object height)
+		public virtual object setLineSpacing(ScriptContext context, object height)
 		{
 			object[] args = new object[] { height };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setlinespacing", this, context, ref args, null);
 		}
 
-		public override void setLineSpacing(int height)
+		public virtual void setLineSpacing(int height)
 		{
 			object[] args = new object[] { height };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setlinespacing", this, ScriptContext.CurrentContext, ref args, null);
@@ -48,13 +48,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setMargins(ScriptContext context, object left, object right)
+		public virtual object setMargins(ScriptContext context, object left, object right)
 		{
 			object[] args = new object[] { left, right };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setmargins", this, context, ref args, null);
 		}
 
-		public override void setMargins(int left, int right)
+		public virtual void setMargins(int left, int right)
 		{
 			object[] args = new object[] { left, right };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setmargins", this, ScriptContext.CurrentContext, ref args, null);
@@ -71,13 +71,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object align(ScriptContext context, object alignment)
+		public virtual object align(ScriptContext context, object alignment)
 		{
 			object[] args = new object[] { alignment };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "align", this, context, ref args, null);
 		}
 
-		public override void align(int alignment)
+		public virtual void align(int alignment)
 		{
 			object[] args = new object[] { alignment };
 			Externals.InvokeMethod("php_ming", "swftextfield", "align", this, ScriptContext.CurrentContext, ref args, null);
@@ -94,13 +94,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setHeight(ScriptContext context, object height)
+		public virtual object setHeight(ScriptContext context, object height)
 		{
 			object[] args = new object[] { height };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setheight", this, context, ref args, null);
 		}
 
-		public override void setHeight(int height)
+		public virtual void setHeight(int height)
 		{
 			object[] args = new object[] { height };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setheight", this, ScriptContext.CurrentContext, ref args, null);
@@ -117,19 +117,19 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFTextField(ScriptContext context, [Optional] object flags)
+		public virtual object SWFTextField(ScriptContext context, [Optional] object flags)
 		{
 			object[] args = new object[] { flags };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "swftextfield", this, context, ref args, null);
 		}
 
-		public override void SWFTextField(int flags)
+		public virtual void SWFTextField(int flags)
 		{
 			object[] args = new object[] { flags };
 			Externals.InvokeMethod("php_ming", "swftextfield", "swftextfield", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void SWFTextField()
+		public virtual void SWFTextField()
 		{
 			object[] args = null;
 			Externals.InvokeMethod("php_ming", "swftextfield", "swftextfield", this, ScriptContext.CurrentContext, ref args, null);
@@ -146,13 +146,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setFont(ScriptContext context, object font)
+		public virtual object setFont(ScriptContext context, object font)
 		{
 			object[] args = new object[] { font };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setfont", this, context, ref args, null);
 		}
 
-		public override void setFont(string font)
+		public virtual void setFont(string font)
 		{
 			object[] args = new object[] { font };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setfont", this, ScriptContext.CurrentContext, ref args, null);
@@ -169,13 +169,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setLeftMargin(ScriptContext context, object width)
+		public virtual object setLeftMargin(ScriptContext context, object width)
 		{
 			object[] args = new object[] { width };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setleftmargin", this, context, ref args, null);
 		}
 
-		public override void setLeftMargin(int width)
+		public virtual void setLeftMargin(int width)
 		{
 			object[] args = new object[] { width };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setleftmargin", this, ScriptContext.CurrentContext, ref args, null);
@@ -192,13 +192,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setBounds(ScriptContext context, object width, object height)
+		public virtual object setBounds(ScriptContext context, object width, object height)
 		{
 			object[] args = new object[] { width, height };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setbounds", this, context, ref args, null);
 		}
 
-		public override void setBounds(int width, int height)
+		public virtual void setBounds(int width, int height)
 		{
 			object[] args = new object[] { width, height };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setbounds", this, ScriptContext.CurrentContext, ref args, null);
@@ -215,13 +215,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setRightMargin(ScriptContext context, object width)
+		public virtual object setRightMargin(ScriptContext context, object width)
 		{
 			object[] args = new object[] { width };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setrightmargin", this, context, ref args, null);
 		}
 
-		public override void setRightMargin(int width)
+		public virtual void setRightMargin(int width)
 		{
 			object[] args = new object[] { width };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setrightmargin", this, ScriptContext.CurrentContext, ref args, null);
@@ -238,13 +238,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setName(ScriptContext context, object name)
+		public virtual object setName(ScriptContext context, object name)
 		{
 			object[] args = new object[] { name };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setname", this, context, ref args, null);
 		}
 
-		public override void setName(string name)
+		public virtual void setName(string name)
 		{
 			object[] args = new object[] { name };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setname", this, ScriptContext.CurrentContext, ref args, null);
@@ -261,13 +261,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setIndentation(ScriptContext context, object width)
+		public virtual object setIndentation(ScriptContext context, object width)
 		{
 			object[] args = new object[] { width };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setindentation", this, context, ref args, null);
 		}
 
-		public override void setIndentation(int width)
+		public virtual void setIndentation(int width)
 		{
 			object[] args = new object[] { width };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setindentation", this, ScriptContext.CurrentContext, ref args, null);
@@ -284,13 +284,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object addString(ScriptContext context, object @string)
+		public virtual object addString(ScriptContext context, object @string)
 		{
 			object[] args = new object[] { @string };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "addstring", this, context, ref args, null);
 		}
 
-		public override void addString(string @string)
+		public virtual void addString(string @string)
 		{
 			object[] args = new object[] { @string };
 			Externals.InvokeMethod("php_ming", "swftextfield", "addstring", this, ScriptContext.CurrentContext, ref args, null);
@@ -307,19 +307,19 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setColor(ScriptContext context, object red, object green, object blue, [Optional] object a)
+		public virtual object setColor(ScriptContext context, object red, object green, object blue, [Optional] object a)
 		{
 			object[] args = new object[] { red, green, blue, a };
 			return Externals.InvokeMethod("php_ming", "swftextfield", "setcolor", this, context, ref args, null);
 		}
 
-		public override void setColor(int red, int green, int blue, int a)
+		public virtual void setColor(int red, int green, int blue, int a)
 		{
 			object[] args = new object[] { red, green, blue, a };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setcolor", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void setColor(int red, int green, int blue)
+		public virtual void setColor(int red, int green, int blue)
 		{
 			object[] args = new object[] { red, green, blue };
 			Externals.InvokeMethod("php_ming", "swftextfield", "setcolor", this, ScriptContext.CurrentContext, ref args, null);
@@ -384,13 +384,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getWidth(ScriptContext context, object @string)
+		public virtual object getWidth(ScriptContext context, object @string)
 		{
 			object[] args = new object[] { @string };
 			return Externals.InvokeMethod("php_ming", "swffont", "getwidth", this, context, ref args, null);
 		}
 
-		public override int getWidth(string @string)
+		public virtual int getWidth(string @string)
 		{
 			object[] args = new object[] { @string };
 			return Core.Convert.ObjectToInteger(Externals.InvokeMethod("php_ming", "swffont", "getwidth", this, ScriptContext.CurrentContext, ref args, null));
@@ -407,13 +407,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getleading(ScriptContext context)
+		public virtual object getleading(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_ming", "swffont", "getleading", this, context, ref args, null);
 		}
 
-		public override object getleading(params object[] args)
+		public virtual object getleading(params object[] args)
 		{
 			return Externals.InvokeMethod("php_ming", "swffont", "getleading", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -429,13 +429,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getdescent(ScriptContext context)
+		public virtual object getdescent(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_ming", "swffont", "getdescent", this, context, ref args, null);
 		}
 
-		public override object getdescent(params object[] args)
+		public virtual object getdescent(params object[] args)
 		{
 			return Externals.InvokeMethod("php_ming", "swffont", "getdescent", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -451,13 +451,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getascent(ScriptContext context)
+		public virtual object getascent(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_ming", "swffont", "getascent", this, context, ref args, null);
 		}
 
-		public override object getascent(params object[] args)
+		public virtual object getascent(params object[] args)
 		{
 			return Externals.InvokeMethod("php_ming", "swffont", "getascent", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -473,13 +473,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFFont(ScriptContext context, object filename)
+		public virtual object SWFFont(ScriptContext context, object filename)
 		{
 			object[] args = new object[] { filename };
 			return Externals.InvokeMethod("php_ming", "swffont", "swffont", this, context, ref args, null);
 		}
 
-		public override void SWFFont(string filename)
+		public virtual void SWFFont(string filename)
 		{
 			object[] args = new object[] { filename };
 			Externals.InvokeMethod("php_ming", "swffont", "swffont", this, ScriptContext.CurrentContext, ref args, null);

@@ -46,12 +46,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_com", "VARIANT", "__call", (PhpObject)instance, stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object/*!*/ __call(ScriptContext/*!*/ context)
+		public virtual object/*!*/ __call(ScriptContext/*!*/ context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_com", "VARIANT", "__call", this, context, ref args, null);
 		}
-		public override object __call(params object[]/*!*/ args)
+		public virtual object __call(params object[]/*!*/ args)
 		{
 			return Externals.InvokeMethod("php_com", "VARIANT", "__call", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -62,12 +62,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_com", "VARIANT", "__get", (PhpObject)instance, stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object/*!*/ __get(ScriptContext/*!*/ context)
+		public virtual object/*!*/ __get(ScriptContext/*!*/ context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_com", "VARIANT", "__get", this, context, ref args, null);
 		}
-		public override object __get(params object[]/*!*/ args)
+		public virtual object __get(params object[]/*!*/ args)
 		{
 			return Externals.InvokeMethod("php_com", "VARIANT", "__get", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -78,27 +78,27 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_com", "VARIANT", "variant", (PhpObject)instance, stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object/*!*/ VARIANT(ScriptContext/* !*/ context, [Optional] object value, [Optional] object type, [Optional] object codepage)
+		public virtual object/*!*/ VARIANT(ScriptContext/* !*/ context, [Optional] object value, [Optional] object type, [Optional] object codepage)
 		{
 			object[] args = new object[] { value, type, codepage };
 			return Externals.InvokeMethod("php_com", "VARIANT", "variant", this, context, ref args, null);
 		}
-		public override void VARIANT(object value, int type, int codepage)
+		public virtual void VARIANT(object value, int type, int codepage)
 		{
 			object[] args = new object[] { value, type, codepage };
 			Externals.InvokeMethod("php_com", "VARIANT", "variant", this, ScriptContext.CurrentContext, ref args, null);
 		}		
-		public override void VARIANT(object value, int type)
+		public virtual void VARIANT(object value, int type)
 		{
 			object[] args = new object[] { value, type };
 			Externals.InvokeMethod("php_com", "VARIANT", "variant", this, ScriptContext.CurrentContext, ref args, null);
 		}
-		public override void VARIANT(object value)
+		public virtual void VARIANT(object value)
 		{
 			object[] args = new object[] { value };
 			Externals.InvokeMethod("php_com", "VARIANT", "variant", this, ScriptContext.CurrentContext, ref args, null);
 		}
-		public override void VARIANT()
+		public virtual void VARIANT()
 		{
 			object[] args = null;
 			Externals.InvokeMethod("php_com", "VARIANT", "variant", this, ScriptContext.CurrentContext, ref args, null);
@@ -110,12 +110,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_com", "VARIANT", "__set", (PhpObject)instance, stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object/*!*/ __set(ScriptContext/*!*/ context)
+		public virtual object/*!*/ __set(ScriptContext/*!*/ context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_com", "VARIANT", "__set", this, context, ref args, null);
 		}
-		public override object __set(params object[]/*!*/ args)
+		public virtual object __set(params object[]/*!*/ args)
 		{
 			return Externals.InvokeMethod("php_com", "VARIANT", "__set", this, ScriptContext.CurrentContext, ref args, null);
 		}

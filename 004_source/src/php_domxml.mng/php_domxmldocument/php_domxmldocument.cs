@@ -31,12 +31,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object dtd(ScriptContext context) {
+        public virtual object dtd(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "dtd", this, context, ref _anon_arg_array, null);
         }
 
-        public override object dtd(params object[] _anon_arg_array) {
+        public virtual object dtd(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "dtd", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -47,12 +47,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object get_elements_by_tagname(ScriptContext context) {
+        public virtual object get_elements_by_tagname(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "get_elements_by_tagname", this, context, ref _anon_arg_array, null);
         }
 
-        public override object get_elements_by_tagname(params object[] _anon_arg_array) {
+        public virtual object get_elements_by_tagname(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "get_elements_by_tagname", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -63,12 +63,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object create_comment(ScriptContext context) {
+        public virtual object create_comment(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_comment", this, context, ref _anon_arg_array, null);
         }
 
-        public override object create_comment(params object[] _anon_arg_array) {
+        public virtual object create_comment(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_comment", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -79,12 +79,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object imported_node(ScriptContext context) {
+        public virtual object imported_node(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "imported_node", this, context, ref _anon_arg_array, null);
         }
 
-        public override object imported_node(params object[] _anon_arg_array) {
+        public virtual object imported_node(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "imported_node", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -95,12 +95,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object get_root(ScriptContext context) {
+        public virtual object get_root(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "get_root", this, context, ref _anon_arg_array, null);
         }
 
-        public override object get_root(params object[] _anon_arg_array) {
+        public virtual object get_root(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "get_root", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -111,12 +111,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object ids(ScriptContext context) {
+        public virtual object ids(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "ids", this, context, ref _anon_arg_array, null);
         }
 
-        public override object ids(params object[] _anon_arg_array) {
+        public virtual object ids(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "ids", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -127,12 +127,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object domdocument(ScriptContext context) {
+        public virtual object domdocument(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "domdocument", this, context, ref _anon_arg_array, null);
         }
 
-        public override void domdocument(params object[] _anon_arg_array) {
+        public virtual void domdocument(params object[] _anon_arg_array) {
             Externals.InvokeMethod("php_domxml", "domdocument", "domdocument", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -143,12 +143,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object html_dump_mem(ScriptContext context) {
+        public virtual object html_dump_mem(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "html_dump_mem", this, context, ref _anon_arg_array, null);
         }
 
-        public override object html_dump_mem(params object[] _anon_arg_array) {
+        public virtual object html_dump_mem(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "html_dump_mem", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -159,12 +159,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object xpath_new_context(ScriptContext context) {
+        public virtual object xpath_new_context(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "xpath_new_context", this, context, ref _anon_arg_array, null);
         }
 
-        public override object xpath_new_context(params object[] _anon_arg_array) {
+        public virtual object xpath_new_context(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "xpath_new_context", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -175,12 +175,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object create_cdata_section(ScriptContext context) {
+        public virtual object create_cdata_section(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_cdata_section", this, context, ref _anon_arg_array, null);
         }
 
-        public override object create_cdata_section(params object[] _anon_arg_array) {
+        public virtual object create_cdata_section(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_cdata_section", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -191,12 +191,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object add_root(ScriptContext context) {
+        public virtual object add_root(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "add_root", this, context, ref _anon_arg_array, null);
         }
 
-        public override object add_root(params object[] _anon_arg_array) {
+        public virtual object add_root(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "add_root", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -207,12 +207,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object create_entity_reference(ScriptContext context) {
+        public virtual object create_entity_reference(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_entity_reference", this, context, ref _anon_arg_array, null);
         }
 
-        public override object create_entity_reference(params object[] _anon_arg_array) {
+        public virtual object create_entity_reference(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_entity_reference", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -223,12 +223,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object set_root(ScriptContext context) {
+        public virtual object set_root(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "set_root", this, context, ref _anon_arg_array, null);
         }
 
-        public override object set_root(params object[] _anon_arg_array) {
+        public virtual object set_root(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "set_root", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -239,12 +239,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object free(ScriptContext context) {
+        public virtual object free(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "free", this, context, ref _anon_arg_array, null);
         }
 
-        public override object free(params object[] _anon_arg_array) {
+        public virtual object free(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "free", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -255,12 +255,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object dumpmem(ScriptContext context) {
+        public virtual object dumpmem(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "dumpmem", this, context, ref _anon_arg_array, null);
         }
 
-        public override object dumpmem(params object[] _anon_arg_array) {
+        public virtual object dumpmem(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "dumpmem", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -271,12 +271,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object create_text_node(ScriptContext context) {
+        public virtual object create_text_node(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_text_node", this, context, ref _anon_arg_array, null);
         }
 
-        public override object create_text_node(params object[] _anon_arg_array) {
+        public virtual object create_text_node(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_text_node", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -287,12 +287,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object implementation(ScriptContext context) {
+        public virtual object implementation(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "implementation", this, context, ref _anon_arg_array, null);
         }
 
-        public override object implementation(params object[] _anon_arg_array) {
+        public virtual object implementation(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "implementation", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -303,12 +303,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object dump_mem(ScriptContext context) {
+        public virtual object dump_mem(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "dump_mem", this, context, ref _anon_arg_array, null);
         }
 
-        public override object dump_mem(params object[] _anon_arg_array) {
+        public virtual object dump_mem(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "dump_mem", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -319,12 +319,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object create_attribute(ScriptContext context) {
+        public virtual object create_attribute(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_attribute", this, context, ref _anon_arg_array, null);
         }
 
-        public override object create_attribute(params object[] _anon_arg_array) {
+        public virtual object create_attribute(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_attribute", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -335,12 +335,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object document_element(ScriptContext context) {
+        public virtual object document_element(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "document_element", this, context, ref _anon_arg_array, null);
         }
 
-        public override object document_element(params object[] _anon_arg_array) {
+        public virtual object document_element(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "document_element", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -351,12 +351,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object create_element_ns(ScriptContext context) {
+        public virtual object create_element_ns(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_element_ns", this, context, ref _anon_arg_array, null);
         }
 
-        public override object create_element_ns(params object[] _anon_arg_array) {
+        public virtual object create_element_ns(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_element_ns", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -367,12 +367,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object root(ScriptContext context) {
+        public virtual object root(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "root", this, context, ref _anon_arg_array, null);
         }
 
-        public override object root(params object[] _anon_arg_array) {
+        public virtual object root(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "root", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -383,12 +383,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object xinclude(ScriptContext context) {
+        public virtual object xinclude(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "xinclude", this, context, ref _anon_arg_array, null);
         }
 
-        public override object xinclude(params object[] _anon_arg_array) {
+        public virtual object xinclude(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "xinclude", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -399,12 +399,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object doctype(ScriptContext context) {
+        public virtual object doctype(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "doctype", this, context, ref _anon_arg_array, null);
         }
 
-        public override object doctype(params object[] _anon_arg_array) {
+        public virtual object doctype(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "doctype", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -415,12 +415,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object xptr_new_context(ScriptContext context) {
+        public virtual object xptr_new_context(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "xptr_new_context", this, context, ref _anon_arg_array, null);
         }
 
-        public override object xptr_new_context(params object[] _anon_arg_array) {
+        public virtual object xptr_new_context(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "xptr_new_context", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -431,12 +431,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object dump_mem_file(ScriptContext context) {
+        public virtual object dump_mem_file(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "dump_mem_file", this, context, ref _anon_arg_array, null);
         }
 
-        public override object dump_mem_file(params object[] _anon_arg_array) {
+        public virtual object dump_mem_file(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "dump_mem_file", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -447,12 +447,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object get_element_by_id(ScriptContext context) {
+        public virtual object get_element_by_id(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "get_element_by_id", this, context, ref _anon_arg_array, null);
         }
 
-        public override object get_element_by_id(params object[] _anon_arg_array) {
+        public virtual object get_element_by_id(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "get_element_by_id", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -463,12 +463,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object xpath_init(ScriptContext context) {
+        public virtual object xpath_init(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "xpath_init", this, context, ref _anon_arg_array, null);
         }
 
-        public override object xpath_init(params object[] _anon_arg_array) {
+        public virtual object xpath_init(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "xpath_init", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -479,12 +479,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object dump_file(ScriptContext context) {
+        public virtual object dump_file(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "dump_file", this, context, ref _anon_arg_array, null);
         }
 
-        public override object dump_file(params object[] _anon_arg_array) {
+        public virtual object dump_file(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "dump_file", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -495,12 +495,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object validate(ScriptContext context) {
+        public virtual object validate(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "validate", this, context, ref _anon_arg_array, null);
         }
 
-        public override object validate(params object[] _anon_arg_array) {
+        public virtual object validate(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "validate", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -511,12 +511,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object create_processing_instruction(ScriptContext context) {
+        public virtual object create_processing_instruction(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_processing_instruction", this, context, ref _anon_arg_array, null);
         }
 
-        public override object create_processing_instruction(params object[] _anon_arg_array) {
+        public virtual object create_processing_instruction(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_processing_instruction", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		
@@ -527,12 +527,12 @@ namespace PHP.Library {
         }
         
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object create_element(ScriptContext context) {
+        public virtual object create_element(ScriptContext context) {
             object[] _anon_arg_array = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_element", this, context, ref _anon_arg_array, null);
         }
 
-        public override object create_element(params object[] _anon_arg_array) {
+        public virtual object create_element(params object[] _anon_arg_array) {
             return Externals.InvokeMethod("php_domxml", "domdocument", "create_element", this, ScriptContext.CurrentContext, ref _anon_arg_array, null);
         }
 		

@@ -1,6 +1,7 @@
 using System;
 
 using PHP.Core;
+using Convert = PHP.Core.Convert;
 
 namespace PHP.Library
 {

@@ -33,12 +33,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object get_attribute_node(ScriptContext context) {
+        public virtual object get_attribute_node(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","get_attribute_node",this, context, ref args, null);
         }
 
-        public override object get_attribute_node(params object[] args) {
+        public virtual object get_attribute_node(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domelement","get_attribute_node",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -57,12 +57,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object @name(ScriptContext context) {
+        public virtual object @name(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","name",this, context, ref args, null);
         }
 
-        public override object @name(params object[] args) {
+        public virtual object @name(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domelement","name",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -81,12 +81,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object get_elements_by_tagname(ScriptContext context) {
+        public virtual object get_elements_by_tagname(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","get_elements_by_tagname",this, context, ref args, null);
         }
 
-        public override object get_elements_by_tagname(params object[] args) {
+        public virtual object get_elements_by_tagname(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domelement","get_elements_by_tagname",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -105,12 +105,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object domelement(ScriptContext context) {
+        public virtual object domelement(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","domelement",this, context, ref args, null);
         }
 
-        public override void domelement(params object[] args) {
+        public virtual void domelement(params object[] args) {
             Externals.InvokeMethod("php_domxml", "domelement","domelement",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -129,12 +129,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object get_attribute(ScriptContext context) {
+        public virtual object get_attribute(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","get_attribute",this, context, ref args, null);
         }
 
-        public override object get_attribute(params object[] args) {
+        public virtual object get_attribute(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domelement","get_attribute",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -153,12 +153,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object set_attribute(ScriptContext context) {
+        public virtual object set_attribute(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","set_attribute",this, context, ref args, null);
         }
 
-        public override object set_attribute(params object[] args) {
+        public virtual object set_attribute(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domelement","set_attribute",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -177,12 +177,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object remove_attribute(ScriptContext context) {
+        public virtual object remove_attribute(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","remove_attribute",this, context, ref args, null);
         }
 
-        public override object remove_attribute(params object[] args) {
+        public virtual object remove_attribute(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domelement","remove_attribute",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -201,12 +201,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object tagname(ScriptContext context) {
+        public virtual object tagname(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","tagname",this, context, ref args, null);
         }
 
-        public override object tagname(params object[] args) {
+        public virtual object tagname(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domelement","tagname",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -225,12 +225,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object has_attribute(ScriptContext context) {
+        public virtual object has_attribute(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","has_attribute",this, context, ref args, null);
         }
 
-        public override object has_attribute(params object[] args) {
+        public virtual object has_attribute(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domelement","has_attribute",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -278,12 +278,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object specified(ScriptContext context) {
+        public virtual object specified(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domattribute","specified",this, context, ref args, null);
         }
 
-        public override object specified(params object[] args) {
+        public virtual object specified(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domattribute","specified",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -302,12 +302,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object @name(ScriptContext context) {
+        public virtual object @name(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domattribute","name",this, context, ref args, null);
         }
 
-        public override object @name(params object[] args) {
+        public virtual object @name(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domattribute","name",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -326,12 +326,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object node_specified(ScriptContext context) {
+        public virtual object node_specified(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domattribute","node_specified",this, context, ref args, null);
         }
 
-        public override object node_specified(params object[] args) {
+        public virtual object node_specified(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domattribute","node_specified",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -374,12 +374,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object domattribute(ScriptContext context) {
+        public virtual object domattribute(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domattribute","domattribute",this, context, ref args, null);
         }
 
-        public override void domattribute(params object[] args) {
+        public virtual void domattribute(params object[] args) {
             Externals.InvokeMethod("php_domxml", "domattribute","domattribute",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -422,12 +422,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object value(ScriptContext context) {
+        public virtual object value(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domattribute","value",this, context, ref args, null);
         }
 
-        public override object value(params object[] args) {
+        public virtual object value(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domattribute","value",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -473,12 +473,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object length(ScriptContext context) {
+        public virtual object length(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domcdata","length",this, context, ref args, null);
         }
 
-        public override object length(params object[] args) {
+        public virtual object length(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domcdata","length",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -497,12 +497,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object domcdata(ScriptContext context) {
+        public virtual object domcdata(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domcdata","domcdata",this, context, ref args, null);
         }
 
-        public override void domcdata(params object[] args) {
+        public virtual void domcdata(params object[] args) {
             Externals.InvokeMethod("php_domxml", "domcdata","domcdata",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -540,12 +540,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object domtext(ScriptContext context) {
+        public virtual object domtext(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domtext","domtext",this, context, ref args, null);
         }
 
-        public override void domtext(params object[] args) {
+        public virtual void domtext(params object[] args) {
             Externals.InvokeMethod("php_domxml", "domtext","domtext",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -581,12 +581,12 @@ namespace PHP.Library
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object domcomment(ScriptContext context) {
+        public virtual object domcomment(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domcomment","domcomment",this, context, ref args, null);
         }
 
-        public override void domcomment(params object[] args) {
+        public virtual void domcomment(params object[] args) {
             Externals.InvokeMethod("php_domxml", "domcomment","domcomment",this, ScriptContext.CurrentContext, ref args, null);
         }
 

@@ -46,10 +46,10 @@ namespace PHP.Library
 		/// Implements DOM method <c>target</c> of class <c>domProcessingInstruction</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
-		public override object/*!*/ target(ScriptContext/*!*/ context)
+		public virtual object/*!*/ target(ScriptContext/*!*/ context)
 		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "target", (PhpObject)(this), context, ref args, null)) ); }
 
-		public override object/*!*/ target(params object[]/*!*/ args)
+		public virtual object/*!*/ target(params object[]/*!*/ args)
 		{ return (object)((Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "target", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
@@ -60,10 +60,10 @@ namespace PHP.Library
 		/// Implements DOM method <c>domprocessinginstruction</c> of class <c>domProcessingInstruction</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
-		public override object/*!*/ domprocessinginstruction(ScriptContext/*!*/ context)
+		public virtual object/*!*/ domprocessinginstruction(ScriptContext/*!*/ context)
 		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "domprocessinginstruction", (PhpObject)(this), context, ref args, null)) ); }
 
-		public override void domprocessinginstruction(params object[]/*!*/ args)
+		public virtual void domprocessinginstruction(params object[]/*!*/ args)
 		{ Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "domprocessinginstruction", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
@@ -74,10 +74,10 @@ namespace PHP.Library
 		/// Implements DOM method <c>data</c> of class <c>domProcessingInstruction</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
-		public override object/*!*/ data(ScriptContext/*!*/ context)
+		public virtual object/*!*/ data(ScriptContext/*!*/ context)
 		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "data", (PhpObject)(this), context, ref args, null)) ); }
 
-		public override object/*!*/ data(params object[]/*!*/ args)
+		public virtual object/*!*/ data(params object[]/*!*/ args)
 		{ return (object)((Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "data", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
 
 		private static void __PopulateTypeDesc(PhpTypeDesc desc)
@@ -136,10 +136,10 @@ namespace PHP.Library
 		/// Implements DOM method <c>public_id</c> of class <c>domNotation</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
-		public override object/*!*/ public_id(ScriptContext/*!*/ context)
+		public virtual object/*!*/ public_id(ScriptContext/*!*/ context)
 		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnotation", "public_id", (PhpObject)(this), context, ref args, null)) ); }
 
-		public override object/*!*/ public_id(params object[]/*!*/ args)
+		public virtual object/*!*/ public_id(params object[]/*!*/ args)
 		{ return (object)((Externals.InvokeMethod("php_domxml", "domnotation", "public_id", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
@@ -150,10 +150,10 @@ namespace PHP.Library
 		/// Implements DOM method <c>system_id</c> of class <c>domNotation</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
-		public override object/*!*/ system_id(ScriptContext/*!*/ context)
+		public virtual object/*!*/ system_id(ScriptContext/*!*/ context)
 		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnotation", "system_id", (PhpObject)(this), context, ref args, null)) ); }
 
-		public override object/*!*/ system_id(params object[]/*!*/ args)
+		public virtual object/*!*/ system_id(params object[]/*!*/ args)
 		{ return (object)((Externals.InvokeMethod("php_domxml", "domnotation", "system_id", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
 
 		private static void __PopulateTypeDesc(PhpTypeDesc desc)
@@ -252,10 +252,10 @@ namespace PHP.Library
 		/// Implements DOM method <c>domentityreference</c> of class <c>domEntityReference</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
-		public override object/*!*/ domentityreference(ScriptContext/*!*/ context)
+		public virtual object/*!*/ domentityreference(ScriptContext/*!*/ context)
 		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domentityreference", "domentityreference", (PhpObject)(this), context, ref args, null)) ); }
 
-		public override void/*!*/ domentityreference(params object[]/*!*/ args)
+		public virtual void/*!*/ domentityreference(params object[]/*!*/ args)
 		{ Externals.InvokeMethod("php_domxml", "domentityreference", "domentityreference", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null); }
 
 		private static void __PopulateTypeDesc(PhpTypeDesc desc)

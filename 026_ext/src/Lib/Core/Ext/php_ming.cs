@@ -36,9 +36,9 @@ namespace PHP.Library
 		public static object skewYTo(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swffill", "skewyto", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object skewYTo(ScriptContext/*!*/ context, object y)
+		public virtual object skewYTo(ScriptContext/*!*/ context, object y)
 		{ object[] args = new object[] { y }; return Externals.InvokeMethod("php_ming", "swffill", "skewyto", this, context, ref args, null); }
-		public override void skewYTo(double y)
+		public virtual void skewYTo(double y)
 		{ object[] args = new object[] { y }; Externals.InvokeMethod("php_ming", "swffill", "skewyto", this, ScriptContext.CurrentContext, ref args, null); }
 
 
@@ -46,9 +46,9 @@ namespace PHP.Library
 		public static object rotateTo(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swffill", "rotateto", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object rotateTo(ScriptContext/*!*/ context, object degrees)
+		public virtual object rotateTo(ScriptContext/*!*/ context, object degrees)
 		{ object[] args = new object[] { degrees }; return Externals.InvokeMethod("php_ming", "swffill", "rotateto", this, context, ref args, null); }
-		public override void rotateTo(double degrees)
+		public virtual void rotateTo(double degrees)
 		{ object[] args = new object[] { degrees }; Externals.InvokeMethod("php_ming", "swffill", "rotateto", this, ScriptContext.CurrentContext, ref args, null); }
 
 
@@ -56,9 +56,9 @@ namespace PHP.Library
 		public static object scaleTo(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swffill", "scaleto", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object scaleTo(ScriptContext/*!*/ context, object x, object y)
+		public virtual object scaleTo(ScriptContext/*!*/ context, object x, object y)
 		{ object[] args = new object[] { x, y }; return Externals.InvokeMethod("php_ming", "swffill", "scaleto", this, context, ref args, null); }
-		public override void scaleTo(int x, int y)
+		public virtual void scaleTo(int x, int y)
 		{ object[] args = new object[] { x, y }; Externals.InvokeMethod("php_ming", "swffill", "scaleto", this, ScriptContext.CurrentContext, ref args, null); }
 
 
@@ -66,9 +66,9 @@ namespace PHP.Library
 		public static object moveTo(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swffill", "moveto", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object moveTo(ScriptContext/*!*/ context, object x, object y)
+		public virtual object moveTo(ScriptContext/*!*/ context, object x, object y)
 		{ object[] args = new object[] { x, y }; return Externals.InvokeMethod("php_ming", "swffill", "moveto", this, context, ref args, null); }
-		public override void moveTo(int x, int y)
+		public virtual void moveTo(int x, int y)
 		{ object[] args = new object[] { x, y }; Externals.InvokeMethod("php_ming", "swffill", "moveto", this, ScriptContext.CurrentContext, ref args, null); }
 
 
@@ -76,9 +76,9 @@ namespace PHP.Library
 		public static object skewXTo(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swffill", "skewxto", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object skewXTo(ScriptContext/*!*/ context, object x)
+		public virtual object skewXTo(ScriptContext/*!*/ context, object x)
 		{ object[] args = new object[] { x }; return Externals.InvokeMethod("php_ming", "swffill", "skewxto", this, context, ref args, null); }
-		public override void skewXTo(double x)
+		public virtual void skewXTo(double x)
 		{ object[] args = new object[] { x }; Externals.InvokeMethod("php_ming", "swffill", "skewxto", this, ScriptContext.CurrentContext, ref args, null); }
 
 
@@ -86,9 +86,9 @@ namespace PHP.Library
 		public static object SWFFill(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swffill", "swffill", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFFill(ScriptContext/*!*/ context)
+		public virtual object SWFFill(ScriptContext/*!*/ context)
 		{ object[] args = null; return Externals.InvokeMethod("php_ming", "swffill", "swffill", this, context, ref args, null); }
-		public override void SWFFill()
+		public virtual void SWFFill()
 		{ object[] args = null; Externals.InvokeMethod("php_ming", "swffill", "swffill", this, ScriptContext.CurrentContext, ref args, null); }
 
 
@@ -134,9 +134,9 @@ namespace PHP.Library
 		public static object SWFGradient(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swfgradient", "swfgradient", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFGradient(ScriptContext/*!*/ context)
+		public virtual object SWFGradient(ScriptContext/*!*/ context)
 		{ object[] args = null; return Externals.InvokeMethod("php_ming", "swfgradient", "swfgradient", this, context, ref args, null); }
-		public override void SWFGradient()
+		public virtual void SWFGradient()
 		{ object[] args = null; Externals.InvokeMethod("php_ming", "swfgradient", "swfgradient", this, ScriptContext.CurrentContext, ref args, null); }
 
 
@@ -144,11 +144,11 @@ namespace PHP.Library
 		public static object addEntry(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swfgradient", "addentry", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object addEntry(ScriptContext/*!*/ context, object ratio, object red, object green, object blue, [Optional]object a)
+		public virtual object addEntry(ScriptContext/*!*/ context, object ratio, object red, object green, object blue, [Optional]object a)
 		{ object[] args = new object[] { ratio, red, green, blue, a }; return Externals.InvokeMethod("php_ming", "swfgradient", "addentry", this, context, ref args, null); }
-		public override void addEntry(double ratio, int red, int green, int blue, int a)
+		public virtual void addEntry(double ratio, int red, int green, int blue, int a)
 		{ object[] args = new object[] { ratio, red, green, blue, a }; Externals.InvokeMethod("php_ming", "swfgradient", "addentry", this, ScriptContext.CurrentContext, ref args, null); }
-		public override void addEntry(double ratio, int red, int green, int blue)
+		public virtual void addEntry(double ratio, int red, int green, int blue)
 		{ object[] args = new object[] { ratio, red, green, blue }; Externals.InvokeMethod("php_ming", "swfgradient", "addentry", this, ScriptContext.CurrentContext, ref args, null); }
 
 
@@ -190,9 +190,9 @@ namespace PHP.Library
 		public static object getWidth(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swfbitmap", "getwidth", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getWidth(ScriptContext/*!*/ context)
+		public virtual object getWidth(ScriptContext/*!*/ context)
 		{ object[] args = null; return Externals.InvokeMethod("php_ming", "swfbitmap", "getwidth", this, context, ref args, null); }
-		public override int getWidth()
+		public virtual int getWidth()
 		{ object[] args = null; return Core.Convert.ObjectToInteger(Externals.InvokeMethod("php_ming", "swfbitmap", "getwidth", this, ScriptContext.CurrentContext, ref args, null)); }
 
 
@@ -200,11 +200,11 @@ namespace PHP.Library
 		public static object SWFBitmap(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swfbitmap", "swfbitmap", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFBitmap(ScriptContext/*!*/ context, object filename, [Optional]object alphafilename)
+		public virtual object SWFBitmap(ScriptContext/*!*/ context, object filename, [Optional]object alphafilename)
 		{ object[] args = new object[] { filename, alphafilename }; return Externals.InvokeMethod("php_ming", "swfbitmap", "swfbitmap", this, context, ref args, null); }
-		public override void SWFBitmap(string filename, string alphafilename)
+		public virtual void SWFBitmap(string filename, string alphafilename)
 		{ object[] args = new object[] { filename, alphafilename }; Externals.InvokeMethod("php_ming", "swfbitmap", "swfbitmap", this, ScriptContext.CurrentContext, ref args, null); }
-		public override void SWFBitmap(string filename)
+		public virtual void SWFBitmap(string filename)
 		{ object[] args = new object[] { filename }; Externals.InvokeMethod("php_ming", "swfbitmap", "swfbitmap", this, ScriptContext.CurrentContext, ref args, null); }
 
 
@@ -212,9 +212,9 @@ namespace PHP.Library
 		public static object getHeight(object instance, PhpStack/*!*/ stack)
 		{ return Externals.InvokeMethodDynamic("php_ming", "swfbitmap", "getheight", (PhpObject)instance, stack, null); }
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getHeight(ScriptContext/*!*/ context)
+		public virtual object getHeight(ScriptContext/*!*/ context)
 		{ object[] args = null; return Externals.InvokeMethod("php_ming", "swfbitmap", "getheight", this, context, ref args, null); }
-		public override int getHeight()
+		public virtual int getHeight()
 		{ object[] args = null; return Core.Convert.ObjectToInteger(Externals.InvokeMethod("php_ming", "swfbitmap", "getheight", this, ScriptContext.CurrentContext, ref args, null)); }
 
 

@@ -75,13 +75,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object rotateTo(PHP.Core.ScriptContext context, object degrees)
+		public virtual object rotateTo(PHP.Core.ScriptContext context, object degrees)
 		{
 			object[] args = new object[] { degrees };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "rotateto", this, context, ref args, null);
 		}
 
-		public override void rotateTo(double degrees)
+		public virtual void rotateTo(double degrees)
 		{
 			object[] args = new object[] { degrees };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "rotateto", this, ScriptContext.CurrentContext, ref args, null);
@@ -98,13 +98,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setRatio(PHP.Core.ScriptContext context, object ratio)
+		public virtual object setRatio(PHP.Core.ScriptContext context, object ratio)
 		{
 			object[] args = new object[] { ratio };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "setratio", this, context, ref args, null);
 		}
 
-		public override void setRatio(double ratio)
+		public virtual void setRatio(double ratio)
 		{
 			object[] args = new object[] { ratio };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "setratio", this, ScriptContext.CurrentContext, ref args, null);
@@ -121,13 +121,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object moveTo(PHP.Core.ScriptContext context, object x, object y)
+		public virtual object moveTo(PHP.Core.ScriptContext context, object x, object y)
 		{
 			object[] args = new object[] { x, y };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "moveto", this, context, ref args, null);
 		}
 
-		public override void moveTo(int x, int y)
+		public virtual void moveTo(int x, int y)
 		{
 			object[] args = new object[] { x, y };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "moveto", this, ScriptContext.CurrentContext, ref args, null);
@@ -144,13 +144,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object scale(PHP.Core.ScriptContext context, object dx, object dy)
+		public virtual object scale(PHP.Core.ScriptContext context, object dx, object dy)
 		{
 			object[] args = new object[] { dx, dy };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "scale", this, context, ref args, null);
 		}
 
-		public override void scale(int dx, int dy)
+		public virtual void scale(int dx, int dy)
 		{
 			object[] args = new object[] { dx, dy };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "scale", this, ScriptContext.CurrentContext, ref args, null);
@@ -167,13 +167,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object rotate(PHP.Core.ScriptContext context, object ddegrees)
+		public virtual object rotate(PHP.Core.ScriptContext context, object ddegrees)
 		{
 			object[] args = new object[] { ddegrees };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "rotate", this, context, ref args, null);
 		}
 
-		public override void rotate(double ddegrees)
+		public virtual void rotate(double ddegrees)
 		{
 			object[] args = new object[] { ddegrees };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "rotate", this, ScriptContext.CurrentContext, ref args, null);
@@ -190,13 +190,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setDepth(PHP.Core.ScriptContext context, object depth)
+		public virtual object setDepth(PHP.Core.ScriptContext context, object depth)
 		{
 			object[] args = new object[] { depth };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "setdepth", this, context, ref args, null);
 		}
 
-		public override void setDepth(double depth)
+		public virtual void setDepth(double depth)
 		{
 			object[] args = new object[] { depth };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "setdepth", this, ScriptContext.CurrentContext, ref args, null);
@@ -213,37 +213,37 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object addColor(PHP.Core.ScriptContext context, [Optional] object red, [Optional] object green, [Optional] object blue, [Optional] object a)
+		public virtual object addColor(PHP.Core.ScriptContext context, [Optional] object red, [Optional] object green, [Optional] object blue, [Optional] object a)
 		{
 			object[] args = new object[] { red, green, blue, a };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "addcolor", this, context, ref args, null);
 		}
 
-		public override void addColor(int red, int green, int blue, int a)
+		public virtual void addColor(int red, int green, int blue, int a)
 		{
 			object[] args = new object[] { red, green, blue, a };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "addcolor", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void addColor(int red, int green, int blue)
+		public virtual void addColor(int red, int green, int blue)
 		{
 			object[] args = new object[] { red, green, blue };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "addcolor", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void addColor(int red, int green)
+		public virtual void addColor(int red, int green)
 		{
 			object[] args = new object[] { red, green };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "addcolor", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void addColor(int red)
+		public virtual void addColor(int red)
 		{
 			object[] args = new object[] { red };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "addcolor", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void addColor()
+		public virtual void addColor()
 		{
 			object[] args = null;
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "addcolor", this, ScriptContext.CurrentContext, ref args, null);
@@ -260,13 +260,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object move(PHP.Core.ScriptContext context, object dx, object dy)
+		public virtual object move(PHP.Core.ScriptContext context, object dx, object dy)
 		{
 			object[] args = new object[] { dx, dy };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "move", this, context, ref args, null);
 		}
 
-		public override void move(int dx, int dy)
+		public virtual void move(int dx, int dy)
 		{
 			object[] args = new object[] { dx, dy };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "move", this, ScriptContext.CurrentContext, ref args, null);
@@ -283,13 +283,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setmatrix(PHP.Core.ScriptContext context)
+		public virtual object setmatrix(PHP.Core.ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "setmatrix", this, context, ref args, null);
 		}
 
-		public override object setmatrix(params object[] args)
+		public virtual object setmatrix(params object[] args)
 		{
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "setmatrix", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -305,37 +305,37 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object multColor(PHP.Core.ScriptContext context, [Optional] object red, [Optional] object green, [Optional] object blue, [Optional] object a)
+		public virtual object multColor(PHP.Core.ScriptContext context, [Optional] object red, [Optional] object green, [Optional] object blue, [Optional] object a)
 		{
 			object[] args = new object[] { red, green, blue, a };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "multcolor", this, context, ref args, null);
 		}
 
-		public override void multColor(int red, int green, int blue, int a)
+		public virtual void multColor(int red, int green, int blue, int a)
 		{
 			object[] args = new object[] { red, green, blue, a };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "multcolor", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void multColor(int red, int green, int blue)
+		public virtual void multColor(int red, int green, int blue)
 		{
 			object[] args = new object[] { red, green, blue };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "multcolor", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void multColor(int red, int green)
+		public virtual void multColor(int red, int green)
 		{
 			object[] args = new object[] { red, green };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "multcolor", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void multColor(int red)
+		public virtual void multColor(int red)
 		{
 			object[] args = new object[] { red };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "multcolor", this, ScriptContext.CurrentContext, ref args, null);
 		}
 
-		public override void multColor()
+		public virtual void multColor()
 		{
 			object[] args = null;
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "multcolor", this, ScriptContext.CurrentContext, ref args, null);
@@ -352,13 +352,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object skewYTo(PHP.Core.ScriptContext context, object degrees)
+		public virtual object skewYTo(PHP.Core.ScriptContext context, object degrees)
 		{
 			object[] args = new object[] { degrees };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "skewyto", this, context, ref args, null);
 		}
 
-		public override void skewYTo(double degrees)
+		public virtual void skewYTo(double degrees)
 		{
 			object[] args = new object[] { degrees };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "skewyto", this, ScriptContext.CurrentContext, ref args, null);
@@ -375,13 +375,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object skewXTo(PHP.Core.ScriptContext context, object degrees)
+		public virtual object skewXTo(PHP.Core.ScriptContext context, object degrees)
 		{
 			object[] args = new object[] { degrees };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "skewxto", this, context, ref args, null);
 		}
 
-		public override void skewXTo(double degrees)
+		public virtual void skewXTo(double degrees)
 		{
 			object[] args = new object[] { degrees };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "skewxto", this, ScriptContext.CurrentContext, ref args, null);
@@ -398,13 +398,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setName(PHP.Core.ScriptContext context, object name)
+		public virtual object setName(PHP.Core.ScriptContext context, object name)
 		{
 			object[] args = new object[] { name };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "setname", this, context, ref args, null);
 		}
 
-		public override int setName(string name)
+		public virtual int setName(string name)
 		{
 			object[] args = new object[] { name };
 			return Core.Convert.ObjectToInteger(Externals.InvokeMethod("php_ming", "swfdisplayitem", "setname", this, ScriptContext.CurrentContext, ref args, null));
@@ -421,13 +421,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object addaction(PHP.Core.ScriptContext context)
+		public virtual object addaction(PHP.Core.ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "addaction", this, context, ref args, null);
 		}
 
-		public override object addaction(params object[] args)
+		public virtual object addaction(params object[] args)
 		{
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "addaction", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -443,13 +443,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object scaleTo(PHP.Core.ScriptContext context, object x, object y)
+		public virtual object scaleTo(PHP.Core.ScriptContext context, object x, object y)
 		{
 			object[] args = new object[] { x, y };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "scaleto", this, context, ref args, null);
 		}
 
-		public override void scaleTo(int x, int y)
+		public virtual void scaleTo(int x, int y)
 		{
 			object[] args = new object[] { x, y };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "scaleto", this, ScriptContext.CurrentContext, ref args, null);
@@ -466,13 +466,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object skewY(PHP.Core.ScriptContext context, object ddegrees)
+		public virtual object skewY(PHP.Core.ScriptContext context, object ddegrees)
 		{
 			object[] args = new object[] { ddegrees };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "skewy", this, context, ref args, null);
 		}
 
-		public override void skewY(double ddegrees)
+		public virtual void skewY(double ddegrees)
 		{
 			object[] args = new object[] { ddegrees };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "skewy", this, ScriptContext.CurrentContext, ref args, null);
@@ -489,13 +489,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object skewX(PHP.Core.ScriptContext context, object ddegrees)
+		public virtual object skewX(PHP.Core.ScriptContext context, object ddegrees)
 		{
 			object[] args = new object[] { ddegrees };
 			return Externals.InvokeMethod("php_ming", "swfdisplayitem", "skewx", this, context, ref args, null);
 		}
 
-		public override void skewX(double ddegrees)
+		public virtual void skewX(double ddegrees)
 		{
 			object[] args = new object[] { ddegrees };
 			Externals.InvokeMethod("php_ming", "swfdisplayitem", "skewx", this, ScriptContext.CurrentContext, ref args, null);

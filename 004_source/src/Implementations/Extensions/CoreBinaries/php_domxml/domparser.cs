@@ -56,7 +56,7 @@ namespace PHP.Library
         /// Calls the <c>namespace_decl</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object namespace_decl(ScriptContext/*!*/ context)
+        public virtual object namespace_decl(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "namespace_decl", (PhpObject)this, context, ref args);
@@ -65,7 +65,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>namespace_decl</c> method.
         /// </summary>
-        public override object namespace_decl(params object[] args)
+        public virtual object namespace_decl(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "namespace_decl", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -83,7 +83,7 @@ namespace PHP.Library
         /// Calls the <c>characters</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object characters(ScriptContext/*!*/ context)
+        public virtual object characters(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "characters", (PhpObject)this, context, ref args);
@@ -92,7 +92,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>characters</c> method.
         /// </summary>
-        public override object characters(params object[] args)
+        public virtual object characters(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "characters", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -110,7 +110,7 @@ namespace PHP.Library
         /// Calls the <c>set_keep_blanks</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object set_keep_blanks(ScriptContext/*!*/ context)
+        public virtual object set_keep_blanks(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "set_keep_blanks", (PhpObject)this, context, ref args);
@@ -119,7 +119,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>set_keep_blanks</c> method.
         /// </summary>
-        public override object set_keep_blanks(params object[] args)
+        public virtual object set_keep_blanks(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "set_keep_blanks", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -137,7 +137,7 @@ namespace PHP.Library
         /// Calls the <c>entity_reference</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object entity_reference(ScriptContext/*!*/ context)
+        public virtual object entity_reference(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "entity_reference", (PhpObject)this, context, ref args);
@@ -146,7 +146,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>entity_reference</c> method.
         /// </summary>
-        public override object entity_reference(params object[] args)
+        public virtual object entity_reference(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "entity_reference", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -164,7 +164,7 @@ namespace PHP.Library
         /// Calls the <c>end</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object end(ScriptContext/*!*/ context)
+        public virtual object end(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "end", (PhpObject)this, context, ref args);
@@ -173,7 +173,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>end</c> method.
         /// </summary>
-        public override object end(params object[] args)
+        public virtual object end(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "end", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -191,7 +191,7 @@ namespace PHP.Library
         /// Calls the <c>get_document</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object get_document(ScriptContext/*!*/ context)
+        public virtual object get_document(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "get_document", (PhpObject)this, context, ref args);
@@ -200,7 +200,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>get_document</c> method.
         /// </summary>
-        public override object get_document(params object[] args)
+        public virtual object get_document(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "get_document", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -218,7 +218,7 @@ namespace PHP.Library
         /// Calls the <c>processing_instruction</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object processing_instruction(ScriptContext/*!*/ context)
+        public virtual object processing_instruction(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "processing_instruction", (PhpObject)this, context, ref args);
@@ -227,7 +227,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>processing_instruction</c> method.
         /// </summary>
-        public override object processing_instruction(params object[] args)
+        public virtual object processing_instruction(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "processing_instruction", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -245,7 +245,7 @@ namespace PHP.Library
         /// Calls the <c>add_chunk</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object add_chunk(ScriptContext/*!*/ context)
+        public virtual object add_chunk(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "add_chunk", (PhpObject)this, context, ref args);
@@ -254,7 +254,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>add_chunk</c> method.
         /// </summary>
-        public override object add_chunk(params object[] args)
+        public virtual object add_chunk(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "add_chunk", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -272,7 +272,7 @@ namespace PHP.Library
         /// Calls the <c>end_element</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object end_element(ScriptContext/*!*/ context)
+        public virtual object end_element(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "end_element", (PhpObject)this, context, ref args);
@@ -281,7 +281,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>end_element</c> method.
         /// </summary>
-        public override object end_element(params object[] args)
+        public virtual object end_element(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "end_element", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -299,7 +299,7 @@ namespace PHP.Library
         /// Calls the <c>start_document</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object start_document(ScriptContext/*!*/ context)
+        public virtual object start_document(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "start_document", (PhpObject)this, context, ref args);
@@ -308,7 +308,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>start_document</c> method.
         /// </summary>
-        public override object start_document(params object[] args)
+        public virtual object start_document(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "start_document", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -326,7 +326,7 @@ namespace PHP.Library
         /// Calls the <c>end_document</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object end_document(ScriptContext/*!*/ context)
+        public virtual object end_document(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "end_document", (PhpObject)this, context, ref args);
@@ -335,7 +335,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>end_document</c> method.
         /// </summary>
-        public override object end_document(params object[] args)
+        public virtual object end_document(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "end_document", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -353,7 +353,7 @@ namespace PHP.Library
         /// Calls the <c>start_element</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object start_element(ScriptContext/*!*/ context)
+        public virtual object start_element(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "start_element", (PhpObject)this, context, ref args);
@@ -362,7 +362,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>start_element</c> method.
         /// </summary>
-        public override object start_element(params object[] args)
+        public virtual object start_element(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "start_element", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -380,7 +380,7 @@ namespace PHP.Library
         /// Calls the <c>cdata_section</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object cdata_section(ScriptContext/*!*/ context)
+        public virtual object cdata_section(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "cdata_section", (PhpObject)this, context, ref args);
@@ -389,7 +389,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>cdata_section</c> method.
         /// </summary>
-        public override object cdata_section(params object[] args)
+        public virtual object cdata_section(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "cdata_section", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -407,7 +407,7 @@ namespace PHP.Library
         /// Calls the <c>comment</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object comment(ScriptContext/*!*/ context)
+        public virtual object comment(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domparser", "comment", (PhpObject)this, context, ref args);
@@ -416,7 +416,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>comment</c> method.
         /// </summary>
-        public override object comment(params object[] args)
+        public virtual object comment(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domparser", "comment", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }

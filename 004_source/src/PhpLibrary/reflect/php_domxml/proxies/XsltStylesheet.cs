@@ -48,7 +48,7 @@ namespace PHP.Library
         /// <param name="context">The current runtime context.</param>
         /// <returns>The result of the invocation (return value of the function).</returns>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override object process(PHP.Core.ScriptContext/*!*/ context)
+        public virtual object process(PHP.Core.ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return PHP.Core.Externals.InvokeMethod("php_domxml", "XsltStylesheet", "process", this, context, ref args, null);
@@ -59,7 +59,7 @@ namespace PHP.Library
         /// </summary>
         /// <param name="args">Array of packed arguments.</param>
         /// <returns>The result of the invocation (return value of the function).</returns>
-        public override object process(params object[] args)
+        public virtual object process(params object[] args)
         {
             return PHP.Core.Externals.InvokeMethod("php_domxml", "XsltStylesheet", "process", this, PHP.Core.ScriptContext.CurrentContext, ref args, null);
         }
@@ -84,7 +84,7 @@ namespace PHP.Library
         /// <param name="context">The current runtime context.</param>
         /// <returns>The result of the invocation (return value of the function).</returns>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override object result_dump_file(PHP.Core.ScriptContext/*!*/ context)
+        public virtual object result_dump_file(PHP.Core.ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return PHP.Core.Externals.InvokeMethod("php_domxml", "XsltStylesheet", "result_dump_file", this, context, ref args, null);
@@ -95,7 +95,7 @@ namespace PHP.Library
         /// </summary>
         /// <param name="args">Array of packed arguments.</param>
         /// <returns>The result of the invocation (return value of the function).</returns>
-        public override object result_dump_file(params object[] args)
+        public virtual object result_dump_file(params object[] args)
         {
             return PHP.Core.Externals.InvokeMethod("php_domxml", "XsltStylesheet", "result_dump_file", this, PHP.Core.ScriptContext.CurrentContext, ref args, null);
         }
@@ -120,7 +120,7 @@ namespace PHP.Library
         /// <param name="context">The current runtime context.</param>
         /// <returns>The result of the invocation (return value of the function).</returns>
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public override object result_dump_mem(PHP.Core.ScriptContext/*!*/ context)
+        public virtual object result_dump_mem(PHP.Core.ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return PHP.Core.Externals.InvokeMethod("php_domxml", "XsltStylesheet", "result_dump_mem", this, context, ref args, null);
@@ -131,7 +131,7 @@ namespace PHP.Library
         /// </summary>
         /// <param name="args">Array of packed arguments.</param>
         /// <returns>The result of the invocation (return value of the function).</returns>
-        public override object result_dump_mem(params object[] args)
+        public virtual object result_dump_mem(params object[] args)
         {
             return PHP.Core.Externals.InvokeMethod("php_domxml", "XsltStylesheet", "result_dump_mem", this, PHP.Core.ScriptContext.CurrentContext, ref args, null);
         }

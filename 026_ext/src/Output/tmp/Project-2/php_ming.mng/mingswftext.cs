@@ -51,13 +51,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setHeight(ScriptContext/*!*/ context, object height)
+		public virtual object setHeight(ScriptContext/*!*/ context, object height)
 		{
 			object[] args = new object[] { height };
 			return Externals.InvokeMethod("php_ming", "swftext", "setheight", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override void setHeight(int height)
+		public virtual void setHeight(int height)
 		{
 			object[] args = new object[] { height };
 			Externals.InvokeMethod("php_ming", "swftext", "setheight", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
@@ -70,13 +70,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setFont(ScriptContext/*!*/ context, object font)
+		public virtual object setFont(ScriptContext/*!*/ context, object font)
 		{
 			object[] args = new object[] { font };
 			return Externals.InvokeMethod("php_ming", "swftext", "setfont", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override void setFont(string font)
+		public virtual void setFont(string font)
 		{
 			object[] args = new object[] { font };
 			Externals.InvokeMethod("php_ming", "swftext", "setfont", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
@@ -89,13 +89,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object moveTo(ScriptContext/*!*/ context, object x, object y)
+		public virtual object moveTo(ScriptContext/*!*/ context, object x, object y)
 		{
 			object[] args = new object[] { x, y };
 			return Externals.InvokeMethod("php_ming", "swftext", "moveto", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override void moveTo(int x, int y)
+		public virtual void moveTo(int x, int y)
 		{
 			object[] args = new object[] { x, y };
 			Externals.InvokeMethod("php_ming", "swftext", "moveto", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
@@ -108,19 +108,19 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setColor(ScriptContext/*!*/ context, object red, object green, object blue, [Optional] object a)
+		public virtual object setColor(ScriptContext/*!*/ context, object red, object green, object blue, [Optional] object a)
 		{
 			object[] args = new object[] { red, green, blue, a };
 			return Externals.InvokeMethod("php_ming", "swftext", "setcolor", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override void setColor(int red, int green, int blue, int a)
+		public virtual void setColor(int red, int green, int blue, int a)
 		{
 			object[] args = new object[] { red, green, blue, a };
 			Externals.InvokeMethod("php_ming", "swftext", "setcolor", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
 		}
 
-		public override void setColor(int red, int green, int blue)
+		public virtual void setColor(int red, int green, int blue)
 		{
 			object[] args = new object[] { red, green, blue };
 			Externals.InvokeMethod("php_ming", "swftext", "setcolor", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
@@ -133,13 +133,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getdescent(ScriptContext/*!*/ context)
+		public virtual object getdescent(ScriptContext/*!*/ context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_ming", "swftext", "getdescent", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override object getdescent(params object[] args)
+		public virtual object getdescent(params object[] args)
 		{
 			return Externals.InvokeMethod("php_ming", "swftext", "getdescent", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
 		}
@@ -151,13 +151,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getleading(ScriptContext/*!*/ context)
+		public virtual object getleading(ScriptContext/*!*/ context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_ming", "swftext", "getleading", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override object getleading(params object[] args)
+		public virtual object getleading(params object[] args)
 		{
 			return Externals.InvokeMethod("php_ming", "swftext", "getleading", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
 		}
@@ -169,13 +169,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getascent(ScriptContext/*!*/ context)
+		public virtual object getascent(ScriptContext/*!*/ context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_ming", "swftext", "getascent", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override object getascent(params object[] args)
+		public virtual object getascent(params object[] args)
 		{
 			return Externals.InvokeMethod("php_ming", "swftext", "getascent", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
 		}
@@ -187,13 +187,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object getWidth(ScriptContext/*!*/ context, object @string)
+		public virtual object getWidth(ScriptContext/*!*/ context, object @string)
 		{
 			object[] args = new object[] { @string };
 			return Externals.InvokeMethod("php_ming", "swftext", "getwidth", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override int getWidth(string @string)
+		public virtual int getWidth(string @string)
 		{
 			object[] args = new object[] { @string };
 			return Core.Convert.ObjectToInteger((Externals.InvokeMethod("php_ming", "swftext", "getwidth", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null)));
@@ -206,13 +206,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setSpacing(ScriptContext/*!*/ context, object spacing)
+		public virtual object setSpacing(ScriptContext/*!*/ context, object spacing)
 		{
 			object[] args = new object[] { spacing };
 			return Externals.InvokeMethod("php_ming", "swftext", "setspacing", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override void setSpacing(double spacing)
+		public virtual void setSpacing(double spacing)
 		{
 			object[] args = new object[] { spacing };
 			Externals.InvokeMethod("php_ming", "swftext", "setspacing", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
@@ -225,13 +225,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object addString(ScriptContext/*!*/ context, object @string)
+		public virtual object addString(ScriptContext/*!*/ context, object @string)
 		{
 			object[] args = new object[] { @string };
 			return Externals.InvokeMethod("php_ming", "swftext", "addstring", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override void addString(string @string)
+		public virtual void addString(string @string)
 		{
 			object[] args = new object[] { @string };
 			Externals.InvokeMethod("php_ming", "swftext", "addstring", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);
@@ -244,13 +244,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFText(ScriptContext/*!*/ context)
+		public virtual object SWFText(ScriptContext/*!*/ context)
 		{
 			object[] args = null;
 			return Externals.InvokeMethod("php_ming", "swftext", "swftext", (PhpObject)this, (ScriptContext)context, ref args, (int[])null);
 		}
 
-		public override void SWFText()
+		public virtual void SWFText()
 		{
 			object[] args = null;
 			Externals.InvokeMethod("php_ming", "swftext", "swftext", (PhpObject)this, (ScriptContext)ScriptContext.CurrentContext, ref args, (int[])null);

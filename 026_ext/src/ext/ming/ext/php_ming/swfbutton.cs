@@ -36,13 +36,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object addShape(ScriptContext context,object shape,object flags)
+		public virtual object addShape(ScriptContext context,object shape,object flags)
 		{
 			Object[] argv_arr = new Object[]{shape,flags};
 			return (Externals.InvokeMethod("php_ming","swfbutton","addshape",this,context,ref argv_arr,null));
 		}
 
-		public override void addShape(PhpObject shape, int flags)
+		public virtual void addShape(PhpObject shape, int flags)
 		{
 			Object[] argv_arr = new Object[]{shape,flags};
 			Externals.InvokeMethod("php_ming","swfbutton","addshape",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -55,13 +55,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setOver(ScriptContext context,object shape)
+		public virtual object setOver(ScriptContext context,object shape)
 		{
 			Object[] argv_arr = new Object[]{shape};
 			return (Externals.InvokeMethod("php_ming","swfbutton","setover",this,context,ref argv_arr,null));
 		}
 
-		public override void setOver(PhpObject shape)
+		public virtual void setOver(PhpObject shape)
 		{
 			Object[] argv_arr = new Object[]{shape};
 			Externals.InvokeMethod("php_ming","swfbutton","setover",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -74,13 +74,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object addAction(ScriptContext context,object action,object flags)
+		public virtual object addAction(ScriptContext context,object action,object flags)
 		{
 			Object[] argv_arr = new Object[]{action,flags};
 			return (Externals.InvokeMethod("php_ming","swfbutton","addaction",this,context,ref argv_arr,null));
 		}
 
-		public override void addAction(PhpObject action, int flags)
+		public virtual void addAction(PhpObject action, int flags)
 		{
 			Object[] argv_arr = new Object[]{action,flags};
 			Externals.InvokeMethod("php_ming","swfbutton","addaction",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -93,13 +93,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFButton(ScriptContext context)
+		public virtual object SWFButton(ScriptContext context)
 		{
 			Object[] argv_arr = null;
 			return (Externals.InvokeMethod("php_ming","swfbutton","swfbutton",this,context,ref argv_arr,null));
 		}
 
-		public override void SWFButton()
+		public virtual void SWFButton()
 		{
 			Object[] argv_arr = null;
 			Externals.InvokeMethod("php_ming","swfbutton","swfbutton",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -112,13 +112,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setDown(ScriptContext context,object shape)
+		public virtual object setDown(ScriptContext context,object shape)
 		{
 			Object[] argv_arr = new Object[]{shape};
 			return (Externals.InvokeMethod("php_ming","swfbutton","setdown",this,context,ref argv_arr,null));
 		}
 
-		public override void setDown(PhpObject shape)
+		public virtual void setDown(PhpObject shape)
 		{
 			Object[] argv_arr = new Object[]{shape};
 			Externals.InvokeMethod("php_ming","swfbutton","setdown",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -131,13 +131,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setUp(ScriptContext context,object shape)
+		public virtual object setUp(ScriptContext context,object shape)
 		{
 			Object[] argv_arr = new Object[]{shape};
 			return (Externals.InvokeMethod("php_ming","swfbutton","setup",this,context,ref argv_arr,null));
 		}
 
-		public override void setUp(PhpObject shape)
+		public virtual void setUp(PhpObject shape)
 		{
 			Object[] argv_arr = new Object[]{shape};
 			Externals.InvokeMethod("php_ming","swfbutton","setup",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -150,13 +150,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setAction(ScriptContext context,object action)
+		public virtual object setAction(ScriptContext context,object action)
 		{
 			Object[] argv_arr = new Object[]{action};
 			return (Externals.InvokeMethod("php_ming","swfbutton","setaction",this,context,ref argv_arr,null));
 		}
 
-		public override void setAction(PhpObject action)
+		public virtual void setAction(PhpObject action)
 		{
 			Object[] argv_arr = new Object[]{action};
 			Externals.InvokeMethod("php_ming","swfbutton","setaction",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -169,13 +169,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setHit(ScriptContext context,object shape)
+		public virtual object setHit(ScriptContext context,object shape)
 		{
 			Object[] argv_arr = new Object[]{shape};
 			return (Externals.InvokeMethod("php_ming","swfbutton","sethit",this,context,ref argv_arr,null));
 		}
 
-		public override void setHit(PhpObject shape)
+		public virtual void setHit(PhpObject shape)
 		{
 			Object[] argv_arr = new Object[]{shape};
 			Externals.InvokeMethod("php_ming","swfbutton","sethit",this,ScriptContext.CurrentContext,ref argv_arr,null);

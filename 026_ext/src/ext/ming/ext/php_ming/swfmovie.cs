@@ -36,13 +36,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setFrames(ScriptContext context,object numberofframes)
+		public virtual object setFrames(ScriptContext context,object numberofframes)
 		{
 			Object[] argv_arr = new Object[]{numberofframes};
 			return (Externals.InvokeMethod("php_ming","swfmovie","setframes",this,context,ref argv_arr,null));
 		}
 
-		public override void setFrames(int numberofframes)
+		public virtual void setFrames(int numberofframes)
 		{
 			Object[] argv_arr = new Object[]{numberofframes};
 			Externals.InvokeMethod("php_ming","swfmovie","setframes",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -55,13 +55,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object SWFMovie(ScriptContext context)
+		public virtual object SWFMovie(ScriptContext context)
 		{
 			Object[] argv_arr = null;
 			return (Externals.InvokeMethod("php_ming","swfmovie","swfmovie",this,context,ref argv_arr,null));
 		}
 
-		public override void SWFMovie()
+		public virtual void SWFMovie()
 		{
 			Object[] argv_arr = null;
 			Externals.InvokeMethod("php_ming","swfmovie","swfmovie",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -74,13 +74,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setDimension(ScriptContext context,object width,object height)
+		public virtual object setDimension(ScriptContext context,object width,object height)
 		{
 			Object[] argv_arr = new Object[]{width,height};
 			return (Externals.InvokeMethod("php_ming","swfmovie","setdimension",this,context,ref argv_arr,null));
 		}
 
-		public override void setDimension(int width,int height)
+		public virtual void setDimension(int width,int height)
 		{
 			Object[] argv_arr = new Object[]{width,height};
 			Externals.InvokeMethod("php_ming","swfmovie","setdimension",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -93,13 +93,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object output(ScriptContext context)
+		public virtual object output(ScriptContext context)
 		{
 			Object[] argv_arr = null;
 			return (Externals.InvokeMethod("php_ming","swfmovie","output",this,context,ref argv_arr,null));
 		}
 
-		public override void output()
+		public virtual void output()
 		{
 			Object[] argv_arr = null;
 			Externals.InvokeMethod("php_ming","swfmovie","output",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -112,13 +112,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object add(ScriptContext context,object instance)
+		public virtual object add(ScriptContext context,object instance)
 		{
 			Object[] argv_arr = new Object[]{instance};
 			return (Externals.InvokeMethod("php_ming","swfmovie","add",this,context,ref argv_arr,null));
 		}
 
-		public override PhpObject add(PhpObject instance)
+		public virtual PhpObject add(PhpObject instance)
 		{
 			Object[] argv_arr = new Object[]{instance};
 			return (Externals.InvokeMethod("php_ming","swfmovie","add",this,ScriptContext.CurrentContext,ref argv_arr,null) as PhpObject);
@@ -131,13 +131,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object save(ScriptContext context,object filename)
+		public virtual object save(ScriptContext context,object filename)
 		{
 			Object[] argv_arr = new Object[]{filename};
 			return (Externals.InvokeMethod("php_ming","swfmovie","save",this,context,ref argv_arr,null));
 		}
 
-		public override void save(string filename)
+		public virtual void save(string filename)
 		{
 			Object[] argv_arr = new Object[]{filename};
 			Externals.InvokeMethod("php_ming","swfmovie","save",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -150,14 +150,14 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object labelframe(ScriptContext context)
+		public virtual object labelframe(ScriptContext context)
 		{
 			
 			Object[] argv_arr = new Object[0];
 			return (Externals.InvokeMethod("php_ming","swfmovie","labelframe",this,context,ref argv_arr,null));
 		}
 
-		public override object labelframe(params object[] args)
+		public virtual object labelframe(params object[] args)
 		{
 			return(Externals.InvokeMethod("php_ming","swfmovie","labelframe",this,ScriptContext.CurrentContext,ref args,null));
 		}
@@ -169,14 +169,14 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object savetofile(ScriptContext context)
+		public virtual object savetofile(ScriptContext context)
 		{
 			
 			Object[] argv_arr = new Object[0];
 			return (Externals.InvokeMethod("php_ming","swfmovie","savetofile",this,context,ref argv_arr,null));
 		}
 
-		public override object savetofile(params object[] args)
+		public virtual object savetofile(params object[] args)
 		{
 			return(Externals.InvokeMethod("php_ming","swfmovie","savetofile",this,ScriptContext.CurrentContext,ref args,null));
 		}
@@ -188,14 +188,14 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object remove(ScriptContext context)
+		public virtual object remove(ScriptContext context)
 		{
 			
 			Object[] argv_arr = new Object[0];
 			return (Externals.InvokeMethod("php_ming","swfmovie","remove",this,context,ref argv_arr,null));
 		}
 
-		public override object remove(params object[] args)
+		public virtual object remove(params object[] args)
 		{
 			return(Externals.InvokeMethod("php_ming","swfmovie","remove",this,ScriptContext.CurrentContext,ref args,null));
 		}
@@ -207,13 +207,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object nextFrame(ScriptContext context)
+		public virtual object nextFrame(ScriptContext context)
 		{
 			Object[] argv_arr = null;
 			return (Externals.InvokeMethod("php_ming","swfmovie","nextframe",this,context,ref argv_arr,null));
 		}
 
-		public override void nextFrame()
+		public virtual void nextFrame()
 		{
 			Object[] argv_arr = null;
 			Externals.InvokeMethod("php_ming","swfmovie","nextframe",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -226,13 +226,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setBackground(ScriptContext context,object red,object green,object blue)
+		public virtual object setBackground(ScriptContext context,object red,object green,object blue)
 		{
 			Object[] argv_arr = new Object[]{red,green,blue};
 			return (Externals.InvokeMethod("php_ming","swfmovie","setbackground",this,context,ref argv_arr,null));
 		}
 
-		public override void setBackground(int red,int green,int blue)
+		public virtual void setBackground(int red,int green,int blue)
 		{
 			Object[] argv_arr = new Object[]{red,green,blue};
 			Externals.InvokeMethod("php_ming","swfmovie","setbackground",this,ScriptContext.CurrentContext,ref argv_arr,null);
@@ -245,13 +245,13 @@ namespace PHP.Library
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object setRate(ScriptContext context,object rate)
+		public virtual object setRate(ScriptContext context,object rate)
 		{
 			Object[] argv_arr = new Object[]{rate};
 			return (Externals.InvokeMethod("php_ming","swfmovie","setrate",this,context,ref argv_arr,null));
 		}
 
-		public override void setRate(int rate)
+		public virtual void setRate(int rate)
 		{
 			Object[] argv_arr = new Object[]{rate};
 			Externals.InvokeMethod("php_ming","swfmovie","setrate",this,ScriptContext.CurrentContext,ref argv_arr,null);

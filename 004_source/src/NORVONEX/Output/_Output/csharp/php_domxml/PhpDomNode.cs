@@ -34,12 +34,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "add_child", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object add_child(ScriptContext context)
+		public virtual object add_child(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "add_child", this, context, ref args, null);
 		}
-		public override object add_child(params object[] args)
+		public virtual object add_child(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "add_child", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -50,12 +50,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "insert_before", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object insert_before(ScriptContext context)
+		public virtual object insert_before(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "insert_before", this, context, ref args, null);
 		}
-		public override object insert_before(params object[] args)
+		public virtual object insert_before(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "insert_before", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -66,12 +66,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "set_name", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object set_name(ScriptContext context)
+		public virtual object set_name(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "set_name", this, context, ref args, null);
 		}
-		public override object set_name(params object[] args)
+		public virtual object set_name(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "set_name", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -82,12 +82,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "node_name", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object node_name(ScriptContext context)
+		public virtual object node_name(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "node_name", this, context, ref args, null);
 		}
-		public override object node_name(params object[] args)
+		public virtual object node_name(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "node_name", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -98,12 +98,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "replace_node", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object replace_node(ScriptContext context)
+		public virtual object replace_node(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "replace_node", this, context, ref args, null);
 		}
-		public override object replace_node(params object[] args)
+		public virtual object replace_node(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "replace_node", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -114,12 +114,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "append_sibling", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object append_sibling(ScriptContext context)
+		public virtual object append_sibling(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "append_sibling", this, context, ref args, null);
 		}
-		public override object append_sibling(params object[] args)
+		public virtual object append_sibling(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "append_sibling", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -130,12 +130,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "prefix", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object prefix(ScriptContext context)
+		public virtual object prefix(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "prefix", this, context, ref args, null);
 		}
-		public override object prefix(params object[] args)
+		public virtual object prefix(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "prefix", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -146,12 +146,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "append_child", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object append_child(ScriptContext context)
+		public virtual object append_child(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "append_child", this, context, ref args, null);
 		}
-		public override object append_child(params object[] args)
+		public virtual object append_child(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "append_child", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -162,12 +162,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "namespace_uri", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object namespace_uri(ScriptContext context)
+		public virtual object namespace_uri(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "namespace_uri", this, context, ref args, null);
 		}
-		public override object namespace_uri(params object[] args)
+		public virtual object namespace_uri(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "namespace_uri", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -178,12 +178,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "set_namespace", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object set_namespace(ScriptContext context)
+		public virtual object set_namespace(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "set_namespace", this, context, ref args, null);
 		}
-		public override object set_namespace(params object[] args)
+		public virtual object set_namespace(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "set_namespace", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -194,12 +194,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "text_concat", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object text_concat(ScriptContext context)
+		public virtual object text_concat(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "text_concat", this, context, ref args, null);
 		}
-		public override object text_concat(params object[] args)
+		public virtual object text_concat(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "text_concat", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -210,12 +210,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "domnode", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object domnode(ScriptContext context)
+		public virtual object domnode(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "domnode", this, context, ref args, null);
 		}
-		public override void domnode(params object[] args)
+		public virtual void domnode(params object[] args)
 		{
 			Externals.InvokeMethod("php_domxml", "domnode", "domnode", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -226,12 +226,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "node_type", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object node_type(ScriptContext context)
+		public virtual object node_type(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "node_type", this, context, ref args, null);
 		}
-		public override object node_type(params object[] args)
+		public virtual object node_type(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "node_type", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -242,12 +242,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "next_sibling", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object next_sibling(ScriptContext context)
+		public virtual object next_sibling(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "next_sibling", this, context, ref args, null);
 		}
-		public override object next_sibling(params object[] args)
+		public virtual object next_sibling(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "next_sibling", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -258,12 +258,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "children", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object children(ScriptContext context)
+		public virtual object children(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "children", this, context, ref args, null);
 		}
-		public override object children(params object[] args)
+		public virtual object children(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "children", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -274,12 +274,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "first_child", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object first_child(ScriptContext context)
+		public virtual object first_child(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "first_child", this, context, ref args, null);
 		}
-		public override object first_child(params object[] args)
+		public virtual object first_child(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "first_child", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -290,12 +290,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "new_child", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object new_child(ScriptContext context)
+		public virtual object new_child(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "new_child", this, context, ref args, null);
 		}
-		public override object new_child(params object[] args)
+		public virtual object new_child(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "new_child", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -306,12 +306,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "is_blank_node", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object is_blank_node(ScriptContext context)
+		public virtual object is_blank_node(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "is_blank_node", this, context, ref args, null);
 		}
-		public override object is_blank_node(params object[] args)
+		public virtual object is_blank_node(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "is_blank_node", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -322,12 +322,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "clone_node", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object clone_node(ScriptContext context)
+		public virtual object clone_node(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "clone_node", this, context, ref args, null);
 		}
-		public override object clone_node(params object[] args)
+		public virtual object clone_node(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "clone_node", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -338,12 +338,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "previous_sibling", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object previous_sibling(ScriptContext context)
+		public virtual object previous_sibling(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "previous_sibling", this, context, ref args, null);
 		}
-		public override object previous_sibling(params object[] args)
+		public virtual object previous_sibling(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "previous_sibling", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -354,12 +354,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "has_attributes", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object has_attributes(ScriptContext context)
+		public virtual object has_attributes(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "has_attributes", this, context, ref args, null);
 		}
-		public override object has_attributes(params object[] args)
+		public virtual object has_attributes(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "has_attributes", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -370,12 +370,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "get_content", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object get_content(ScriptContext context)
+		public virtual object get_content(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "get_content", this, context, ref args, null);
 		}
-		public override object get_content(params object[] args)
+		public virtual object get_content(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "get_content", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -386,12 +386,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "attributes", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object attributes(ScriptContext context)
+		public virtual object attributes(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "attributes", this, context, ref args, null);
 		}
-		public override object attributes(params object[] args)
+		public virtual object attributes(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "attributes", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -402,12 +402,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "node", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object node(ScriptContext context)
+		public virtual object node(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "node", this, context, ref args, null);
 		}
-		public override object node(params object[] args)
+		public virtual object node(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "node", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -418,12 +418,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "last_child", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object last_child(ScriptContext context)
+		public virtual object last_child(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "last_child", this, context, ref args, null);
 		}
-		public override object last_child(params object[] args)
+		public virtual object last_child(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "last_child", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -434,12 +434,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "unlink", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object unlink(ScriptContext context)
+		public virtual object unlink(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "unlink", this, context, ref args, null);
 		}
-		public override object unlink(params object[] args)
+		public virtual object unlink(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "unlink", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -450,12 +450,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "replace_child", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object replace_child(ScriptContext context)
+		public virtual object replace_child(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "replace_child", this, context, ref args, null);
 		}
-		public override object replace_child(params object[] args)
+		public virtual object replace_child(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "replace_child", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -466,12 +466,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "node_value", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object node_value(ScriptContext context)
+		public virtual object node_value(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "node_value", this, context, ref args, null);
 		}
-		public override object node_value(params object[] args)
+		public virtual object node_value(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "node_value", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -482,12 +482,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "add_namespace", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object add_namespace(ScriptContext context)
+		public virtual object add_namespace(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "add_namespace", this, context, ref args, null);
 		}
-		public override object add_namespace(params object[] args)
+		public virtual object add_namespace(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "add_namespace", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -498,12 +498,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "owner_document", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object owner_document(ScriptContext context)
+		public virtual object owner_document(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "owner_document", this, context, ref args, null);
 		}
-		public override object owner_document(params object[] args)
+		public virtual object owner_document(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "owner_document", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -514,12 +514,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "has_child_nodes", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object has_child_nodes(ScriptContext context)
+		public virtual object has_child_nodes(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "has_child_nodes", this, context, ref args, null);
 		}
-		public override object has_child_nodes(params object[] args)
+		public virtual object has_child_nodes(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "has_child_nodes", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -530,12 +530,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "parent_node", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object parent_node(ScriptContext context)
+		public virtual object parent_node(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "parent_node", this, context, ref args, null);
 		}
-		public override object parent_node(params object[] args)
+		public virtual object parent_node(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "parent_node", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -546,12 +546,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "child_nodes", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object child_nodes(ScriptContext context)
+		public virtual object child_nodes(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "child_nodes", this, context, ref args, null);
 		}
-		public override object child_nodes(params object[] args)
+		public virtual object child_nodes(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "child_nodes", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -562,12 +562,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "dump_node", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object dump_node(ScriptContext context)
+		public virtual object dump_node(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "dump_node", this, context, ref args, null);
 		}
-		public override object dump_node(params object[] args)
+		public virtual object dump_node(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "dump_node", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -578,12 +578,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "parent", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object parent(ScriptContext context)
+		public virtual object parent(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "parent", this, context, ref args, null);
 		}
-		public override object parent(params object[] args)
+		public virtual object parent(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "parent", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -594,12 +594,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "unlink_node", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object unlink_node(ScriptContext context)
+		public virtual object unlink_node(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "unlink_node", this, context, ref args, null);
 		}
-		public override object unlink_node(params object[] args)
+		public virtual object unlink_node(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "unlink_node", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -610,12 +610,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "remove_child", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object remove_child(ScriptContext context)
+		public virtual object remove_child(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "remove_child", this, context, ref args, null);
 		}
-		public override object remove_child(params object[] args)
+		public virtual object remove_child(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "remove_child", this, ScriptContext.CurrentContext, ref args, null);
 		}
@@ -626,12 +626,12 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_domxml", "domnode", "set_content", ((PhpObject)instance), stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public override object set_content(ScriptContext context)
+		public virtual object set_content(ScriptContext context)
 		{
 			object[] args = new object[0];
 			return Externals.InvokeMethod("php_domxml", "domnode", "set_content", this, context, ref args, null);
 		}
-		public override object set_content(params object[] args)
+		public virtual object set_content(params object[] args)
 		{
 			return Externals.InvokeMethod("php_domxml", "domnode", "set_content", this, ScriptContext.CurrentContext, ref args, null);
 		}

@@ -56,7 +56,7 @@ namespace PHP.Library
         /// Calls the <c>name</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object name(ScriptContext/*!*/ context)
+        public virtual object name(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "name", (PhpObject)this, context, ref args);
@@ -65,7 +65,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>name</c> method.
         /// </summary>
-        public override object name(params object[] args)
+        public virtual object name(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "name", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -83,7 +83,7 @@ namespace PHP.Library
         /// Calls the <c>system_id</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object system_id(ScriptContext/*!*/ context)
+        public virtual object system_id(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "system_id", (PhpObject)this, context, ref args);
@@ -92,7 +92,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>system_id</c> method.
         /// </summary>
-        public override object system_id(params object[] args)
+        public virtual object system_id(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "system_id", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -110,7 +110,7 @@ namespace PHP.Library
         /// Calls the <c>entities</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object entities(ScriptContext/*!*/ context)
+        public virtual object entities(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "entities", (PhpObject)this, context, ref args);
@@ -119,7 +119,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>entities</c> method.
         /// </summary>
-        public override object entities(params object[] args)
+        public virtual object entities(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "entities", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -137,7 +137,7 @@ namespace PHP.Library
         /// Calls the <c>public_id</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object public_id(ScriptContext/*!*/ context)
+        public virtual object public_id(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "public_id", (PhpObject)this, context, ref args);
@@ -146,7 +146,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>public_id</c> method.
         /// </summary>
-        public override object public_id(params object[] args)
+        public virtual object public_id(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "public_id", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }
@@ -164,7 +164,7 @@ namespace PHP.Library
         /// Calls the <c>notations</c> method.
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public override object notations(ScriptContext/*!*/ context)
+        public virtual object notations(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "notations", (PhpObject)this, context, ref args);
@@ -173,7 +173,7 @@ namespace PHP.Library
         /// <summary>
         /// Calls the <c>notations</c> method.
         /// </summary>
-        public override object notations(params object[] args)
+        public virtual object notations(params object[] args)
         {
             return Externals.InvokeMethod("php_domxml", "domdocumenttype", "notations", (PhpObject)this, ScriptContext.CurrentContext, ref args);
         }

@@ -1,0 +1,101 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace PHP.Core
+{
+	/// <summary>
+	/// PHP's array: an ordered map of integer and string keys to values.
+	/// </summary>
+	[Serializable]
+	public class PhpArray : IEnumerable<KeyValuePair<object, object>>
+	{
+		private readonly OrderedDictionary<object, object> table = new OrderedDictionary<object, object>();
+		private int nextFreeKey;
+
+		public PhpArray()
+		{
+		}
+
+		/// <summary>
+		/// Makes a list of the values under keys 0, 1, ...
+		/// </summary>
+		public PhpArray(params object[] values)
+		{
+			foreach (object value in values) Add(value);
+		}
+
+		/// <summary>The number of items.</summary>
+		public int Count { get { return table.Count; } }
+
+		/// <summary>
+		/// Gets the value under the key (<B>null</B> if there is none), or sets it.
+		/// </summary>
+		public object this[object key]
+		{
+			get
+			{
+				object value;
+				return table.TryGetValue(NormalizeKey(key), out value) ? value : null;
+			}
+			set
+			{
+				key = NormalizeKey(key);
+				table[key] = value;
+				if (key is int && (int)key >= nextFreeKey) nextFreeKey = (int)key + 1;
+			}
+		}
+
+		/// <summary>
+		/// Adds the value under the next free integer key.
+		/// </summary>
+		public void Add(object value)
+		{
+			this[nextFreeKey] = value;
+		}
+
+		/// <summary>Whether the array has the key.</summary>
+		public bool ContainsKey(object key)
+		{
+			return table.ContainsKey(NormalizeKey(key));
+		}
+
+		/// <summary>Removes the key and its value.</summary>
+		public bool Remove(object key)
+		{
+			return table.Remove(NormalizeKey(key));
+		}
+
+		/// <summary>
+		/// Makes a key as PHP does: an integer, or a string that is not a canonical integer.
+		/// </summary>
+		public static object NormalizeKey(object key)
+		{
+			if (key is int) return key;
+			if (key is string)
+			{
+				string s = (string)key;
+				int i;
+				if (s.Length > 0 && s.Length < 11 && Int32.TryParse(s, System.Globalization.NumberStyles.AllowLeadingSign,
+					System.Globalization.CultureInfo.InvariantCulture, out i) && i.ToString(System.Globalization.CultureInfo.InvariantCulture) == s)
+					return i;
+				return s;
+			}
+			if (key is long && (long)key >= Int32.MinValue && (long)key <= Int32.MaxValue) return (int)(long)key;
+			if (key is long) return key;
+			if (key == null) return "";
+			if (key is bool || key is double) return Convert.ObjectToInteger(key);
+			return Convert.ObjectToString(key);
+		}
+
+		public IEnumerator<KeyValuePair<object, object>> GetEnumerator()
+		{
+			return table.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+
+namespace PHP.Core
+{
+	/// <summary>
+	/// A routine called with its arguments on a <see cref="PhpStack"/> frame (an argless stub).
+	/// </summary>
+	public delegate object RoutineDelegate(object instance, PhpStack stack);
+
+	/// <summary>
+	/// The argument frames of dynamic calls: the caller adds a frame, the called stub reads and removes it.
+	/// </summary>
+	public sealed class PhpStack
+	{
+		private readonly List<object[]> frames = new List<object[]>();
+
+		/// <summary>The indices of the top frame's arguments marked for binding (<see cref="Externals.MarkParameterForBinding"/>).</summary>
+		internal readonly List<int> BoundArguments = new List<int>();
+
+		public PhpStack(ScriptContext context)
+		{
+			this.Context = context;
+		}
+
+		/// <summary>The context whose stack this is.</summary>
+		public ScriptContext Context { get; private set; }
+
+		/// <summary>
+		/// Adds a frame of arguments; an argument passed by reference is a <see cref="PhpReference"/>.
+		/// </summary>
+		public void AddFrame(params object[] args)
+		{
+			frames.Add(args ?? new object[0]);
+		}
+
+		/// <summary>
+		/// Removes the top frame.
+		/// </summary>
+		public void RemoveFrame()
+		{
+			frames.RemoveAt(frames.Count - 1);
+			BoundArguments.Clear();
+		}
+
+		/// <summary>The count of arguments in the top frame.</summary>
+		public int ArgCount { get { return Top.Length; } }
+
+		/// <summary>
+		/// Gets the value of PHP argument <paramref name="i"/> (1-based) of the top frame.
+		/// </summary>
+		public object PeekValueUnchecked(int i)
+		{
+			object arg = i >= 1 && i <= Top.Length ? Top[i - 1] : null;
+			PhpReference reference = arg as PhpReference;
+			return reference != null ? reference.value : arg;
+		}
+
+		/// <summary>
+		/// Gets the reference passed at position <paramref name="i"/> (0-based) of the top frame; an argument
+		/// passed by value gets a reference of its own.
+		/// </summary>
+		public PhpReference PeekReferenceUnchecked(int i)
+		{
+			object[] top = Top;
+			if (i < 0 || i >= top.Length) return new PhpReference();
+			PhpReference reference = top[i] as PhpReference;
+			if (reference == null) top[i] = reference = new PhpReference(top[i]);
+			return reference;
+		}
+
+		private object[] Top
+		{
+			get { return frames[frames.Count - 1]; }
+		}
+	}
+}

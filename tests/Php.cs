@@ -1,0 +1,31 @@
+using System.IO;
+using PHP.Core;
+
+namespace PHP.Tests
+{
+	/// <summary>
+	/// Calls an argless stub as the function table does, and reads what the script printed.
+	/// </summary>
+	internal static class Php
+	{
+		/// <summary>
+		/// Pushes the arguments as a frame of the context's stack and calls the stub.
+		/// </summary>
+		public static object Call(RoutineDelegate stub, params object[] args)
+		{
+			ScriptContext context = ScriptContext.CurrentContext;
+			context.Stack.AddFrame(args);
+			return stub(null, context.Stack);
+		}
+
+		/// <summary>
+		/// Sends the context's output to a new writer and returns it.
+		/// </summary>
+		public static StringWriter CaptureOutput()
+		{
+			StringWriter output = new StringWriter();
+			ScriptContext.CurrentContext.Output = output;
+			return output;
+		}
+	}
+}
