@@ -5,6 +5,6 @@ cd "$(dirname "$0")"
 
 SUDO=$([ "$(id -u)" = 0 ] || echo sudo)
 $SUDO apt-get update -qq
-$SUDO env DEBIAN_FRONTEND=noninteractive apt-get install -y -qq php8.2-cli php8.2-xml php8.2-mbstring >/dev/null
+$SUDO env DEBIAN_FRONTEND=noninteractive apt-get install -y -qq php8.2-cli php8.2-xml php8.2-mbstring php8.2-xmlrpc >/dev/null
 
 dotnet test Phalanger.sln

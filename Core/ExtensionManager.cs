@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using PHP.Core.Reflection;
 using PHP.Core.Text;
 
 namespace PHP.Core
@@ -23,6 +24,14 @@ namespace PHP.Core
 		private readonly Process process;
 		private readonly Stream input, output;
 		private readonly Dictionary<long, ExternalResource> resources = new Dictionary<long, ExternalResource>();
+		/// <summary>The wrappers of the objects that the extension manager holds, by their ids.</summary>
+		public readonly Dictionary<long, PhpObject> Objects = new Dictionary<long, PhpObject>();
+
+		/// <summary>The .NET objects and callbacks sent to the extension manager; the id of each is its index + 1.</summary>
+		private readonly List<object> callables = new List<object>();
+
+		/// <summary>The count of the context's user functions that the extension manager has been told of.</summary>
+		private int declared;
 
 		/// <summary>The references bound to each module's variables, in the order of binding.</summary>
 		public readonly Dictionary<string, List<PhpReference>> Bound = new Dictionary<string, List<PhpReference>>();
@@ -75,31 +84,80 @@ namespace PHP.Core
 		}
 
 		/// <summary>
-		/// Sends a request and returns the response, reporting the warnings and printing the output that came with it.
+		/// Sends a request and returns the reply, reporting the warnings and printing the output that came with it, and
+		/// running the callbacks into .NET that the extension makes meanwhile.
 		/// </summary>
-		/// <returns>The response's items, or <B>null</B> if the extension manager has ended (it starts anew on the next call).</returns>
+		/// <returns>The reply's items, or <B>null</B> if the extension manager has ended (it starts anew on the next call).</returns>
 		public PhpArray Request(ScriptContext context, params object[] request)
 		{
-			PhpArray response;
+			if (declared < context.DeclaredFunctions.Count)
+			{
+				PhpArray names = new PhpArray(context.DeclaredFunctions.GetRange(declared, context.DeclaredFunctions.Count - declared).ToArray());
+				declared = context.DeclaredFunctions.Count;
+				if (Request(context, "declare", names) == null) return null;
+			}
+
+			Exception failure = null;
+			PhpArray reply;
 			try
 			{
-				MemoryStream message = new MemoryStream();
-				Encode(message, new PhpArray(request));
-				byte[] header = Encoding.ASCII.GetBytes(message.Length.ToString(CultureInfo.InvariantCulture) + "\n");
-				input.Write(header, 0, header.Length);
-				message.WriteTo(input);
-				input.Flush();
-
-				byte[] reply = ReadMessage();
-				int i = 0;
-				response = (PhpArray)Decode(reply, ref i);
+				reply = Send(context, new PhpArray(request));
+				while ((string)reply[0] == "cb")
+				{
+					object result = null;
+					try
+					{
+						result = Callback(reply);
+					}
+					catch (Exception e)
+					{
+						failure = failure ?? e;
+					}
+					reply = Send(context, new PhpArray("return", result));
+				}
 			}
 			catch (IOException e)
 			{
 				return Ended(context, e.Message);
 			}
+			if (failure != null) throw failure;
+			return reply;
+		}
 
-			foreach (KeyValuePair<object, object> item in (PhpArray)response[1])
+		/// <summary>
+		/// Runs a callback of the extension: <c>["cb", events, 0, function, args]</c>, or <c>["cb", events, id, method, args]</c>
+		/// of a .NET object or callback sent to the extension manager.
+		/// </summary>
+		private object Callback(PhpArray request)
+		{
+			int id = Convert.ObjectToInteger(request[2]);
+			string name = (string)request[3];
+			object[] args = new object[((PhpArray)request[4]).Count];
+			int i = 0;
+			foreach (KeyValuePair<object, object> item in (PhpArray)request[4]) args[i++] = item.Value;
+
+			object target = id > 0 ? callables[id - 1] : null;
+			PhpCallback callback = target as PhpCallback ?? (target != null ? new PhpCallback((DObject)target, name) : new PhpCallback(name));
+			return callback.Invoke(args);
+		}
+
+		/// <summary>
+		/// Sends a message and reads the reply, reporting the warnings and printing the output that came with it.
+		/// </summary>
+		private PhpArray Send(ScriptContext context, PhpArray request)
+		{
+			MemoryStream message = new MemoryStream();
+			Encode(message, request);
+			byte[] header = Encoding.ASCII.GetBytes(message.Length.ToString(CultureInfo.InvariantCulture) + "\n");
+			input.Write(header, 0, header.Length);
+			message.WriteTo(input);
+			input.Flush();
+
+			byte[] bytes = ReadMessage();
+			int position = 0;
+			PhpArray reply = (PhpArray)Decode(context, bytes, ref position);
+
+			foreach (KeyValuePair<object, object> item in (PhpArray)reply[1])
 			{
 				PhpArray warning = item.Value as PhpArray;
 				if (warning == null)
@@ -111,7 +169,7 @@ namespace PHP.Core
 				PhpException.Throw(level == (int)PhpError.Notice || level == (int)PhpError.UserNotice ? PhpError.Notice : PhpError.Warning,
 					Convert.ObjectToString(warning[1]));
 			}
-			return response;
+			return reply;
 		}
 
 		private PhpArray Ended(ScriptContext context, string reason)
@@ -175,6 +233,17 @@ namespace PHP.Core
 				Write(stream, "o" + ((PhpObject)value).ExternalId + ";");
 				Encode(stream, "");
 			}
+			else if (value is PhpCallback && ((PhpCallback)value).Routine == null)
+			{
+				PhpCallback callback = (PhpCallback)value;
+				Encode(stream, callback.Instance != null ? new PhpArray(callback.Instance, callback.RoutineName) : (object)callback.RoutineName);
+			}
+			else if (value is PhpCallback || value is DObject)
+			{
+				int id = callables.IndexOf(value) + 1;
+				if (id == 0) callables.Add(value);
+				Write(stream, "c" + (id == 0 ? callables.Count : id) + ";");
+			}
 			else
 			{
 				byte[] bytes = value is PhpBytes ? ((PhpBytes)value).Data : BinaryEncoding.GetBytes(Convert.ObjectToString(value));
@@ -189,7 +258,7 @@ namespace PHP.Core
 			stream.Write(bytes, 0, bytes.Length);
 		}
 
-		private object Decode(byte[] message, ref int i)
+		private object Decode(ScriptContext context, byte[] message, ref int i)
 		{
 			char tag = (char)message[i++];
 			switch (tag)
@@ -221,15 +290,15 @@ namespace PHP.Core
 						PhpArray array = new PhpArray();
 						for (int j = 0; j < count; j++)
 						{
-							object key = Decode(message, ref i);
-							array[key] = Decode(message, ref i);
+							object key = Decode(context, message, ref i);
+							array[key] = Decode(context, message, ref i);
 						}
 						return array;
 					}
 				case 'r':
 					{
 						long id = Int64.Parse(ReadUntil(message, ref i, ';'), CultureInfo.InvariantCulture);
-						string type = Convert.ObjectToString(Decode(message, ref i));
+						string type = Convert.ObjectToString(Decode(context, message, ref i));
 						ExternalResource resource;
 						if (!resources.TryGetValue(id, out resource)) resources[id] = resource = new ExternalResource(id, type);
 						return resource;
@@ -237,9 +306,18 @@ namespace PHP.Core
 				case 'o':
 					{
 						long id = Int64.Parse(ReadUntil(message, ref i, ';'), CultureInfo.InvariantCulture);
-						Decode(message, ref i);
-						return null;
+						string className = Convert.ObjectToString(Decode(context, message, ref i));
+						PhpObject obj;
+						Type type;
+						if (!Objects.TryGetValue(id, out obj) && LibraryTypes.WrapperTypes.TryGetValue(className, out type))
+						{
+							Objects[id] = obj = (PhpObject)Activator.CreateInstance(type, context, true);
+							obj.ExternalId = (int)id;
+						}
+						return obj;
 					}
+				case 'c':
+					return callables[Int32.Parse(ReadUntil(message, ref i, ';'), CultureInfo.InvariantCulture) - 1];
 				default:
 					throw new EndOfStreamException("malformed response");
 			}

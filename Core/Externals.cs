@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace PHP.Core
 {
@@ -108,7 +109,7 @@ namespace PHP.Core
 			PhpArray response = manager.Request(context, "bound", moduleName, unbind);
 			if (response == null) return;
 
-			foreach (KeyValuePair<object, object> item in (PhpArray)response[0])
+			foreach (KeyValuePair<object, object> item in (PhpArray)response[2])
 				bound[(int)item.Key].value = item.Value;
 			if (unbind) manager.Bound.Remove(moduleName);
 		}
@@ -141,11 +142,14 @@ namespace PHP.Core
 			ExtensionManager manager = ExtensionManager.Get(context);
 			if (manager == null) return null;
 
+			int count = args.Length;
+			while (count > 0 && args[count - 1] == Missing.Value) count--;
+
 			PhpArray refs = new PhpArray();
-			for (int i = 0; i < byRef.Length; i++) if (byRef[i]) refs.Add(i);
+			for (int i = 0; i < count; i++) if (byRef[i]) refs.Add(i);
 
 			PhpArray response = manager.Request(context, "call", moduleName, className, name, self != null ? (object)self.ExternalId : null,
-				new PhpArray(args), refs, bind);
+				new PhpArray(args[..count]), refs, bind);
 			if (response == null) return null;
 
 			foreach (KeyValuePair<object, object> item in bind)
@@ -155,14 +159,18 @@ namespace PHP.Core
 				bound.Add((PhpReference)args[(int)item.Value]);
 			}
 
-			foreach (KeyValuePair<object, object> item in (PhpArray)response[2])
+			foreach (KeyValuePair<object, object> item in (PhpArray)response[3])
 			{
 				int i = (int)item.Key;
 				if (args[i] is PhpReference) ((PhpReference)args[i]).value = item.Value;
 				else args[i] = item.Value;
 			}
-			if (self != null) self.ExternalId = Convert.ObjectToInteger(response[3]);
-			return response[0];
+			if (self != null && self.ExternalId == 0)
+			{
+				self.ExternalId = Convert.ObjectToInteger(response[4]);
+				manager.Objects[self.ExternalId] = self;
+			}
+			return response[2];
 		}
 
 		#endregion

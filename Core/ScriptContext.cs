@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using PHP.Core.Reflection;
 
 namespace PHP.Core
 {
@@ -32,6 +34,35 @@ namespace PHP.Core
 
 		/// <summary>The levels of errors that are reported (error_reporting).</summary>
 		public PhpError ErrorReportingLevel { get; set; }
+
+		#region Functions
+
+		private readonly Dictionary<string, RoutineDelegate> userFunctions = new Dictionary<string, RoutineDelegate>(StringComparer.OrdinalIgnoreCase);
+
+		/// <summary>The names of the user functions in the order of their declaration.</summary>
+		internal readonly List<string> DeclaredFunctions = new List<string>();
+
+		/// <summary>
+		/// Declares a user function, as a compiled script declares its functions; a name that is taken is a fatal error.
+		/// </summary>
+		public void DeclareFunction(string name, RoutineDelegate routine)
+		{
+			if (GetFunction(name) != null) PhpException.Throw(PhpError.Error, "Cannot redeclare " + name + "()");
+			userFunctions[name] = routine;
+			DeclaredFunctions.Add(name);
+		}
+
+		/// <summary>
+		/// Gets the argless stub of the library function or the user function of the name (case-insensitive), or <B>null</B>.
+		/// </summary>
+		public RoutineDelegate GetFunction(string name)
+		{
+			RoutineDelegate routine;
+			if (LibraryTypes.Functions.TryGetValue(name, out routine) || userFunctions.TryGetValue(name, out routine)) return routine;
+			return null;
+		}
+
+		#endregion
 
 		/// <summary>The extension manager that runs this context's extension calls, once started.</summary>
 		internal ExtensionManager ExtensionManager { get; set; }

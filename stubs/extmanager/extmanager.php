@@ -5,12 +5,15 @@
  * modules beside this file (php_<module>.php), loaded on a module's first call.
  *
  * One process serves one ScriptContext. Each message, both ways, is its length in digits, a new line and one
- * value (see PHP.Core.ExtensionManager for the encoding). Requests:
+ * value (see PHP.Core.ExtensionManager for the encoding). Requests and their replies:
  *   ["call", module, class|null, name, object id|null, args, by-ref indices, indices to bind]
- *       => [result, events, by-ref values, object id]
- *   ["bound", module, unbind] => [values of the module's bound variables, events]
+ *       => ["ret", events, result, by-ref values, object id]
+ *   ["bound", module, unbind] => ["ret", events, values of the module's bound variables]
+ *   ["declare", names] => ["ret", events]: the user functions of the .NET side, callable here from now on
  * The events are the output and the warnings of the call, in order. Resources and objects stay here; the other
- * side holds their ids.
+ * side holds their ids. While a call runs, the extension may call back into .NET: a user function, or a method of
+ * a .NET object (a DotNet proxy here); that is the message ["cb", events, object id|0, name, args], answered by
+ * ["return", result] after any number of requests that the callback makes meanwhile.
  */
 
 error_reporting(E_ALL);
@@ -23,7 +26,7 @@ const RESOURCE_CLASSES = [
 	'OpenSSLCertificateSigningRequest' => 'OpenSSL X.509 CSR', 'Shmop' => 'shmop', 'FTP\Connection' => 'ftp',
 	'PgSql\Connection' => 'pgsql link', 'PgSql\Result' => 'pgsql result', 'PgSql\Lob' => 'pgsql large object',
 	'LDAP\Connection' => 'ldap link', 'LDAP\Result' => 'ldap result', 'LDAP\ResultEntry' => 'ldap result entry',
-	'IMAP\Connection' => 'imap', 'Dba\Connection' => 'dba',
+	'IMAP\Connection' => 'imap', 'Dba\Connection' => 'dba', 'XmlRpcServer' => 'xmlrpc server',
 ];
 
 /** The extension of each module whose name is not php_<extension>. */
@@ -48,6 +51,16 @@ if (extension_loaded('zlib') && !function_exists('gzgetss')) {
 
 #region Encoding
 
+/** A .NET object or callback that was sent here: its methods, or itself, are called back on the .NET side. */
+final class DotNet
+{
+	public function __construct(public int $id) {}
+
+	public function __call($name, $args) { return callback($this->id, $name, $args); }
+
+	public function __invoke(...$args) { return callback($this->id, null, $args); }
+}
+
 function encode($value)
 {
 	global $resources, $objects;
@@ -61,6 +74,7 @@ function encode($value)
 		foreach ($value as $k => $v) $s .= encode($k) . encode($v);
 		return $s;
 	}
+	if ($value instanceof DotNet) return "c{$value->id};";
 	if (is_object($value) && isset(RESOURCE_CLASSES[get_class($value)])) {
 		$objects[$id = spl_object_id($value)] = $value;
 		return 'r-' . $id . ';' . encode(RESOURCE_CLASSES[get_class($value)]);
@@ -80,12 +94,13 @@ function decode($s, &$i)
 	switch ($tag) {
 		case 'N': return null;
 		case 'b': return $s[$i++] === '1';
-		case 'i': case 'd': case 'r': case 'o':
+		case 'i': case 'd': case 'r': case 'o': case 'c':
 			$end = strpos($s, ';', $i);
 			$text = substr($s, $i, $end - $i);
 			$i = $end + 1;
 			if ($tag === 'i') return (int)$text;
 			if ($tag === 'd') return $text === 'NAN' ? NAN : ($text === 'INF' ? INF : ($text === '-INF' ? -INF : (float)$text));
+			if ($tag === 'c') return new DotNet((int)$text);
 			decode($s, $i);
 			if ($tag === 'o' || $text[0] === '-') return $objects[abs((int)$text)] ?? null;
 			return $resources[(int)$text] ?? null;
@@ -172,12 +187,24 @@ function call($module, $class, $name, $self, $args, $refs, $bind)
 	$values = [];
 	foreach ($refs as $i) $values[$i] = $args[$i] ?? null;
 	foreach ($bind as $i) $bound[$module][] = &$args[$i];
-	return [$result, null, $values, $self];
+	return ['ret', null, $result, $values, $self];
+}
+
+/** Calls back the .NET side and serves its requests until the callback returns. */
+function callback($id, $name, $args)
+{
+	global $events;
+	keep_output();
+	send(['cb', $events, $id, $name, $args]);
+	$events = [];
+	while (($request = receive())[0] !== 'return') send(dispatch($request));
+	return $request[1];
 }
 
 function dispatch($request)
 {
 	global $events, $bound;
+	$outer = $events;
 	$events = [];
 	ob_start();
 	switch ($request[0]) {
@@ -185,27 +212,44 @@ function dispatch($request)
 			$reply = call(...array_slice($request, 1));
 			break;
 		case 'bound':
-			$reply = [$bound[$request[1]] ?? [], null];
+			$reply = ['ret', null, $bound[$request[1]] ?? []];
 			if ($request[2]) unset($bound[$request[1]]);
+			break;
+		case 'declare':
+			foreach ($request[1] as $name) {
+				if (preg_match('/^[A-Za-z_][A-Za-z0-9_]*$/', $name) && !function_exists($name))
+					eval("function $name(...\$args) { return callback(0, '$name', \$args); }");
+			}
+			$reply = ['ret', null];
 			break;
 	}
 	keep_output();
 	ob_end_clean();
 	$reply[1] = $events;
+	$events = $outer;
 	return $reply;
 }
 
-#endregion
-
-while (($line = fgets(STDIN)) !== false) {
+function receive()
+{
+	if (($line = fgets(STDIN)) === false) exit;
 	for ($message = '', $length = (int)$line; strlen($message) < $length; $message .= $chunk) {
 		if (($chunk = fread(STDIN, $length - strlen($message))) === false || $chunk === '') exit;
 	}
 	$i = 0;
-	$reply = encode(dispatch(decode($message, $i)));
+	return decode($message, $i);
+}
+
+function send($reply)
+{
+	$reply = encode($reply);
 	$reply = strlen($reply) . "\n" . $reply;
 	for ($written = 0; $written < strlen($reply); $written += $n) {
 		if (!($n = fwrite(STDOUT, substr($reply, $written)))) exit;
 	}
 	fflush(STDOUT);
 }
+
+#endregion
+
+while (true) send(dispatch(receive()));

@@ -146,7 +146,7 @@ namespace PHP.Dynamic
 		public static object xmlrpc_decode_request(object instance, PhpStack stack)
 		{
 			const string phpName = "php_xmlrpc";
-			return Externals.InvokeFunctionDynamic(phpName, "xmlrpc_decode_request", stack);
+			return Externals.InvokeFunctionDynamic(phpName, "xmlrpc_decode_request", stack, new int[] { 0, 1 });
 		}
 		public static object xmlrpc_decode(object instance, PhpStack stack)
 		{

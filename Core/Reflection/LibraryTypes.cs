@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+
+namespace PHP.Core.Reflection
+{
+	/// <summary>
+	/// What the libraries offer, found by reflection: the PHP functions, each by its argless stub (the static methods
+	/// of the classes in <c>PHP.Dynamic</c>), and the classes that wrap the extensions' PHP classes.
+	/// </summary>
+	public static class LibraryTypes
+	{
+		/// <summary>The library assemblies loaded beside this one, when the application has not loaded them yet.</summary>
+		private static readonly string[] libraryAssemblies = { "PhpNetExtensions", "PhpNetClassLibrary" };
+
+		private static Dictionary<string, RoutineDelegate> functions;
+		private static Dictionary<string, Type> wrapperTypes;
+
+		/// <summary>
+		/// The library functions by their PHP names (case-insensitive).
+		/// </summary>
+		public static Dictionary<string, RoutineDelegate> Functions
+		{
+			get { Load(); return functions; }
+		}
+
+		/// <summary>
+		/// The .NET classes that wrap the extensions' PHP classes, by the PHP class names (case-insensitive).
+		/// </summary>
+		public static Dictionary<string, Type> WrapperTypes
+		{
+			get { Load(); return wrapperTypes; }
+		}
+
+		private static void Load()
+		{
+			lock (libraryAssemblies)
+			{
+				if (functions != null) return;
+
+				foreach (string name in libraryAssemblies)
+				{
+					try { Assembly.Load(name); }
+					catch (FileNotFoundException) { }
+				}
+
+				Dictionary<string, RoutineDelegate> found = new Dictionary<string, RoutineDelegate>(StringComparer.OrdinalIgnoreCase);
+				wrapperTypes = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+				foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+				{
+					if (assembly != typeof(LibraryTypes).Assembly && Array.IndexOf(libraryAssemblies, assembly.GetName().Name) < 0) continue;
+
+					foreach (Type type in assembly.GetExportedTypes())
+					{
+						if (type.Namespace == "PHP.Dynamic")
+						{
+							foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
+							{
+								ParameterInfo[] ps = method.GetParameters();
+								if (method.ReturnType == typeof(object) && ps.Length == 2 && ps[0].ParameterType == typeof(object) && ps[1].ParameterType == typeof(PhpStack))
+									found[method.Name] = (RoutineDelegate)Delegate.CreateDelegate(typeof(RoutineDelegate), method);
+							}
+						}
+						else if (type.IsSubclassOf(typeof(PhpObject)) && !type.IsAbstract)
+						{
+							string className = PhpTypeDesc.Get(type).ClassName;
+							if (className != null && !wrapperTypes.ContainsKey(className)) wrapperTypes[className] = type;
+						}
+					}
+				}
+				functions = found;
+			}
+		}
+	}
+}
