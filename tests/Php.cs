@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using PHP.Core;
 
@@ -16,6 +18,26 @@ namespace PHP.Tests
 			ScriptContext context = ScriptContext.CurrentContext;
 			context.Stack.AddFrame(args);
 			return stub(null, context.Stack);
+		}
+
+		/// <summary>
+		/// A new directory for a test's files.
+		/// </summary>
+		public static string TempDirectory()
+		{
+			return Directory.CreateTempSubdirectory("phalanger").FullName;
+		}
+
+		/// <summary>
+		/// Runs a command of the machine and waits for it, failing the test if it fails.
+		/// </summary>
+		public static void Run(string command, params string[] args)
+		{
+			using (Process process = Process.Start(command, args))
+			{
+				process.WaitForExit();
+				if (process.ExitCode != 0) throw new InvalidOperationException(command + " failed");
+			}
 		}
 
 		/// <summary>

@@ -2,7 +2,9 @@
 /*
  * Stand-in for Phalanger's extension manager: the host that runs the native PHP extensions which the managed
  * wrappers call through PHP.Core.Externals. Here the extensions are Debian's PHP 8.2 modules, or the replacement
- * modules beside this file (php_<module>.php), loaded on a module's first call.
+ * modules beside this file (php_<module>.php), loaded on a module's first call. For a served module, that file adds
+ * the PHP 4 functions that PHP 8.2 lacks, from their PHP 8.2 counterparts, and returns false if the module is missing;
+ * a function in the module's namespace (php_shmop\shmop_open) is called in place of PHP 8.2's of that name.
  *
  * One process serves one ScriptContext. Each message, both ways, is its length in digits, a new line and one
  * value (see PHP.Core.ExtensionManager for the encoding). Requests and their replies:
@@ -27,6 +29,7 @@ const RESOURCE_CLASSES = [
 	'PgSql\Connection' => 'pgsql link', 'PgSql\Result' => 'pgsql result', 'PgSql\Lob' => 'pgsql large object',
 	'LDAP\Connection' => 'ldap link', 'LDAP\Result' => 'ldap result', 'LDAP\ResultEntry' => 'ldap result entry',
 	'IMAP\Connection' => 'imap', 'Dba\Connection' => 'dba', 'XmlRpcServer' => 'xmlrpc server',
+	'SocketIovec' => 'socket i/o vector', 'PsFont' => 'gd PS font',
 ];
 
 /** The extension of each module whose name is not php_<extension>. */
@@ -36,18 +39,6 @@ $resources = [];
 $objects = [];
 $bound = [];
 $events = [];
-
-#region PHP 4 functions that PHP 8.2 lacks
-
-if (extension_loaded('zlib') && !function_exists('gzgetss')) {
-	function gzgetss($zp, $length = null, $allowable_tags = null)
-	{
-		$line = $length === null ? gzgets($zp) : gzgets($zp, $length);
-		return $line === false ? false : strip_tags($line, $allowable_tags);
-	}
-}
-
-#endregion
 
 #region Encoding
 
@@ -127,16 +118,19 @@ function decode($s, &$i)
 
 #region Calls
 
-/** Whether the module is here, loading its replacement on first use. */
+/** Whether the module is here, loading the file of its name on first use. */
 function module($name)
 {
 	static $loaded = [];
 	if (isset($loaded[$name])) return $loaded[$name];
-	if (is_file($file = __DIR__ . "/$name.php")) {
-		require_once $file;
-		return $loaded[$name] = true;
-	}
+	if (is_file($file = __DIR__ . "/$name.php")) return $loaded[$name] = (require $file) !== false;
 	return $loaded[$name] = extension_loaded(EXTENSIONS[$name] ?? substr($name, 4));
+}
+
+/** Declares each function of the names as calling its PHP 8.2 counterpart with the same arguments. */
+function aliases(array $aliases)
+{
+	foreach ($aliases as $alias => $function) eval("function $alias(...\$args) { return $function(...\$args); }");
 }
 
 /** Keeps the output so far and then the warning, in order. */
@@ -170,7 +164,8 @@ function call($module, $class, $name, $self, $args, $refs, $bind)
 		if (!module($module)) {
 			warn(E_WARNING, "$name(): the module $module is not available");
 		} elseif ($class === null) {
-			if (function_exists($name)) $result = $name(...$args);
+			$function = function_exists("$module\\$name") ? "$module\\$name" : $name;
+			if (function_exists($function)) $result = $function(...$args);
 			else warn(E_WARNING, "Call to undefined function $name()");
 		} else {
 			$object = $self ? $objects[$self] : null;

@@ -95,10 +95,10 @@ namespace PHP.Library
 		/// <returns>If <paramref name="spool"/> is true then the jpeg file is returned as a string.</returns>
 		[ImplementsFunction("iptcembed")]
 		[return: CastToFalse]
-		public static PhpArray iptcembed(string iptcdata, string jpeg_file_name, int spool)
+		public static object iptcembed(string iptcdata, string jpeg_file_name, int spool)
 		{
 			object[] args = new object[] { iptcdata, jpeg_file_name, spool };
-			return Externals.InvokeFunction("php_image", "iptcembed", ref args, null) as PhpArray;
+			return Externals.InvokeFunction("php_image", "iptcembed", ref args, null);
 		}
 
 		/// <summary>
@@ -108,10 +108,10 @@ namespace PHP.Library
 		/// <param name="jpeg_file_name">Path to the JPEG image.</param>
 		[ImplementsFunction("iptcembed")]
 		[return: CastToFalse]
-		public static PhpArray iptcembed(string iptcdata, string jpeg_file_name)
+		public static object iptcembed(string iptcdata, string jpeg_file_name)
 		{
 			object[] args = new object[] { iptcdata, jpeg_file_name };
-			return Externals.InvokeFunction("php_image", "iptcembed", ref args, null) as PhpArray;
+			return Externals.InvokeFunction("php_image", "iptcembed", ref args, null);
 		}
 
 		/// <summary>
@@ -144,7 +144,10 @@ namespace PHP.Library
 		public static PhpArray getimagesize(string filename, PhpArray imageinfo)
 		{
 			object[] args = new object[] { filename, imageinfo };
-			return Externals.InvokeFunction("php_image", "getimagesize", ref args, null) as PhpArray;
+			PhpArray result = Externals.InvokeFunction("php_image", "getimagesize", ref args, new int[] { 1 }) as PhpArray;
+			PhpArray info = args[1] as PhpArray;
+			if (info != null && info != imageinfo) foreach (System.Collections.Generic.KeyValuePair<object, object> item in info) imageinfo[item.Key] = item.Value;
+			return result;
 		}
 
 		/// <summary>

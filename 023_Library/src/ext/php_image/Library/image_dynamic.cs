@@ -25,7 +25,7 @@ namespace PHP.Dynamic
 		}
 		public static object getimagesize(object instance, PhpStack stack)
 		{
-			return Externals.InvokeFunctionDynamic("php_image", "getimagesize", stack, null) ?? false;
+			return Externals.InvokeFunctionDynamic("php_image", "getimagesize", stack, new int[] { 0, 1 }) ?? false;
 		}
 	}
 

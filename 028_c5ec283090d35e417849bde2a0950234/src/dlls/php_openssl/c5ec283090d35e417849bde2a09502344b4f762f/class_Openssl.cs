@@ -25,7 +25,7 @@ namespace PHP.Dynamic
         /// <see cref="PHP.Library.PhpOpenSsl.openssl_public_decrypt"/>
         public static object openssl_public_decrypt(object instance,PHP.Core.PhpStack stack)
         {
-            return PHP.Core.Externals.InvokeFunctionDynamic("php_openssl","openssl_public_decrypt",stack,null);
+            return PHP.Core.Externals.InvokeFunctionDynamic("php_openssl","openssl_public_decrypt",stack,new int[]{0,1});
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace PHP.Dynamic
         /// <see cref="PHP.Library.PhpOpenSsl.openssl_public_encrypt"/>
         public static object openssl_public_encrypt(object instance,PHP.Core.PhpStack stack)
         {
-            return PHP.Core.Externals.InvokeFunctionDynamic("php_openssl","openssl_public_encrypt",stack,null);
+            return PHP.Core.Externals.InvokeFunctionDynamic("php_openssl","openssl_public_encrypt",stack,new int[]{0,1});
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace PHP.Dynamic
         /// <see cref="PHP.Library.PhpOpenSsl.openssl_private_encrypt"/>
         public static object openssl_private_encrypt(object instance,PHP.Core.PhpStack stack)
         {
-            return PHP.Core.Externals.InvokeFunctionDynamic("php_openssl","openssl_private_encrypt",stack,null);
+            return PHP.Core.Externals.InvokeFunctionDynamic("php_openssl","openssl_private_encrypt",stack,new int[]{0,1});
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace PHP.Dynamic
         /// <see cref="PHP.Library.PhpOpenSsl.openssl_private_decrypt"/>
         public static object openssl_private_decrypt(object instance,PHP.Core.PhpStack stack)
         {
-            return PHP.Core.Externals.InvokeFunctionDynamic("php_openssl","openssl_private_decrypt",stack,null);
+            return PHP.Core.Externals.InvokeFunctionDynamic("php_openssl","openssl_private_decrypt",stack,new int[]{0,1});
         }
 
         /// <summary>
