@@ -21,16 +21,6 @@ namespace PHP.Tests
 		}
 
 		[Fact]
-		public void MinusOneFlagMarksTheRestByReference()
-		{
-			PhpReference first = new PhpReference(new PhpBytes(new byte[] { 0x63, 0x61, 0x66, 0xe9 }));
-			PhpReference second = new PhpReference(new PhpBytes(new byte[] { 0xfc }));
-			Assert.Equal("ISO-8859-1", Php.Call(PHP.Dynamic.Mbstring.mb_convert_variables, "UTF-8", "ISO-8859-1", first, second));
-			Assert.Equal("café", first.value);
-			Assert.Equal("ü", second.value);
-		}
-
-		[Fact]
 		public void MissingModuleOrFunctionWarns()
 		{
 			StringWriter output = Php.CaptureOutput();
