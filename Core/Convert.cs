@@ -118,5 +118,23 @@ namespace PHP.Core
 		}
 
 		#endregion
+
+		#region ObjectToCallback
+
+		/// <summary>
+		/// Converts a value to a callback: a function's name, or array(object, method name); <B>null</B> if it is neither.
+		/// </summary>
+		public static PhpCallback ObjectToCallback(object obj)
+		{
+			if (obj is PhpCallback) return (PhpCallback)obj;
+			if (obj is RoutineDelegate) return new PhpCallback((RoutineDelegate)obj);
+			if (obj is string || obj is PhpBytes) return new PhpCallback(ObjectToString(obj));
+
+			PhpArray array = obj as PhpArray;
+			if (array != null && array.Count == 2 && array[0] is DObject && array[1] is string) return new PhpCallback((DObject)array[0], (string)array[1]);
+			return null;
+		}
+
+		#endregion
 	}
 }

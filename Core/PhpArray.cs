@@ -67,6 +67,15 @@ namespace PHP.Core
 		}
 
 		/// <summary>
+		/// Removes all items; the next free integer key is 0 again.
+		/// </summary>
+		public void Clear()
+		{
+			table.Clear();
+			nextFreeKey = 0;
+		}
+
+		/// <summary>
 		/// Makes a key as PHP does: an integer, or a string that is not a canonical integer.
 		/// </summary>
 		public static object NormalizeKey(object key)

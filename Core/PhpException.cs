@@ -1,4 +1,5 @@
 using System;
+using PHP.Core.Resources;
 
 namespace PHP.Core
 {
@@ -59,7 +60,15 @@ namespace PHP.Core
 		/// </summary>
 		public static void InvalidArgumentCount(string typeName, string functionName)
 		{
-			Throw(PhpError.Warning, "Wrong parameter count for " + (typeName != null ? typeName + "::" : "") + functionName + "()");
+			Throw(PhpError.Warning, String.Format(ManagedResources.InvalidArgumentCount, (typeName != null ? typeName + "::" : "") + functionName));
+		}
+
+		/// <summary>
+		/// Reports that a function was given a value of a type that does not convert to the type due.
+		/// </summary>
+		public static void InvalidImplicitCast(object value, string typeName, string functionName)
+		{
+			Throw(PhpError.Warning, String.Format(ManagedResources.InvalidImplicitCast, functionName, typeName, PhpVariable.GetTypeName(value)));
 		}
 
 		private static string ErrorName(PhpError error)

@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using PHP.Core;
+using Convert = PHP.Core.Convert;
 
 namespace PHP.Tests
 {
@@ -18,6 +20,34 @@ namespace PHP.Tests
 			ScriptContext context = ScriptContext.CurrentContext;
 			context.Stack.AddFrame(args);
 			return stub(null, context.Stack);
+		}
+
+		/// <summary>
+		/// Calls the function of the name as the function table finds it.
+		/// </summary>
+		public static object Call(string function, params object[] args)
+		{
+			RoutineDelegate stub = ScriptContext.CurrentContext.GetFunction(function);
+			if (stub == null) throw new InvalidOperationException(function + " is not in the function table");
+			return Call(stub, args);
+		}
+
+		/// <summary>
+		/// An array of the keys and values given in turn.
+		/// </summary>
+		public static PhpArray Map(params object[] keysAndValues)
+		{
+			PhpArray array = new PhpArray();
+			for (int i = 0; i < keysAndValues.Length; i += 2) array[keysAndValues[i]] = keysAndValues[i + 1];
+			return array;
+		}
+
+		/// <summary>
+		/// The items of an array as "key=value" joined by spaces, as print_r would list them.
+		/// </summary>
+		public static string Dump(object array)
+		{
+			return String.Join(" ", ((PhpArray)array).Select(item => item.Key + "=" + Convert.ObjectToString(item.Value)));
 		}
 
 		/// <summary>
