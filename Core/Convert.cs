@@ -119,6 +119,14 @@ namespace PHP.Core
 
 		#endregion
 
+		/// <summary>
+		/// Converts a value to bytes: a string's bytes (<see cref="Text.BinaryEncoding"/>), or the bytes given.
+		/// </summary>
+		public static PhpBytes ObjectToPhpBytes(object obj)
+		{
+			return obj as PhpBytes ?? new PhpBytes(ObjectToString(obj));
+		}
+
 		#region ObjectToCallback
 
 		/// <summary>

@@ -8,7 +8,7 @@ namespace PHP.Core
 	/// PHP's array: an ordered map of integer and string keys to values.
 	/// </summary>
 	[Serializable]
-	public class PhpArray : IEnumerable<KeyValuePair<object, object>>
+	public class PhpArray : IEnumerable<KeyValuePair<object, object>>, IDictionary
 	{
 		private readonly OrderedDictionary<object, object> table = new OrderedDictionary<object, object>();
 		private int nextFreeKey;
@@ -106,5 +106,21 @@ namespace PHP.Core
 		{
 			return GetEnumerator();
 		}
+
+		#region IDictionary
+
+		void IDictionary.Add(object key, object value) { this[key] = value; }
+		bool IDictionary.Contains(object key) { return ContainsKey(key); }
+		void IDictionary.Remove(object key) { Remove(key); }
+		IDictionaryEnumerator IDictionary.GetEnumerator() { return ((IDictionary)table).GetEnumerator(); }
+		ICollection IDictionary.Keys { get { return ((IDictionary)table).Keys; } }
+		ICollection IDictionary.Values { get { return ((IDictionary)table).Values; } }
+		bool IDictionary.IsFixedSize { get { return false; } }
+		bool IDictionary.IsReadOnly { get { return false; } }
+		bool ICollection.IsSynchronized { get { return false; } }
+		object ICollection.SyncRoot { get { return table; } }
+		void ICollection.CopyTo(Array array, int index) { ((ICollection)table).CopyTo(array, index); }
+
+		#endregion
 	}
 }
