@@ -145,7 +145,7 @@ namespace PHP.Library
 		public static void Shuffle(PhpArray array)
 		{
 			object[] values = array.Select(item => item.Value).ToArray();
-			Random.Shared.Shuffle(values);
+			PhpMath.Generator.Shuffle(values);
 			array.Clear();
 			foreach (object value in values) array.Add(value);
 		}
@@ -166,12 +166,12 @@ namespace PHP.Library
 				return null;
 			}
 			List<object> keys = array.Select(item => item.Key).ToList();
-			if (count == 1) return keys[Random.Shared.Next(keys.Count)];
+			if (count == 1) return keys[PhpMath.Generator.Next(keys.Count)];
 
 			PhpArray result = new PhpArray();
 			for (int i = 0, left = keys.Count; count > 0; i++, left--)
 			{
-				if (Random.Shared.Next(left) < count)
+				if (PhpMath.Generator.Next(left) < count)
 				{
 					result.Add(keys[i]);
 					count--;

@@ -74,7 +74,7 @@ namespace PHP.Library
 		{
 			try
 			{
-				return File.ReadAllBytes(fileName);
+				return File.ReadAllBytes(ScriptContext.CurrentContext.ResolvePath(fileName));
 			}
 			catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException)
 			{
@@ -166,7 +166,7 @@ namespace PHP.Library
 		public static object Shuffle(string str)
 		{
 			char[] chars = str.ToCharArray();
-			Random.Shared.Shuffle(chars);
+			PhpMath.Generator.Shuffle(chars);
 			return new string(chars);
 		}
 

@@ -18,6 +18,7 @@ namespace PHP.Core
 			this.Stack = new PhpStack(this);
 			this.Output = Console.Out;
 			this.ErrorReportingLevel = PhpError.All;
+			this.WorkingDirectory = Environment.CurrentDirectory;
 		}
 
 		/// <summary>The context of this thread.</summary>
@@ -31,6 +32,17 @@ namespace PHP.Core
 
 		/// <summary>Where the script's output goes (the console by default).</summary>
 		public TextWriter Output { get; set; }
+
+		/// <summary>The script's working directory, against which relative paths resolve (getcwd, chdir).</summary>
+		public string WorkingDirectory { get; set; }
+
+		/// <summary>
+		/// The full path of a path relative to the working directory.
+		/// </summary>
+		public string ResolvePath(string path)
+		{
+			return Path.GetFullPath(path, WorkingDirectory);
+		}
 
 		/// <summary>The levels of errors that are reported (error_reporting).</summary>
 		public PhpError ErrorReportingLevel { get; set; }
