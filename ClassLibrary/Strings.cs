@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -671,6 +672,108 @@ namespace PHP.Library
 				i = end;
 			}
 			return result.ToString();
+		}
+
+		#endregion
+
+		#region Format
+
+		/// <summary>
+		/// Formats the values as PHP's sprintf: %[argnum$][flags][width][.precision]specifier with the flags - + 0 and
+		/// 'char, and the specifiers b c d e E f F g G o s u x X %; null and a warning if there are too few values.
+		/// </summary>
+		internal static string Format(string format, object[] args)
+		{
+			StringBuilder result = new StringBuilder();
+			int next = 0;
+			for (int i = 0; i < format.Length; i++)
+			{
+				if (format[i] != '%' || i + 1 == format.Length)
+				{
+					result.Append(format[i]);
+					continue;
+				}
+				if (format[++i] == '%')
+				{
+					result.Append('%');
+					continue;
+				}
+
+				int start = i, argument;
+				while (i < format.Length && Char.IsAsciiDigit(format[i])) i++;
+				if (i < format.Length && format[i] == '$' && i > start) argument = Int32.Parse(format.Substring(start, i++ - start)) - 1;
+				else
+				{
+					i = start;
+					argument = next++;
+				}
+
+				bool left = false, plus = false;
+				char pad = ' ';
+				for (; i < format.Length; i++)
+				{
+					if (format[i] == '-') left = true;
+					else if (format[i] == '+') plus = true;
+					else if (format[i] == '0' || format[i] == ' ') pad = format[i];
+					else if (format[i] == '\'' && i + 1 < format.Length) pad = format[++i];
+					else break;
+				}
+				int width = Number(format, ref i), precision = -1;
+				if (i < format.Length && format[i] == '.')
+				{
+					i++;
+					precision = Number(format, ref i);
+				}
+				if (i == format.Length) break;
+				if (argument >= args.Length)
+				{
+					PhpException.Throw(PhpError.Warning, "Too few arguments");
+					return null;
+				}
+
+				string text = Specifier(format[i], args[argument], precision, plus);
+				if (format[i] == 'c' || text.Length >= width) result.Append(text);
+				else if (left) result.Append(text).Append(pad == '0' ? ' ' : pad, width - text.Length);
+				else if (pad == '0' && "+-".IndexOf(text[0]) >= 0 && "deEfFgGu".IndexOf(format[i]) >= 0) result.Append(text[0]).Append('0', width - text.Length).Append(text, 1, text.Length - 1);
+				else result.Append(pad, width - text.Length).Append(text);
+			}
+			return result.ToString();
+		}
+
+		private static int Number(string format, ref int i)
+		{
+			int value = 0;
+			while (i < format.Length && Char.IsAsciiDigit(format[i])) value = value * 10 + (format[i++] - '0');
+			return value;
+		}
+
+		private static string Specifier(char specifier, object arg, int precision, bool plus)
+		{
+			double d = Convert.ObjectToDouble(arg);
+			long l = arg is long ? (long)arg : Double.IsNaN(d) ? 0 : d >= 9.2e18 ? Int64.MaxValue : d <= -9.2e18 ? Int64.MinValue : (long)d;
+			string sign = plus && d >= 0 ? "+" : "";
+			switch (specifier)
+			{
+				case 'd': return sign + l.ToString(CultureInfo.InvariantCulture);
+				case 'u': return ((ulong)l).ToString(CultureInfo.InvariantCulture);
+				case 'f':
+				case 'F': return sign + d.ToString("F" + (precision < 0 ? 6 : precision), CultureInfo.InvariantCulture);
+				case 'e':
+				case 'E':
+					string e = d.ToString("0." + new string('0', precision < 0 ? 6 : precision) + "e+0", CultureInfo.InvariantCulture).TrimEnd('.');
+					return sign + (specifier == 'E' ? e.ToUpperInvariant() : e);
+				case 'g':
+				case 'G': return sign + Convert.DoubleToString(Double.Parse(d.ToString("G" + (precision <= 0 ? 6 : precision), CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+				case 'x': return System.Convert.ToString(l, 16);
+				case 'X': return System.Convert.ToString(l, 16).ToUpperInvariant();
+				case 'o': return System.Convert.ToString(l, 8);
+				case 'b': return System.Convert.ToString(l, 2);
+				case 'c': return ((char)l).ToString();
+				case 's':
+					string s = Convert.ObjectToString(arg);
+					return precision >= 0 && precision < s.Length ? s.Substring(0, precision) : s;
+				default: return "";
+			}
 		}
 
 		#endregion

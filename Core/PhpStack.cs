@@ -21,7 +21,11 @@ namespace PHP.Core
 		public PhpStack(ScriptContext context)
 		{
 			this.Context = context;
+			this.Variables = new PhpArray();
 		}
+
+		/// <summary>The caller's variables, which a function such as parse_str sets (the script's, unless the caller sets its own).</summary>
+		public PhpArray Variables { get; set; }
 
 		/// <summary>The context whose stack this is.</summary>
 		public ScriptContext Context { get; private set; }

@@ -19,6 +19,7 @@ namespace PHP.Core
 			this.Output = Console.Out;
 			this.ErrorReportingLevel = PhpError.All;
 			this.WorkingDirectory = Environment.CurrentDirectory;
+			this.IncludePath = ".";
 		}
 
 		/// <summary>The context of this thread.</summary>
@@ -30,8 +31,65 @@ namespace PHP.Core
 		/// <summary>The stack of argument frames of dynamic calls.</summary>
 		public PhpStack Stack { get; private set; }
 
-		/// <summary>Where the script's output goes (the console by default).</summary>
-		public TextWriter Output { get; set; }
+		#region Output
+
+		private OutputSink sink;
+		private TextWriter output;
+
+		/// <summary>
+		/// Where the script's output goes: the innermost output buffer, or else the context's output (the console by
+		/// default). Setting it sends the context's output elsewhere, without buffers.
+		/// </summary>
+		public TextWriter Output
+		{
+			get { return output; }
+			set { output = sink = new OutputSink(value); }
+		}
+
+		/// <summary>Whether output has gone out below the buffers, so that headers can no longer be sent.</summary>
+		public bool HeadersSent { get { return sink.Started; } }
+
+		/// <summary>The innermost output buffer, or <B>null</B>.</summary>
+		public OutputBuffer Buffer { get { return output as OutputBuffer; } }
+
+		/// <summary>The count of open output buffers.</summary>
+		public int BufferLevel
+		{
+			get
+			{
+				int level = 0;
+				for (OutputBuffer buffer = Buffer; buffer != null; buffer = buffer.Below as OutputBuffer) level++;
+				return level;
+			}
+		}
+
+		/// <summary>
+		/// Opens an output buffer: the handler, if any, gets its text when it is flushed, and its result goes out instead;
+		/// a chunk size over 1 flushes it each time it holds that much.
+		/// </summary>
+		public void StartBuffer(PhpCallback handler, int chunkSize)
+		{
+			output = new OutputBuffer(output, handler, chunkSize);
+		}
+
+		/// <summary>
+		/// Closes the innermost output buffer, sending what it holds through its handler to the output below if
+		/// <paramref name="flush"/>; false if there is no buffer.
+		/// </summary>
+		public bool EndBuffer(bool flush)
+		{
+			OutputBuffer buffer = Buffer;
+			if (buffer == null) return false;
+			string text = buffer.Take(OutputBuffer.HandlerEnd);
+			output = buffer.Below;
+			if (flush) output.Write(text);
+			return true;
+		}
+
+		#endregion
+
+		/// <summary>The directories that include_path names, where the file functions look when asked to.</summary>
+		public string IncludePath { get; set; }
 
 		/// <summary>The script's working directory, against which relative paths resolve (getcwd, chdir).</summary>
 		public string WorkingDirectory { get; set; }
