@@ -73,15 +73,10 @@ namespace PHP.Library
 
 		private static byte[] ReadFile(string fileName, string function)
 		{
-			try
-			{
-				return File.ReadAllBytes(ScriptContext.CurrentContext.ResolvePath(fileName));
-			}
-			catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException)
-			{
-				PhpException.Throw(PhpError.Warning, function + "(" + fileName + "): failed to open stream: " + e.Message);
-				return null;
-			}
+			PhpStream stream = PhpStream.Open(fileName, "rb", FileOpenOptions.Empty, function);
+			if (stream == null) return null;
+			try { return stream.Read(Int32.MaxValue / 2); }
+			finally { stream.Close(); }
 		}
 
 		public static object Encrypt(PhpBytes str)
@@ -682,6 +677,77 @@ namespace PHP.Library
 		/// Formats the values as PHP's sprintf: %[argnum$][flags][width][.precision]specifier with the flags - + 0 and
 		/// 'char, and the specifiers b c d e E f F g G o s u x X %; null and a warning if there are too few values.
 		/// </summary>
+		/// <summary>
+		/// The values that a string holds as the format says (sscanf): %d %i %u %x %X %o %f %e %g %s %c %[set] %n, with a
+		/// width and * to skip; a value not found is null.
+		/// </summary>
+		internal static List<object> Scan(string str, string format)
+		{
+			List<object> result = new List<object>();
+			bool failed = false;
+			int i = 0;
+			for (int f = 0; f < format.Length; f++)
+			{
+				if (Char.IsWhiteSpace(format[f]))
+				{
+					while (i < str.Length && Char.IsWhiteSpace(str[i])) i++;
+					continue;
+				}
+				if (format[f] != '%' || (f + 1 < format.Length && format[f + 1] == '%'))
+				{
+					if (format[f] == '%') f++;
+					failed |= i >= str.Length || str[i] != format[f];
+					if (!failed) i++;
+					continue;
+				}
+				bool skip = ++f < format.Length && format[f] == '*';
+				if (skip) f++;
+				int width = 0;
+				while (f < format.Length && Char.IsAsciiDigit(format[f])) width = width * 10 + (format[f++] - '0');
+				while (f < format.Length && "hlL".IndexOf(format[f]) >= 0) f++;
+				if (f >= format.Length) break;
+
+				char spec = format[f];
+				string set = null;
+				if (spec == '[')
+				{
+					int end = format.IndexOf(']', f + (f + 1 < format.Length && format[f + 1] == '^' ? 3 : 2));
+					set = format.Substring(f + 1, (end < 0 ? format.Length : end) - f - 1);
+					f = end < 0 ? format.Length : end;
+				}
+
+				object value = null;
+				if (!failed)
+				{
+					if (spec != 'c' && spec != '[' && spec != 'n') while (i < str.Length && Char.IsWhiteSpace(str[i])) i++;
+					int start = i, limit = width > 0 ? Math.Min(str.Length, i + width) : str.Length;
+					Func<char, bool> accepts;
+					switch (spec)
+					{
+						case 'd': case 'i': case 'u': accepts = c => Char.IsAsciiDigit(c) || ((c == '-' || c == '+') && i == start); break;
+						case 'x': case 'X': accepts = Uri.IsHexDigit; break;
+						case 'o': accepts = c => c >= '0' && c <= '7'; break;
+						case 'f': case 'e': case 'E': case 'g': accepts = c => Char.IsAsciiDigit(c) || c == '.' || c == 'e' || c == 'E' || ((c == '-' || c == '+') && (i == start || str[i - 1] == 'e' || str[i - 1] == 'E')); break;
+						case 's': accepts = c => !Char.IsWhiteSpace(c); break;
+						case 'c': accepts = c => true; limit = Math.Min(str.Length, i + Math.Max(width, 1)); break;
+						case '[': accepts = c => (set.StartsWith('^') ? set.IndexOf(c, 1) < 0 : set.IndexOf(c) >= 0); break;
+						default: accepts = c => false; break;
+					}
+					while (i < limit && accepts(str[i])) i++;
+					string text = str.Substring(start, i - start);
+					if (spec == 'n') value = i;
+					else if (text.Length == 0 || text == "-" || text == "+") failed = true;
+					else if ("diu".IndexOf(spec) >= 0) value = Convert.ObjectToInteger(text);
+					else if (spec == 'x' || spec == 'X') value = System.Convert.ToInt32(text, 16);
+					else if (spec == 'o') value = System.Convert.ToInt32(text, 8);
+					else if ("feEg".IndexOf(spec) >= 0) value = Convert.ObjectToDouble(text);
+					else value = text;
+				}
+				if (!skip) result.Add(value);
+			}
+			return result;
+		}
+
 		internal static string Format(string format, object[] args)
 		{
 			StringBuilder result = new StringBuilder();

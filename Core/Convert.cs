@@ -120,6 +120,15 @@ namespace PHP.Core
 		#endregion
 
 		/// <summary>
+		/// Converts a value to a character: the string's first, or '\0' for an empty string.
+		/// </summary>
+		public static char ObjectToChar(object obj)
+		{
+			string s = ObjectToString(obj);
+			return s.Length > 0 ? s[0] : '\0';
+		}
+
+		/// <summary>
 		/// Converts a value to bytes: a string's bytes (<see cref="Text.BinaryEncoding"/>), or the bytes given.
 		/// </summary>
 		public static PhpBytes ObjectToPhpBytes(object obj)

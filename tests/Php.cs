@@ -59,14 +59,17 @@ namespace PHP.Tests
 		}
 
 		/// <summary>
-		/// Runs a command of the machine and waits for it, failing the test if it fails.
+		/// Runs a command of the machine and returns what it printed, failing the test if it fails.
 		/// </summary>
-		public static void Run(string command, params string[] args)
+		public static string Run(string command, params string[] args)
 		{
-			using (Process process = Process.Start(command, args))
+			ProcessStartInfo info = new ProcessStartInfo(command, args) { RedirectStandardOutput = true };
+			using (Process process = Process.Start(info))
 			{
+				string output = process.StandardOutput.ReadToEnd();
 				process.WaitForExit();
 				if (process.ExitCode != 0) throw new InvalidOperationException(command + " failed");
+				return output;
 			}
 		}
 

@@ -4,7 +4,7 @@ using PHP.Core;
 
 namespace PHP.Dynamic
 {
-	public sealed class PhpNetClassLibrary
+	public sealed partial class PhpNetClassLibrary
 	{
 		public static object fopen(object task, PhpStack stack)
 		{
@@ -202,11 +202,11 @@ namespace PHP.Dynamic
 					return null;
 				}
 				string p1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(2));
-				PhpReference p2 = stack.PeekReferenceUnchecked(3);
+				PhpReference p2 = stack.PeekReferenceUnchecked(2);
 				PhpReference[] p3 = new PhpReference[arg_count];
 				for (int i = 0; i < arg_count; i++)
 				{
-					PhpReference reference = stack.PeekReferenceUnchecked(i + 4);
+					PhpReference reference = stack.PeekReferenceUnchecked(i + 3);
 					p3[i] = reference;
 				}
 				stack.RemoveFrame();
