@@ -173,6 +173,12 @@ namespace PHP.Tests
 			Assert.Equal(new object[] { int.Parse(owner[0]), int.Parse(owner[1]), unchecked((int)long.Parse(owner[2])) },
 				new[] { Php.Call("fileowner", path), Php.Call("filegroup", path), Php.Call("fileinode", path) });
 
+			Assert.Equal(true, Php.Call("chown", path, Php.Run("id", "-un").Trim()));
+			Assert.Equal(true, Php.Call("chgrp", path, int.Parse(owner[1])));
+			StringWriter output = Php.CaptureOutput();
+			Assert.Equal(false, Php.Call("chown", path, "no_such_user_here"));
+			Assert.Contains("Warning: chown(): ", output.ToString());
+
 			PhpArray stat = (PhpArray)Php.Call("stat", path);
 			Assert.Equal(26, stat.Count);
 			Assert.Equal(stat[7], stat["size"]);

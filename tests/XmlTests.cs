@@ -73,7 +73,11 @@ namespace PHP.Tests
 		{
 			Handler handler = new Handler();
 			PhpResource parser = (PhpResource)Php.Call(XmlStubs.xml_parser_create);
-			Php.Call(XmlStubs.xml_set_object, parser, new PhpReference(handler));
+			PhpReference bound = new PhpReference(handler);
+			Php.Call(XmlStubs.xml_set_object, parser, bound);
+			bound.value = null;
+			Externals.MarshalBoundVariables("php_xml", true);
+			Assert.Same(handler, bound.value);
 			Assert.Equal(true, Php.Call(XmlStubs.xml_set_element_handler, parser, "open", "close"));
 			Assert.True(Xml.xml_set_character_data_handler(parser, "text"));
 			Assert.Equal(1, Php.Call(XmlStubs.xml_parse, parser, Document, true));
