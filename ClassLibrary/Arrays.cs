@@ -114,9 +114,9 @@ namespace PHP.Library
 		}
 
 		/// <summary>
-		/// The start and count of the items that an offset and a length select, as PHP counts them.
+		/// The start and count of the items (or characters) that an offset and a length select, as PHP counts them.
 		/// </summary>
-		private static void GetRange(int total, int offset, int length, out int start, out int count)
+		internal static void GetRange(int total, int offset, int length, out int start, out int count)
 		{
 			start = offset < 0 ? Math.Max(0, total + offset) : Math.Min(offset, total);
 			count = length < 0 ? Math.Max(0, total - start + length) : (int)Math.Min((long)length, total - start);

@@ -181,16 +181,11 @@ namespace PHP.Library
 				case 'S': case 'v': return (int)BinaryPrimitives.ReadUInt16LittleEndian(bytes);
 				case 'n': return (int)BinaryPrimitives.ReadUInt16BigEndian(bytes);
 				case 'i': case 'l': return BinaryPrimitives.ReadInt32LittleEndian(bytes);
-				case 'N': return Unsigned(BinaryPrimitives.ReadUInt32BigEndian(bytes));
+				case 'N': return PhpVariable.Integer(BinaryPrimitives.ReadUInt32BigEndian(bytes));
 				case 'f': return (double)BinaryPrimitives.ReadSingleLittleEndian(bytes);
 				case 'd': return BinaryPrimitives.ReadDoubleLittleEndian(bytes);
-				default: return Unsigned(BinaryPrimitives.ReadUInt32LittleEndian(bytes));
+				default: return PhpVariable.Integer(BinaryPrimitives.ReadUInt32LittleEndian(bytes));
 			}
-		}
-
-		private static object Unsigned(uint value)
-		{
-			return value <= Int32.MaxValue ? (object)(int)value : (long)value;
 		}
 
 		/// <summary>The bytes of hexadecimal digits, the low or the high nibble first, of <paramref name="length"/> digits (-1: all).</summary>

@@ -99,7 +99,7 @@ namespace PHP.Library
 			object value = ToNumber(number);
 			if (value is double) return Math.Abs((double)value);
 			long l = (long)value;
-			return l == Int64.MinValue ? -(double)l : Integer(Math.Abs(l));
+			return l == Int64.MinValue ? -(double)l : PhpVariable.Integer(Math.Abs(l));
 		}
 
 		/// <summary>The power: an integer for integers while it fits, else a double.</summary>
@@ -116,7 +116,7 @@ namespace PHP.Library
 						if ((n & 1) != 0) result = checked(result * factor);
 						if (n > 1) factor = checked(factor * factor);
 					}
-					return Integer(result);
+					return PhpVariable.Integer(result);
 				}
 				catch (OverflowException) { }
 			}
@@ -150,12 +150,6 @@ namespace PHP.Library
 			if (value is bool || value == null) return (long)Convert.ObjectToInteger(value);
 			double d = Convert.ObjectToDouble(value);
 			return value is double || d != Math.Floor(d) || Math.Abs(d) >= 9.2e18 || Convert.ObjectToString(value).IndexOfAny(new[] { '.', 'e', 'E' }) >= 0 ? d : (object)(long)d;
-		}
-
-		/// <summary>An int where the value fits, else the long.</summary>
-		private static object Integer(long value)
-		{
-			return value >= Int32.MinValue && value <= Int32.MaxValue ? (object)(int)value : value;
 		}
 
 		#endregion
@@ -230,7 +224,7 @@ namespace PHP.Library
 				if (overflow) big = big * fromBase + digit;
 				else value = value * fromBase + digit;
 			}
-			return overflow ? (object)big : Integer(value);
+			return overflow ? (object)big : PhpVariable.Integer(value);
 		}
 
 		#endregion

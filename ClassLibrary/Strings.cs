@@ -35,7 +35,7 @@ namespace PHP.Library
 			uint crc = 0xffffffff;
 			foreach (byte b in data.Data) crc = crcTable[(crc ^ b) & 0xff] ^ (crc >> 8);
 			crc ^= 0xffffffff;
-			return crc <= Int32.MaxValue ? (object)(int)crc : (long)crc;
+			return PhpVariable.Integer(crc);
 		}
 
 		public static object MD5(PhpBytes data) { return MD5(data, false); }
@@ -135,7 +135,7 @@ namespace PHP.Library
 		private static int Span(string str, string chars, int offset, int length, bool accepted)
 		{
 			int start, count;
-			GetRange(str.Length, offset, length, out start, out count);
+			PhpArrays.GetRange(str.Length, offset, length, out start, out count);
 			int i = 0;
 			while (i < count && (chars.IndexOf(str[start + i]) >= 0) == accepted) i++;
 			return i;
@@ -319,7 +319,7 @@ namespace PHP.Library
 		{
 			if (offset >= str.Length || (length < 0 && -length > str.Length)) return null;
 			int start, count;
-			GetRange(str.Length, offset, length, out start, out count);
+			PhpArrays.GetRange(str.Length, offset, length, out start, out count);
 			if (length < 0 && str.Length - start + length < 0) return null;
 			return str.Substring(start, count);
 		}
@@ -375,7 +375,7 @@ namespace PHP.Library
 		private static string ReplacePart(string str, object replacement, int offset, int length)
 		{
 			int start, count;
-			GetRange(str.Length, offset, length, out start, out count);
+			PhpArrays.GetRange(str.Length, offset, length, out start, out count);
 			return str.Substring(0, start) + Convert.ObjectToString(replacement) + str.Substring(start + count);
 		}
 
@@ -414,15 +414,6 @@ namespace PHP.Library
 			}
 			for (int i = 0; i < Math.Min(a.Length, b.Length); i++) if (a[i] != b[i]) return a[i] - b[i];
 			return a.Length - b.Length;
-		}
-
-		/// <summary>
-		/// The start and count of the characters that an offset and a length select, as PHP counts them.
-		/// </summary>
-		private static void GetRange(int total, int offset, int length, out int start, out int count)
-		{
-			start = offset < 0 ? Math.Max(0, total + offset) : Math.Min(offset, total);
-			count = length < 0 ? Math.Max(0, total - start + length) : (int)Math.Min((long)length, total - start);
 		}
 
 		#endregion

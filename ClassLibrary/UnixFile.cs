@@ -57,19 +57,14 @@ namespace PHP.Library
 			};
 			string[] names = { "dev", "ino", "mode", "nlink", "uid", "gid", "rdev", "size", "atime", "mtime", "ctime", "blksize", "blocks" };
 			PhpArray stat = new PhpArray();
-			for (int i = 0; i < values.Length; i++) stat[i] = Integer(values[i]);
-			for (int i = 0; i < values.Length; i++) stat[names[i]] = Integer(values[i]);
+			for (int i = 0; i < values.Length; i++) stat[i] = PhpVariable.Integer(values[i]);
+			for (int i = 0; i < values.Length; i++) stat[names[i]] = PhpVariable.Integer(values[i]);
 			return stat;
 		}
 
 		private static long Device(uint major, uint minor)
 		{
 			return (long)(((ulong)(major & 0xfffff000) << 32) | ((major & 0xfff) << 8) | ((ulong)(minor & 0xffffff00) << 12) | (minor & 0xff));
-		}
-
-		private static object Integer(long value)
-		{
-			return value >= Int32.MinValue && value <= Int32.MaxValue ? (object)(int)value : value;
 		}
 
 		/// <summary>Whether the process may read (4), write (2) or execute (1) the file.</summary>

@@ -267,8 +267,7 @@ namespace PHP.Core
 				case 'b': return message[i++] == '1';
 				case 'i':
 					{
-						long l = Int64.Parse(ReadUntil(message, ref i, ';'), CultureInfo.InvariantCulture);
-						return (l >= Int32.MinValue && l <= Int32.MaxValue) ? (object)(int)l : l;
+						return PhpVariable.Integer(Int64.Parse(ReadUntil(message, ref i, ';'), CultureInfo.InvariantCulture));
 					}
 				case 'd':
 					{

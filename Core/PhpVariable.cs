@@ -33,6 +33,14 @@ namespace PHP.Core
 		}
 
 		/// <summary>
+		/// An integer as the runtime holds it: an int where it fits, else a long.
+		/// </summary>
+		public static object Integer(long value)
+		{
+			return value >= Int32.MinValue && value <= Int32.MaxValue ? (object)(int)value : value;
+		}
+
+		/// <summary>
 		/// The name of a value's type as PHP's gettype tells it.
 		/// </summary>
 		public static string GetTypeName(object value)

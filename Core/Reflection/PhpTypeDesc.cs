@@ -9,16 +9,10 @@ namespace PHP.Core.Reflection
 	/// <summary>
 	/// Attributes of a PHP class member.
 	/// </summary>
-	[Flags]
 	public enum PhpMemberAttributes
 	{
 		None = 0,
-		Public = 0,
-		Private = 1,
-		Protected = 2,
-		Static = 4,
-		Abstract = 8,
-		Final = 16
+		Public = 0
 	}
 
 	/// <summary>
@@ -95,9 +89,6 @@ namespace PHP.Core.Reflection
 			Type baseType = RealType.BaseType;
 			return baseType != typeof(PhpObject) && typeof(PhpObject).IsAssignableFrom(baseType) ? Get(baseType).GetMethod(name) : null;
 		}
-
-		/// <summary>The extension module whose class the type wraps, read off its stubs (<B>null</B> if none).</summary>
-		public string ModuleName { get { return ExternalClass[0]; } }
 
 		/// <summary>The extension's class that the type wraps, read off its stubs (<B>null</B> if none).</summary>
 		public string ClassName { get { return ExternalClass[1]; } }
