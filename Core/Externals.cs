@@ -122,9 +122,10 @@ namespace PHP.Core
 		{
 			object[] args = new object[stack.ArgCount];
 			bool[] byRef = new bool[args.Length];
+			int rest = refInfo != null ? Array.IndexOf(refInfo, -1) : -1;
 			for (int i = 0; i < args.Length; i++)
 			{
-				byRef[i] = refInfo != null && ((i < refInfo.Length && refInfo[i] != 0) || (Array.IndexOf(refInfo, -1) >= 0 && i >= Array.IndexOf(refInfo, -1)));
+				byRef[i] = (rest >= 0 && i >= rest) || (refInfo != null && i < refInfo.Length && refInfo[i] != 0);
 				args[i] = byRef[i] || stack.BoundArguments.Contains(i) ? stack.PeekReferenceUnchecked(i) : stack.PeekValueUnchecked(i + 1);
 			}
 			PhpArray bind = new PhpArray(stack.BoundArguments.ConvertAll(i => (object)i).ToArray());

@@ -86,8 +86,17 @@ namespace PHP.Core.Reflection
 		{
 			RoutineDelegate routine;
 			if (methods.TryGetValue(name, out routine)) return routine;
-			Type baseType = RealType.BaseType;
-			return baseType != typeof(PhpObject) && typeof(PhpObject).IsAssignableFrom(baseType) ? Get(baseType).GetMethod(name) : null;
+			return BaseDesc != null ? BaseDesc.GetMethod(name) : null;
+		}
+
+		/// <summary>The description of the base type, if that is a class derived from <see cref="PhpObject"/>.</summary>
+		private PhpTypeDesc BaseDesc
+		{
+			get
+			{
+				Type baseType = RealType.BaseType;
+				return baseType != typeof(PhpObject) && typeof(PhpObject).IsAssignableFrom(baseType) ? Get(baseType) : null;
+			}
 		}
 
 		/// <summary>The extension's class that the type wraps, read off its stubs (<B>null</B> if none).</summary>
@@ -103,8 +112,7 @@ namespace PHP.Core.Reflection
 					List<string> literals = StubReader.GetStringLiterals(routine.Method);
 					if (literals.Count >= 3) return externalClass = new string[] { literals[0], literals[1] };
 				}
-				Type baseType = RealType.BaseType;
-				return externalClass = baseType != typeof(PhpObject) && typeof(PhpObject).IsAssignableFrom(baseType) ? Get(baseType).ExternalClass : new string[2];
+				return externalClass = BaseDesc != null ? BaseDesc.ExternalClass : new string[2];
 			}
 		}
 	}
