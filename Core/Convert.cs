@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using PHP.Core.Reflection;
 
 namespace PHP.Core
 {

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using PHP.Core.Reflection;
 
-namespace PHP.Core
+namespace PHP.Core.Reflection
 {
 	/// <summary>
 	/// The base of the objects that PHP code uses.
@@ -29,7 +29,10 @@ namespace PHP.Core
 			if (constructor != null) constructor(this, context.Stack);
 		}
 	}
+}
 
+namespace PHP.Core
+{
 	/// <summary>
 	/// A PHP object; the classes that wrap an extension's PHP class derive from it, their object living in the extension.
 	/// </summary>

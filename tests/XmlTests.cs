@@ -1,8 +1,9 @@
+extern alias extensions;
 using System.Collections.Generic;
 using PHP.Core;
 using PHP.Core.Reflection;
 using Xunit;
-using Xml = PHP.Library.Xml;
+using Xml = extensions::PHP.Library.Xml;
 using XmlStubs = PHP.Dynamic.Xml;
 
 namespace PHP.Tests
