@@ -511,7 +511,7 @@ namespace PHP.Library
 		public static bool IsReadable(string path) { return UnixFile.Access(Local(path), 4); }
 		public static bool IsWritable(string path) { return UnixFile.Access(Local(path), 2); }
 		public static bool IsWriteable(string path) { return IsWritable(path); }
-		public static bool IsExecutable(string path) { return IsFile(path) && UnixFile.Access(Local(path), 1); }
+		public static bool IsExecutable(string path) { return UnixFile.Access(Local(path), 1); }
 
 		/// <summary>"file", "dir", "link", "fifo", "char", "block" or "socket"; null and a warning if it is not there.</summary>
 		public static string GetType(string path)

@@ -178,7 +178,7 @@ namespace PHP.Library
 				char code = codes[ch - 'A'];
 				if (result.Length == 0) result.Append(ch);
 				else if (code != '0' && code != last) result.Append(code);
-				if (ch != 'H' && ch != 'W') last = code;
+				last = code;
 				if (result.Length == 4) break;
 			}
 			return result.Length == 0 ? "" : result.ToString().PadRight(4, '0');
@@ -634,7 +634,7 @@ namespace PHP.Library
 			StringBuilder result = new StringBuilder(str.Length);
 			for (int i = 0; i < str.Length; i++)
 			{
-				if (str[i] != '<')
+				if (str[i] != '<' || (i + 1 < str.Length && Char.IsWhiteSpace(str[i + 1]) && String.IsNullOrEmpty(allowableTags)))
 				{
 					result.Append(str[i]);
 					continue;
@@ -820,7 +820,9 @@ namespace PHP.Library
 					string e = d.ToString("0." + new string('0', precision < 0 ? 6 : precision) + "e+0", CultureInfo.InvariantCulture).TrimEnd('.');
 					return sign + (specifier == 'E' ? e.ToUpperInvariant() : e);
 				case 'g':
-				case 'G': return sign + Convert.DoubleToString(Double.Parse(d.ToString("G" + (precision <= 0 ? 6 : precision), CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+				case 'G':
+					string g = sign + Convert.DoubleToString(Double.Parse(d.ToString("G" + (precision <= 0 ? 6 : precision), CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+					return specifier == 'g' ? g.Replace('E', 'e') : g;
 				case 'x': return System.Convert.ToString(l, 16);
 				case 'X': return System.Convert.ToString(l, 16).ToUpperInvariant();
 				case 'o': return System.Convert.ToString(l, 8);

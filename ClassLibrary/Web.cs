@@ -62,7 +62,10 @@ namespace PHP.Library
 
 		private static readonly Regex url = new Regex(@"^(?:([A-Za-z][A-Za-z0-9+.-]*):)?(?://(?:([^:@/?#]*)(?::([^@/?#]*))?@)?(\[[^\]]*\]|[^:/?#]*)(?::(\d*))?)?([^?#]*)(?:\?([^#]*))?(?:#(.*))?$", RegexOptions.Singleline);
 
-		/// <summary>The parts of a URL that it has: scheme, host, port, user, pass, path, query, fragment.</summary>
+		/// <summary>
+		/// The parts of a URL that it has: scheme, host, port, user, pass, path, query, fragment; null for an empty host
+		/// after // (but in file:) or a port past 65535.
+		/// </summary>
 		public static PhpArray ParseUrl(string url)
 		{
 			Match match = Web.url.Match(url);
@@ -72,17 +75,21 @@ namespace PHP.Library
 			for (int i = 0; i < names.Length; i++)
 			{
 				Group group = match.Groups[groups[i]];
+				if ((i == 1 && group.Success && group.Length == 0 && !String.Equals(match.Groups[1].Value, "file", StringComparison.OrdinalIgnoreCase))
+					|| (i == 2 && group.Length > 0 && (group.Length > 5 || Int32.Parse(group.Value) > 65535))) return null;
 				if (!group.Success || (group.Length == 0 && (i == 1 || i == 2 || i == 5))) continue;
 				result[names[i]] = i == 2 ? (object)Convert.ObjectToInteger(group.Value) : group.Value;
 			}
 			return result;
 		}
 
-		/// <summary>One part of a URL, or null if it has none.</summary>
+		/// <summary>One part of a URL, or null if it has none; false for a URL that <see cref="ParseUrl(string)"/> refuses.</summary>
 		public static object ParseUrl(string url, UrlComponent component)
 		{
 			string[] names = { "scheme", "host", "port", "user", "pass", "path", "query", "fragment" };
-			return (int)component >= 0 && (int)component < names.Length ? ParseUrl(url)[names[(int)component]] : null;
+			PhpArray parts = ParseUrl(url);
+			if (parts == null) return false;
+			return (int)component >= 0 && (int)component < names.Length ? parts[names[(int)component]] : null;
 		}
 
 		/// <summary>Sets the variables that a query string holds ("a=1&amp;b[]=2&amp;c[k]=3") in the table.</summary>
@@ -177,7 +184,7 @@ namespace PHP.Library
 
 		public static PhpArray GetMetaTags(string filename) { return GetMetaTags(filename, FileOpenOptions.Empty); }
 
-		/// <summary>The name and content of each meta tag of an HTML file's head: names lower-cased, other than letters and digits as _.</summary>
+		/// <summary>The name and content of each meta tag of an HTML file's head: names lower-cased, PHP's unsafe characters (. \ + * ? [ ^ ] $ ( ) and space) as _.</summary>
 		public static PhpArray GetMetaTags(string filename, FileOpenOptions options)
 		{
 			PhpStream stream = PhpStream.Open(filename, "rb", options, "get_meta_tags");
@@ -194,7 +201,7 @@ namespace PHP.Library
 					.GroupBy(m => m.Groups[1].Value.ToLowerInvariant()).ToDictionary(g => g.Key, g => g.First().Groups.Values.Skip(2).First(v => v.Success).Value);
 				string name, content;
 				if (attributes.TryGetValue("name", out name) && attributes.TryGetValue("content", out content))
-					result[Regex.Replace(name.ToLowerInvariant(), "[^a-z0-9]", "_")] = content;
+					result[Regex.Replace(name.ToLowerInvariant(), @"[.\\+*?[^\]$() ]", "_")] = content;
 			}
 			return result;
 		}

@@ -68,9 +68,14 @@ namespace PHP.Core
 					PhpException.Throw(PhpError.Warning, "The extension manager (stubs/extmanager/extmanager.php) is not found; set " + CommandVariable);
 					return null;
 				}
-				command = "php '" + script.Replace("'", "'\\''") + "'";
+				command = "env OPENSSL_CONF=" + Quote(Path.Combine(Path.GetDirectoryName(script), "openssl.cnf")) + " php " + Quote(script);
 			}
 			return context.ExtensionManager = new ExtensionManager(command);
+		}
+
+		private static string Quote(string word)
+		{
+			return "'" + word.Replace("'", "'\\''") + "'";
 		}
 
 		private static string FindScript(string directory)

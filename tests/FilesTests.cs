@@ -160,6 +160,7 @@ namespace PHP.Tests
 			Assert.Equal(5, Php.Call("filesize", path));
 			Assert.Equal("file", Php.Call("filetype", path));
 			Assert.Equal("dir", Php.Call("filetype", directory));
+			Assert.Equal(true, Php.Call("is_executable", directory));
 			Assert.Equal(true, Php.Call("is_dir", directory));
 			Assert.Equal(true, Php.Call("is_readable", path));
 			Assert.Equal(true, Php.Call("is_writable", path));
@@ -228,6 +229,8 @@ namespace PHP.Tests
 			Assert.Equal("scheme=https host=example.com port=8080 user=user pass=pw path=/a/b.php query=x=1&y=2 fragment=frag", Php.Dump(url));
 			Assert.Equal("/a/b.php", Php.Call("parse_url", "https://example.com/a/b.php?q", 5));
 			Assert.Equal(8080, Php.Call("parse_url", "//example.com:8080/", 2));
+			Assert.Equal(false, Php.Call("parse_url", "http:///example.com"));
+			Assert.Equal(false, Php.Call("parse_url", "http://host:99999/", 1));
 
 			PhpReference result = new PhpReference();
 			Php.Call("parse_str", "a=1&b[]=2&b[]=3&c[k]=v+w&d.e=%21", result);
@@ -246,8 +249,8 @@ namespace PHP.Tests
 			Assert.Equal("AP/+QQ==", encoded);
 			Assert.Equal(new byte[] { 0, 0xff, 0xfe, 0x41 }, ((PhpBytes)Php.Call("base64_decode", "AP/+\nQQ==")).Data);
 
-			string html = NewFile("page.html", "<html><head><meta name=\"Author\" content=\"Ann\"><meta name='key words' content='php, .net'></head><body><meta name=\"late\" content=\"no\"></body></html>");
-			Assert.Equal("author=Ann key_words=php, .net", Php.Dump(Php.Call("get_meta_tags", html)));
+			string html = NewFile("page.html", "<html><head><meta name=\"Author\" content=\"Ann\"><meta name='key words' content='php, .net'><meta name=reverse-order content=1></head><body><meta name=\"late\" content=\"no\"></body></html>");
+			Assert.Equal("author=Ann key_words=php, .net reverse-order=1", Php.Dump(Php.Call("get_meta_tags", html)));
 		}
 
 		[Fact]

@@ -53,6 +53,16 @@ namespace PHP.Tests
 
 			byte[] wbmp = File.ReadAllBytes(path);
 			Assert.Equal(new byte[] { 0, 0, 16, 8, 0xff, 0x00 }, wbmp[..6]);
+
+			string png = Path.Combine(Path.GetDirectoryName(path), "green.png");
+			Php.Call(Gd.imagefilledrectangle, image, 0, 0, 7, 7, Php.Call(Gd.imagecolorallocate, image, 0, 255, 0));
+			Php.Call(Gd.imagepng, image, png);
+			Assert.Equal(true, Php.Call(Gd.png2wbmp, png, path, 4, 8, 4));
+			Assert.Equal(new byte[] { 0, 0, 8, 4, 0x00, 0x00, 0x00, 0x00 }, File.ReadAllBytes(path));
+
+			StringWriter output = Php.CaptureOutput();
+			Assert.Equal(false, Php.Call(Gd.png2wbmp, png, path, 4, 8, 9));
+			Assert.Contains("Warning: png2wbmp(): Invalid threshold value '9'", output.ToString());
 		}
 	}
 }

@@ -64,6 +64,17 @@ namespace PHP.Tests
 		}
 
 		[Fact]
+		public void SealAndOpenInPhp4Form()
+		{
+			object key;
+			object certificate = Certificate(out key);
+			PhpReference sealedData = new PhpReference(), keys = new PhpReference(), opened = new PhpReference();
+			Assert.Equal(8, Php.Call(Openssl.openssl_seal, "cbc note", sealedData, keys, new PhpArray(Php.Call(Openssl.openssl_pkey_get_public, certificate))));
+			Assert.Equal(true, Php.Call(Openssl.openssl_open, sealedData.value, opened, ((PhpArray)keys.value)[0], key));
+			Assert.Equal("cbc note", opened.value);
+		}
+
+		[Fact]
 		public void BadKeyGivesFalseAndTellsWhy()
 		{
 			Assert.Equal(false, Php.Call(Openssl.openssl_pkey_get_private, "not a key"));

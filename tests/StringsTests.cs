@@ -105,6 +105,7 @@ namespace PHP.Tests
 			Assert.Equal("a<br />\r\nb<br />\nc", Php.Call("nl2br", "a\r\nb\nc"));
 			Assert.Equal("Uryyb", Php.Call("str_rot13", "Hello"));
 			Assert.Equal("R163 T522 P236", Php.Call("soundex", "Robert") + " " + Php.Call("soundex", "Tymczak") + " " + Php.Call("soundex", "Pfister"));
+			Assert.Equal("A226", Php.Call("soundex", "Ashcraft"));
 		}
 
 		[Fact]
@@ -132,6 +133,7 @@ namespace PHP.Tests
 
 			Assert.Equal("Hello <b>bold</b> x", Php.Call("strip_tags", "<p>Hello <b>bold</b> <!-- c --><i>x</i></p>", "<b>"));
 			Assert.Equal("a > b", Php.Call("strip_tags", "<span title=\"a>b\">a</span> > b"));
+			Assert.Equal("a < b and c > d", Php.Call("strip_tags", "a < b and c > d"));
 		}
 
 		[Fact]

@@ -40,6 +40,17 @@ namespace PHP.Tests
 		}
 
 		[Fact]
+		public void EncodeTakesPhp4Encodings()
+		{
+			byte[] gzip = new PhpBytes(Zlib.gzencode("Phalanger", 9, Zlib.FORCE_GZIP)).Data;
+			Assert.Equal("Phalanger", new StreamReader(new GZipStream(new MemoryStream(gzip), CompressionMode.Decompress)).ReadToEnd());
+
+			object deflated = Php.Call(ZlibStubs.gzencode, "Phalanger", 9, Zlib.FORCE_DEFLATE);
+			Assert.Equal(0x78, ((PhpBytes)deflated).Data[0]);
+			Assert.Equal("Phalanger", Php.Call(ZlibStubs.gzuncompress, deflated));
+		}
+
+		[Fact]
 		public void GzFileWrittenAndReadBack()
 		{
 			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".gz");

@@ -851,7 +851,7 @@ namespace PHP.Dynamic
 				stack.RemoveFrame();
 
 				PhpArray _url = Library.Web.ParseUrl(url);
-				return _url;
+				return (object)_url ?? false;
 
 			case 2:
 				string url2 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));

@@ -22,28 +22,33 @@ function image2wbmp($image, $filename = null, $threshold = null)
 	for ($y = 0; $y < $height; $y++) {
 		for ($x = 0; $x < $width; $x++) {
 			$c = imagecolorsforindex($image, imagecolorat($image, $x, $y));
-			if (($c['red'] * 299 + $c['green'] * 587 + $c['blue'] * 114) / 1000 < ($threshold ?? 128)) imagesetpixel($mono, $x, $y, $black);
+			if (intdiv($c['red'] + $c['green'] + $c['blue'], 3) < ($threshold ?? 128)) imagesetpixel($mono, $x, $y, $black);
 		}
 	}
 	return imagewbmp($mono, $filename, $black);
 }
 
-function wbmp_of($source, $wbmpname, $dest_height, $dest_width, $threshold)
+/** The image resized to the height and width, black where its mean is below the threshold (0 to 8) times 32. */
+function wbmp_of($function, $load, $file, $wbmpname, $dest_height, $dest_width, $threshold)
 {
-	if ($source === false) return false;
+	if ($threshold < 0 || $threshold > 8) {
+		trigger_error("$function(): Invalid threshold value '$threshold'", E_USER_WARNING);
+		return false;
+	}
+	if (($source = $load($file)) === false) return false;
 	$image = imagecreatetruecolor($dest_width, $dest_height);
-	imagecopyresampled($image, $source, 0, 0, 0, 0, $dest_width, $dest_height, imagesx($source), imagesy($source));
-	return image2wbmp($image, $wbmpname, $threshold);
+	imagecopyresized($image, $source, 0, 0, 0, 0, $dest_width, $dest_height, imagesx($source), imagesy($source));
+	return image2wbmp($image, $wbmpname, $threshold * 32);
 }
 
 function jpeg2wbmp($jpegname, $wbmpname, $dest_height, $dest_width, $threshold)
 {
-	return wbmp_of(imagecreatefromjpeg($jpegname), $wbmpname, $dest_height, $dest_width, $threshold);
+	return wbmp_of('jpeg2wbmp', 'imagecreatefromjpeg', $jpegname, $wbmpname, $dest_height, $dest_width, $threshold);
 }
 
 function png2wbmp($pngname, $wbmpname, $dest_height, $dest_width, $threshold)
 {
-	return wbmp_of(imagecreatefrompng($pngname), $wbmpname, $dest_height, $dest_width, $threshold);
+	return wbmp_of('png2wbmp', 'imagecreatefrompng', $pngname, $wbmpname, $dest_height, $dest_width, $threshold);
 }
 
 function imagepsloadfont($filename)
