@@ -7,7 +7,7 @@ SUDO=$([ "$(id -u)" = 0 ] || echo sudo)
 $SUDO apt-get update -qq
 $SUDO env DEBIAN_FRONTEND=noninteractive apt-get install -y -qq php8.2-cli php8.2-xml php8.2-mbstring php8.2-xmlrpc \
 	php8.2-dba php8.2-mcrypt php8.2-gd php8.2-zip gettext libimage-exiftool-perl fonts-dejavu-core fonts-urw-base35 \
-	python3-pyftpdlib >/dev/null
+	tzdata python3-pyftpdlib >/dev/null
 
 # The servers that modules talk to, on loopback with the tests' own accounts; the tests find each through its setting.
 SERVERS=$(mktemp -d)

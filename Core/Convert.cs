@@ -27,14 +27,14 @@ namespace PHP.Core
 		}
 
 		/// <summary>
-		/// Converts a double to a string as PHP does (14 significant digits).
+		/// Converts a double to a string as PHP does (with the significant digits of the ini option precision).
 		/// </summary>
 		public static string DoubleToString(double value)
 		{
 			if (Double.IsNaN(value)) return "NAN";
 			if (Double.IsInfinity(value)) return value > 0 ? "INF" : "-INF";
 
-			string s = value.ToString("G14", CultureInfo.InvariantCulture);
+			string s = value.ToString("G" + ObjectToInteger(ScriptContext.CurrentContext.Configuration["precision"]), CultureInfo.InvariantCulture);
 			int e = s.IndexOf('E');
 			if (e < 0) return s;
 

@@ -1,29 +1,30 @@
 using System;
+using System.Collections.Generic;
 using PHP.Core.Resources;
 
 namespace PHP.Core
 {
 	/// <summary>
-	/// PHP's error levels (the E_* constants).
+	/// PHP's error levels, the E_* constants.
 	/// </summary>
 	[Flags]
 	public enum PhpError
 	{
-		Error = 1,
-		Warning = 2,
-		Parse = 4,
-		Notice = 8,
-		CoreError = 16,
-		CoreWarning = 32,
-		CompileError = 64,
-		CompileWarning = 128,
-		UserError = 256,
-		UserWarning = 512,
-		UserNotice = 1024,
-		Strict = 2048,
+		[ImplementsConstant("E_ERROR")] Error = 1,
+		[ImplementsConstant("E_WARNING")] Warning = 2,
+		[ImplementsConstant("E_PARSE")] Parse = 4,
+		[ImplementsConstant("E_NOTICE")] Notice = 8,
+		[ImplementsConstant("E_CORE_ERROR")] CoreError = 16,
+		[ImplementsConstant("E_CORE_WARNING")] CoreWarning = 32,
+		[ImplementsConstant("E_COMPILE_ERROR")] CompileError = 64,
+		[ImplementsConstant("E_COMPILE_WARNING")] CompileWarning = 128,
+		[ImplementsConstant("E_USER_ERROR")] UserError = 256,
+		[ImplementsConstant("E_USER_WARNING")] UserWarning = 512,
+		[ImplementsConstant("E_USER_NOTICE")] UserNotice = 1024,
+		[ImplementsConstant("E_STRICT")] Strict = 2048,
 
 		AllErrors = Error | CoreError | CompileError | UserError | Parse,
-		All = 2047
+		[ImplementsConstant("E_ALL")] All = 2047
 	}
 
 	/// <summary>
@@ -41,14 +42,31 @@ namespace PHP.Core
 		/// <summary>The error's level.</summary>
 		public PhpError Error { get; private set; }
 
+		/// <summary>The levels that a user error handler takes; the others are PHP's alone.</summary>
+		private const PhpError UserHandled = PhpError.Warning | PhpError.Notice | PhpError.UserError | PhpError.UserWarning | PhpError.UserNotice | PhpError.Strict;
+
 		/// <summary>
-		/// Reports an error of the given level as PHP does: printed to the output where error reporting allows it;
+		/// Reports an error of the given level as PHP does: to the user's error handler if one takes it (unless it
+		/// returns false), else printed to the output where error_reporting and display_errors allow it;
 		/// a fatal error ends the script by throwing.
 		/// </summary>
 		public static void Throw(PhpError error, string message)
 		{
 			ScriptContext context = ScriptContext.CurrentContext;
-			if ((context.ErrorReportingLevel & error) != 0)
+			if (context.ErrorHandlers.Count > 0 && !context.InErrorHandler && (error & UserHandled) != 0)
+			{
+				KeyValuePair<PhpCallback, PhpError> handler = context.ErrorHandlers[context.ErrorHandlers.Count - 1];
+				if (handler.Key != null && (handler.Value & error) != 0)
+				{
+					object handled;
+					context.InErrorHandler = true;
+					try { handled = handler.Key.Invoke((int)error, message, "", 0, new PhpArray()); }
+					finally { context.InErrorHandler = false; }
+					if (!false.Equals(handled)) return;
+				}
+			}
+
+			if ((context.ErrorReportingLevel & error) != 0 && Convert.ObjectToBoolean(context.Configuration["display_errors"]))
 				context.Output.Write(Environment.NewLine + ErrorName(error) + ": " + message + Environment.NewLine);
 
 			if ((error & PhpError.AllErrors) != 0)

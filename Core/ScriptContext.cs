@@ -17,9 +17,7 @@ namespace PHP.Core
 		{
 			this.Stack = new PhpStack(this);
 			this.Output = Console.Out;
-			this.ErrorReportingLevel = PhpError.All;
 			this.WorkingDirectory = Environment.CurrentDirectory;
-			this.IncludePath = ".";
 		}
 
 		/// <summary>The context of this thread.</summary>
@@ -88,8 +86,47 @@ namespace PHP.Core
 
 		#endregion
 
+		#region Configuration
+
+		/// <summary>PHP's defaults of the options (ini directives) that the runtime and the library read.</summary>
+		public static readonly IReadOnlyDictionary<string, object> DefaultConfiguration = new Dictionary<string, object>
+		{
+			{ "error_reporting", "2047" }, { "display_errors", "1" }, { "error_log", "" }, { "include_path", "." },
+			{ "max_execution_time", "0" }, { "ignore_user_abort", "0" }, { "magic_quotes_gpc", "0" }, { "magic_quotes_runtime", "0" },
+			{ "precision", "14" }, { "date.timezone", "" }, { "SMTP", "localhost" }, { "smtp_port", "25" }, { "sendmail_from", "" },
+			{ "assert.active", "1" }, { "assert.bail", "0" }, { "assert.warning", "1" }, { "assert.callback", "" }, { "assert.quiet_eval", "0" }
+		};
+
+		/// <summary>The context's options (ini_get, ini_set) by their names, PHP's defaults to begin with.</summary>
+		public readonly Dictionary<string, object> Configuration = new Dictionary<string, object>(DefaultConfiguration);
+
 		/// <summary>The directories that include_path names, where the file functions look when asked to.</summary>
-		public string IncludePath { get; set; }
+		public string IncludePath
+		{
+			get { return Convert.ObjectToString(Configuration["include_path"]); }
+			set { Configuration["include_path"] = value; }
+		}
+
+		/// <summary>The levels of errors that are reported (error_reporting).</summary>
+		public PhpError ErrorReportingLevel
+		{
+			get { return (PhpError)Convert.ObjectToInteger(Configuration["error_reporting"]); }
+			set { Configuration["error_reporting"] = ((int)value).ToString(); }
+		}
+
+		/// <summary>The user's error handlers (set_error_handler), the one in force last, each with the levels it takes.</summary>
+		public readonly List<KeyValuePair<PhpCallback, PhpError>> ErrorHandlers = new List<KeyValuePair<PhpCallback, PhpError>>();
+
+		/// <summary>The user's exception handlers (set_exception_handler), the one in force last.</summary>
+		public readonly List<PhpCallback> ExceptionHandlers = new List<PhpCallback>();
+
+		/// <summary>Whether a user error handler is running, so that its own errors are reported as PHP's.</summary>
+		internal bool InErrorHandler;
+
+		/// <summary>The time zone that date_default_timezone_set has set, or <B>null</B>.</summary>
+		public TimeZoneInfo TimeZone { get; set; }
+
+		#endregion
 
 		/// <summary>The script's working directory, against which relative paths resolve (getcwd, chdir).</summary>
 		public string WorkingDirectory { get; set; }
@@ -101,9 +138,6 @@ namespace PHP.Core
 		{
 			return Path.GetFullPath(path, WorkingDirectory);
 		}
-
-		/// <summary>The levels of errors that are reported (error_reporting).</summary>
-		public PhpError ErrorReportingLevel { get; set; }
 
 		#region Functions
 

@@ -16,6 +16,7 @@ namespace PHP.Core.Reflection
 
 		private static Dictionary<string, RoutineDelegate> functions;
 		private static Dictionary<string, Type> wrapperTypes;
+		private static Dictionary<string, object> constants;
 
 		/// <summary>
 		/// The library functions by their PHP names (case-insensitive).
@@ -33,6 +34,14 @@ namespace PHP.Core.Reflection
 			get { Load(); return wrapperTypes; }
 		}
 
+		/// <summary>
+		/// The values of the constants of the libraries and the runtime (their [ImplementsConstant] fields), by their PHP names.
+		/// </summary>
+		public static Dictionary<string, object> Constants
+		{
+			get { Load(); return constants; }
+		}
+
 		private static void Load()
 		{
 			lock (libraryAssemblies)
@@ -47,12 +56,18 @@ namespace PHP.Core.Reflection
 
 				Dictionary<string, RoutineDelegate> found = new Dictionary<string, RoutineDelegate>(StringComparer.OrdinalIgnoreCase);
 				wrapperTypes = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+				constants = new Dictionary<string, object>();
 				foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
 				{
 					if (assembly != typeof(LibraryTypes).Assembly && Array.IndexOf(libraryAssemblies, assembly.GetName().Name) < 0) continue;
 
 					foreach (Type type in assembly.GetExportedTypes())
 					{
+						foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
+						{
+							ImplementsConstantAttribute constant = field.GetCustomAttribute<ImplementsConstantAttribute>();
+							if (constant != null) constants[constant.Name] = field.FieldType.IsEnum ? System.Convert.ToInt32(field.GetValue(null)) : field.GetValue(null);
+						}
 						if (type.Namespace == "PHP.Dynamic")
 						{
 							foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
