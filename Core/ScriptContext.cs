@@ -93,7 +93,8 @@ namespace PHP.Core
 		{
 			{ "error_reporting", "2047" }, { "display_errors", "1" }, { "error_log", "" }, { "include_path", "." },
 			{ "max_execution_time", "0" }, { "ignore_user_abort", "0" }, { "magic_quotes_gpc", "0" }, { "magic_quotes_runtime", "0" },
-			{ "precision", "14" }, { "date.timezone", "" }, { "SMTP", "localhost" }, { "smtp_port", "25" }, { "sendmail_from", "" },
+			{ "precision", "14" }, { "date.timezone", "" }, { "date.default_latitude", "31.7667" }, { "date.default_longitude", "35.2333" },
+			{ "date.sunrise_zenith", "90.583333" }, { "date.sunset_zenith", "90.583333" }, { "SMTP", "localhost" }, { "smtp_port", "25" }, { "sendmail_from", "" },
 			{ "assert.active", "1" }, { "assert.bail", "0" }, { "assert.warning", "1" }, { "assert.callback", "" }, { "assert.quiet_eval", "0" }
 		};
 
