@@ -137,6 +137,69 @@ namespace PHP.Library
 
 		#endregion
 
+		#region Current, Pos, Key, Next, Prev, End, Reset, Each, Pop, Push
+
+		/// <summary>The value at the array's pointer; false once the pointer has left the items.</summary>
+		public static object Current(IPhpEnumerable array)
+		{
+			KeyValuePair<object, object>? item = array.Current;
+			return item.HasValue ? item.Value.Value : false;
+		}
+
+		public static object Pos(IPhpEnumerable array) { return Current(array); }
+
+		/// <summary>The key at the array's pointer; null once the pointer has left the items.</summary>
+		public static object Key(IPhpEnumerable array)
+		{
+			KeyValuePair<object, object>? item = array.Current;
+			return item.HasValue ? item.Value.Key : null;
+		}
+
+		/// <summary>Moves the pointer to the next item and gives its value; false past the end.</summary>
+		public static object Next(IPhpEnumerable array) { return array.MoveNext() ? Current(array) : false; }
+
+		/// <summary>Moves the pointer to the previous item and gives its value; false before the start.</summary>
+		public static object Prev(IPhpEnumerable array) { return array.MovePrevious() ? Current(array) : false; }
+
+		/// <summary>Moves the pointer to the last item and gives its value; false for an empty array.</summary>
+		public static object End(IPhpEnumerable array) { return array.MoveLast() ? Current(array) : false; }
+
+		/// <summary>Moves the pointer to the first item and gives its value; false for an empty array.</summary>
+		public static object Reset(IPhpEnumerable array) { return array.MoveFirst() ? Current(array) : false; }
+
+		/// <summary>The key and value at the pointer (under 0/"key" and 1/"value"), moving it on; null at the end.</summary>
+		public static PhpArray Each(IPhpEnumerable array)
+		{
+			KeyValuePair<object, object>? item = array.Current;
+			if (!item.HasValue) return null;
+			array.MoveNext();
+			PhpArray pair = new PhpArray();
+			pair[1] = PhpVariable.Copy(item.Value.Value, CopyReason.Assigned);
+			pair["value"] = PhpVariable.Copy(item.Value.Value, CopyReason.Assigned);
+			pair[0] = item.Value.Key;
+			pair["key"] = item.Value.Key;
+			return pair;
+		}
+
+		/// <summary>Removes and gives the last value; the next free key and the pointer start anew. Null for an empty array.</summary>
+		public static object Pop(PhpArray array)
+		{
+			if (array.Count == 0) return null;
+			List<KeyValuePair<object, object>> items = array.ToList();
+			array.Clear();
+			Append(array, items.Take(items.Count - 1), true);
+			return items[items.Count - 1].Value;
+		}
+
+		/// <summary>Adds the values under the next free keys; the new count.</summary>
+		public static int Push(PhpArray array, params object[] values)
+		{
+			foreach (object value in values) array.Add(value);
+			return array.Count;
+		}
+
+		#endregion
+
 		#region Shuffle, RandomKeys
 
 		/// <summary>

@@ -520,4 +520,168 @@ namespace PHP.Library
 
 		#endregion
 	}
+
+	/// <summary>
+	/// PHP's POSIX regular expression functions (ereg): extended regular expressions in .NET's terms, with the leftmost
+	/// longest match where an alternation makes it differ from .NET's first.
+	/// </summary>
+	public static class PosixRegExp
+	{
+		private static readonly Dictionary<string, Regex> expressions = new Dictionary<string, Regex>();
+
+		/// <summary>
+		/// The .NET expression of a POSIX pattern; null and a warning if .NET can't take it. In a bracket a backslash is
+		/// itself and [:class:] a POSIX class; elsewhere a backslash makes the next character literal, '.' takes new lines
+		/// and '$' is the end of the string.
+		/// </summary>
+		private static Regex Parse(string pattern, bool ignoreCase, string function)
+		{
+			string key = (ignoreCase ? "i" : "c") + pattern;
+			Regex regex;
+			lock (expressions) if (expressions.TryGetValue(key, out regex)) return regex;
+
+			StringBuilder result = new StringBuilder();
+			for (int i = 0; i < pattern.Length; i++)
+			{
+				char c = pattern[i];
+				if (c == '\\' && i + 1 < pattern.Length) result.Append(Regex.Escape(pattern[++i].ToString()));
+				else if (c == '$') result.Append("\\z");
+				else if (c != '[') result.Append(c);
+				else
+				{
+					result.Append('[');
+					int first = ++i;
+					if (i < pattern.Length && pattern[i] == '^') { result.Append('^'); first = ++i; }
+					for (; i < pattern.Length && (pattern[i] != ']' || i == first); i++)
+					{
+						string posix;
+						Match name = Regex.Match(pattern.Substring(i), @"^\[:(\w+):\]");
+						if (name.Success && PerlRegExp.PosixClasses.TryGetValue(name.Groups[1].Value, out posix))
+						{
+							result.Append(posix);
+							i += name.Length - 1;
+						}
+						else result.Append("\\[]^".IndexOf(pattern[i]) >= 0 ? "\\" + pattern[i] : pattern[i].ToString());
+					}
+					result.Append(']');
+				}
+			}
+			try
+			{
+				regex = new Regex(result.ToString(), RegexOptions.Singleline | RegexOptions.CultureInvariant | (ignoreCase ? RegexOptions.IgnoreCase : 0));
+			}
+			catch (ArgumentException e)
+			{
+				PhpException.Throw(PhpError.Warning, function + "(): " + e.Message);
+				return null;
+			}
+			lock (expressions) expressions[key] = regex;
+			return regex;
+		}
+
+		/// <summary>The leftmost match from the index, made as long as the expression lets it be.</summary>
+		private static Match Longest(Regex regex, string str, int start)
+		{
+			Match match = regex.Match(str, start);
+			if (!match.Success || regex.ToString().IndexOf('|') < 0) return match;
+			Regex whole = new Regex("\\G(?:" + regex + ")\\z", regex.Options);
+			for (int end = str.Length; end > match.Index + match.Length; end--)
+			{
+				Match longer = whole.Match(str.Substring(0, end), match.Index);
+				if (longer.Success) return longer;
+			}
+			return match;
+		}
+
+		#region Match, MatchIgnoreCase
+
+		public static int Match(string pattern, string str) { return Match(pattern, str, null, false, "ereg"); }
+		public static int Match(string pattern, string str, PhpReference regs) { return Match(pattern, str, regs, false, "ereg"); }
+		public static int MatchIgnoreCase(string pattern, string str) { return Match(pattern, str, null, true, "eregi"); }
+		public static int MatchIgnoreCase(string pattern, string str, PhpReference regs) { return Match(pattern, str, regs, true, "eregi"); }
+
+		/// <summary>
+		/// The length of the match (at least 1), with its groups in <paramref name="regs"/> (false for a group that took
+		/// nothing); -1 if there is none or the pattern is bad.
+		/// </summary>
+		private static int Match(string pattern, string str, PhpReference regs, bool ignoreCase, string function)
+		{
+			Regex regex = Parse(pattern, ignoreCase, function);
+			if (regex == null) return -1;
+			Match match = Longest(regex, str, 0);
+			if (!match.Success) return -1;
+			if (regs != null)
+			{
+				PhpArray groups = new PhpArray();
+				for (int i = 0; i < match.Groups.Count; i++)
+					groups[i] = match.Groups[i].Length > 0 ? match.Groups[i].Value : (object)false;
+				regs.value = groups;
+			}
+			return Math.Max(match.Length, 1);
+		}
+
+		#endregion
+
+		#region Replace, ReplaceIgnoreCase, Split, SplitIgnoreCase, GetCaseInsensitivePattern
+
+		public static string Replace(string pattern, string replacement, string str) { return Replace(pattern, replacement, str, false, "ereg_replace"); }
+		public static string ReplaceIgnoreCase(string pattern, string replacement, string str) { return Replace(pattern, replacement, str, true, "eregi_replace"); }
+
+		/// <summary>The string with each match replaced; \\0 to \\9 in the replacement stand for the groups. Null for a bad pattern.</summary>
+		private static string Replace(string pattern, string replacement, string str, bool ignoreCase, string function)
+		{
+			Regex regex = Parse(pattern, ignoreCase, function);
+			if (regex == null) return null;
+			StringBuilder result = new StringBuilder();
+			int position = 0;
+			for (Match match = Longest(regex, str, 0); match.Success; )
+			{
+				result.Append(str, position, match.Index - position);
+				result.Append(Regex.Replace(replacement, @"\\(\d|\\)", r => r.Groups[1].Value == "\\" ? "\\"
+					: Int32.Parse(r.Groups[1].Value) < match.Groups.Count ? match.Groups[Int32.Parse(r.Groups[1].Value)].Value : ""));
+				position = match.Index + match.Length;
+				if (match.Length == 0)
+				{
+					if (position < str.Length) result.Append(str[position]);
+					position++;
+				}
+				if (position > str.Length) break;
+				match = Longest(regex, str, position);
+			}
+			if (position < str.Length) result.Append(str, position, str.Length - position);
+			return result.ToString();
+		}
+
+		public static PhpArray Split(string pattern, string str) { return Split(pattern, str, -1, false); }
+		public static PhpArray Split(string pattern, string str, int limit) { return Split(pattern, str, limit, false); }
+		public static PhpArray SplitIgnoreCase(string pattern, string str) { return Split(pattern, str, -1, true); }
+		public static PhpArray SplitIgnoreCase(string pattern, string str, int limit) { return Split(pattern, str, limit, true); }
+
+		/// <summary>The pieces between the matches, at most <paramref name="limit"/> (the last holding the rest); null for a bad pattern.</summary>
+		private static PhpArray Split(string pattern, string str, int limit, bool ignoreCase)
+		{
+			Regex regex = Parse(pattern, ignoreCase, ignoreCase ? "spliti" : "split");
+			if (regex == null) return null;
+			PhpArray result = new PhpArray();
+			int position = 0;
+			for (Match match = Longest(regex, str, 0); match.Success && match.Length > 0 && (limit <= 0 || result.Count < limit - 1); match = Longest(regex, str, position))
+			{
+				result.Add(str.Substring(position, match.Index - position));
+				position = match.Index + match.Length;
+			}
+			result.Add(str.Substring(position));
+			return result;
+		}
+
+		/// <summary>A pattern that matches the string in any case: each letter as [Xx].</summary>
+		public static string GetCaseInsensitivePattern(string str)
+		{
+			StringBuilder result = new StringBuilder();
+			foreach (char c in str)
+				result.Append(Char.IsLetter(c) ? "[" + Char.ToUpperInvariant(c) + Char.ToLowerInvariant(c) + "]" : c.ToString());
+			return result.ToString();
+		}
+
+		#endregion
+	}
 }

@@ -53,9 +53,14 @@ namespace PHP.Library
 		{
 			MemoryStream data = new MemoryStream();
 			byte[] chunk = new byte[Math.Min(Math.Max(count, 0), 8192)];
-			int n;
-			while (data.Length < count && (n = RawStream.Read(chunk, 0, (int)Math.Min(chunk.Length, count - data.Length))) > 0) data.Write(chunk, 0, n);
-			eof |= data.Length < count;
+			int n = 0;
+			SocketStream socket = RawStream as SocketStream;
+			while (data.Length < count && (n = RawStream.Read(chunk, 0, (int)Math.Min(chunk.Length, count - data.Length))) > 0)
+			{
+				data.Write(chunk, 0, n);
+				if (socket != null) break;
+			}
+			eof |= socket != null ? socket.Ended : data.Length < count;
 			return data.ToArray();
 		}
 
@@ -69,7 +74,7 @@ namespace PHP.Library
 				line.WriteByte((byte)b);
 				if (b == '\n') break;
 			}
-			eof |= b < 0;
+			eof |= RawStream is SocketStream ? ((SocketStream)RawStream).Ended : b < 0;
 			return line.Length == 0 && b < 0 ? null : line.ToArray();
 		}
 

@@ -5,13 +5,37 @@ using System.Collections.Generic;
 namespace PHP.Core
 {
 	/// <summary>
-	/// PHP's array: an ordered map of integer and string keys to values.
+	/// A value with an internal pointer, which current, key, next, prev, reset, end and each move (an array).
+	/// </summary>
+	public interface IPhpEnumerable
+	{
+		/// <summary>The item at the pointer, or <B>null</B> when the pointer has left the items.</summary>
+		KeyValuePair<object, object>? Current { get; }
+
+		/// <summary>Moves the pointer to the next item; whether it is on one.</summary>
+		bool MoveNext();
+
+		/// <summary>Moves the pointer to the previous item; whether it is on one.</summary>
+		bool MovePrevious();
+
+		/// <summary>Moves the pointer to the first item; whether there is one.</summary>
+		bool MoveFirst();
+
+		/// <summary>Moves the pointer to the last item; whether there is one.</summary>
+		bool MoveLast();
+	}
+
+	/// <summary>
+	/// PHP's array: an ordered map of integer and string keys to values, with an internal pointer.
 	/// </summary>
 	[Serializable]
-	public class PhpArray : IEnumerable<KeyValuePair<object, object>>, IDictionary
+	public class PhpArray : IEnumerable<KeyValuePair<object, object>>, IDictionary, IPhpEnumerable
 	{
 		private readonly OrderedDictionary<object, object> table = new OrderedDictionary<object, object>();
 		private int nextFreeKey;
+
+		/// <summary>The index of the item at the internal pointer; the count once the pointer has left the items.</summary>
+		private int pointer;
 
 		public PhpArray()
 		{
@@ -60,10 +84,14 @@ namespace PHP.Core
 			return table.ContainsKey(NormalizeKey(key));
 		}
 
-		/// <summary>Removes the key and its value.</summary>
+		/// <summary>Removes the key and its value; the pointer on it moves to the next item.</summary>
 		public bool Remove(object key)
 		{
-			return table.Remove(NormalizeKey(key));
+			int index = table.IndexOf(NormalizeKey(key));
+			if (index < 0) return false;
+			table.RemoveAt(index);
+			if (index < pointer) pointer--;
+			return true;
 		}
 
 		/// <summary>
@@ -73,6 +101,7 @@ namespace PHP.Core
 		{
 			table.Clear();
 			nextFreeKey = 0;
+			pointer = 0;
 		}
 
 		/// <summary>
@@ -106,6 +135,40 @@ namespace PHP.Core
 		{
 			return GetEnumerator();
 		}
+
+		#region IPhpEnumerable
+
+		public KeyValuePair<object, object>? Current
+		{
+			get { return pointer >= 0 && pointer < table.Count ? table.GetAt(pointer) : (KeyValuePair<object, object>?)null; }
+		}
+
+		public bool MoveNext()
+		{
+			if (pointer < table.Count) pointer++;
+			return pointer < table.Count;
+		}
+
+		public bool MovePrevious()
+		{
+			if (pointer >= table.Count) return false;
+			pointer = pointer == 0 ? table.Count : pointer - 1;
+			return pointer < table.Count;
+		}
+
+		public bool MoveFirst()
+		{
+			pointer = 0;
+			return table.Count > 0;
+		}
+
+		public bool MoveLast()
+		{
+			pointer = Math.Max(table.Count - 1, 0);
+			return table.Count > 0;
+		}
+
+		#endregion
 
 		#region IDictionary
 

@@ -173,5 +173,30 @@ namespace PHP.Tests
 			Assert.Null(Php.Call("array_shift"));
 			Assert.Contains("Warning: Wrong parameter count for array_shift()", output.ToString());
 		}
+
+		[Fact]
+		public void InternalPointerWalksAndPushPop()
+		{
+			PhpArray array = Php.Map("x", 1, "y", 2, 5, 3);
+			Assert.Equal(new object[] { 1, "x", 2, "y", 3, false, null, false }, new[]
+			{
+				Php.Call("current", array), Php.Call("key", array), Php.Call("next", array), Php.Call("key", array),
+				Php.Call("next", array), Php.Call("next", array), Php.Call("key", array), Php.Call("prev", array)
+			});
+			Assert.Equal(new object[] { 1, 3, 2, 2 }, new[] { Php.Call("reset", array), Php.Call("end", array), Php.Call("prev", array), Php.Call("pos", array) });
+			Assert.Equal("1=2 value=2 0=y key=y", Php.Dump(Php.Call("each", array)));
+			Assert.Equal("1=3 value=3 0=5 key=5", Php.Dump(Php.Call("each", array)));
+			Assert.Equal(false, Php.Call("each", array));
+			Assert.Equal(false, Php.Call("current", new PhpArray()));
+
+			Assert.Equal(5, Php.Call("array_push", array, "p", new PhpArray("q")));
+			Assert.Equal("x=1 y=2 5=3 6=p 7=Array", Php.Dump(array));
+			Assert.Equal("0=q", Php.Dump(Php.Call("array_pop", array)));
+			Assert.Equal("p", Php.Call("array_pop", array));
+			Assert.Equal(4, Php.Call("array_push", array, "r"));
+			Php.Call("end", array);
+			Assert.Equal(6, Php.Call("key", array));
+			Assert.Null(Php.Call("array_pop", new PhpArray()));
+		}
 	}
 }

@@ -1,6 +1,6 @@
 namespace PHP.Dynamic
 {
-	public sealed class PhpNetClassLibrary
+	public sealed partial class PhpNetClassLibrary
 	{
 		static public object ereg_replace(object/*!*/ __this, PHP.Core.PhpStack/*!*/ stack)
 		{
@@ -216,7 +216,7 @@ namespace PHP.Dynamic
 					stack.RemoveFrame();
 					PHP.Core.PhpResource result =
 						PHP.Library.Sockets.Open(arg1, arg2);
-					return result;
+					return (result != null) ? result : (object)false;
 				}
 				case 3: {
 					string arg1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
@@ -227,7 +227,7 @@ namespace PHP.Dynamic
 					PHP.Core.PhpResource result =
 						PHP.Library.Sockets.Open(arg1, arg2, out arg3__tmp);
 					arg3.value = arg3__tmp;
-					return result;
+					return (result != null) ? result : (object)false;
 				}
 				case 4: {
 					string arg1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
@@ -241,7 +241,7 @@ namespace PHP.Dynamic
 						PHP.Library.Sockets.Open(arg1, arg2, out arg3__tmp, out arg4__tmp);
 					arg3.value = arg3__tmp;
 					arg4.value = arg4__tmp;
-					return result;
+					return (result != null) ? result : (object)false;
 				}
 				case 5: {
 					string arg1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
@@ -256,7 +256,7 @@ namespace PHP.Dynamic
 						PHP.Library.Sockets.Open(arg1, arg2, out arg3__tmp, out arg4__tmp, arg5);
 					arg3.value = arg3__tmp;
 					arg4.value = arg4__tmp;
-					return result;
+					return (result != null) ? result : (object)false;
 				}
 				case 6: {
 					string arg1 = PHP.Core.Convert.ObjectToString(stack.PeekValueUnchecked(1));
@@ -272,7 +272,7 @@ namespace PHP.Dynamic
 						PHP.Library.Sockets.Open(arg1, arg2, out arg3__tmp, out arg4__tmp, arg5, arg6);
 					arg3.value = arg3__tmp;
 					arg4.value = arg4__tmp;
-					return result;
+					return (result != null) ? result : (object)false;
 				}
 				default:
 					PHP.Core.PhpException.InvalidArgumentCount(null, "fsockopen");
@@ -495,7 +495,7 @@ namespace PHP.Dynamic
 					stack.RemoveFrame();
 					PHP.Core.PhpArray result =
 						PHP.Library.Dns.GetHostByNameList(arg1);
-					return result;
+					return (result != null) ? result : (object)false;
 				}
 				default:
 					PHP.Core.PhpException.InvalidArgumentCount(null, "gethostbynamel");
