@@ -19,6 +19,12 @@ namespace PHP.Library
 			: base("stream-context")
 		{
 		}
+
+		/// <summary>The options of each wrapper: options["wrapper"]["option"].</summary>
+		public PhpArray Options = new PhpArray();
+
+		/// <summary>The parameters (stream_context_set_params) other than the options.</summary>
+		public PhpArray Parameters = new PhpArray();
 	}
 
 	/// <summary>

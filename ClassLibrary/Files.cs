@@ -48,7 +48,7 @@ namespace PHP.Library
 		/// <summary>Opens a file or URL (<see cref="PhpStream.Open"/>); null and a warning if it can't.</summary>
 		public static PhpResource Open(string path, string mode, FileOpenOptions flags, PhpResource context)
 		{
-			return PhpStream.Open(path, mode, flags, "fopen");
+			return PhpStream.Open(path, mode, flags, context, "fopen");
 		}
 
 		/// <summary>Opens a new temporary file for reading and writing, deleted when it is closed.</summary>

@@ -36,16 +36,19 @@ namespace PHP.Library
 			this.append = append;
 		}
 
-		/// <summary>The .NET stream.</summary>
-		public Stream RawStream { get; private set; }
+		/// <summary>The .NET stream (a <see cref="FilterStream"/> over it once a filter is attached).</summary>
+		public Stream RawStream { get; internal set; }
 
 		/// <summary>The path or URL the stream was opened with.</summary>
 		public string Path { get; private set; }
 
-		/// <summary>Whether a read has met the end.</summary>
+		/// <summary>The mode the stream was opened with ("r", "w+" …), or null.</summary>
+		public string Mode { get; internal set; }
+
+		/// <summary>Whether a read has met the end, or a user wrapper's stream_eof says so.</summary>
 		public bool Eof
 		{
-			get { return eof; }
+			get { return eof || (RawStream is UserWrapperStream && ((UserWrapperStream)RawStream).AtEnd); }
 		}
 
 		/// <summary>Reads up to <paramref name="count"/> bytes, fewer at the end.</summary>
@@ -116,29 +119,43 @@ namespace PHP.Library
 
 		/// <summary>
 		/// Opens a stream through the wrapper of the path's scheme: a file (a plain path or file://), php://stdin, stdout,
-		/// stderr, output, memory or temp, or an http:// URL for reading; null and a warning if it can't be opened.
+		/// stderr, output, memory or temp, an http:// URL for reading, or a user wrapper's; null and a warning if it can't be opened.
 		/// </summary>
 		public static PhpStream Open(string path, string mode, FileOpenOptions options, string function)
+		{
+			return Open(path, mode, options, null, function);
+		}
+
+		/// <summary>As <see cref="Open(string,string,FileOpenOptions,string)"/>, a user wrapper getting the context.</summary>
+		public static PhpStream Open(string path, string mode, FileOpenOptions options, PhpResource context, string function)
 		{
 			Match scheme = Regex.Match(path, "^([A-Za-z][A-Za-z0-9+.-]*)://");
 			string wrapper = scheme.Success ? scheme.Groups[1].Value.ToLowerInvariant() : "file";
 			try
 			{
+				PhpStream stream;
 				switch (wrapper)
 				{
 					case "file":
-						return OpenFile(LocalPath(path, (options & FileOpenOptions.UseIncludePath) != 0), mode, path);
+						stream = OpenFile(LocalPath(path, (options & FileOpenOptions.UseIncludePath) != 0), mode, path);
+						break;
 					case "php":
-						return OpenPhp(path.Substring(6).ToLowerInvariant(), path);
+						stream = OpenPhp(path.Substring(6).ToLowerInvariant(), path);
+						break;
 					case "http":
 					case "https":
 						if (mode.IndexOfAny(new[] { 'w', 'a', 'x', 'c', '+' }) >= 0) throw new IOException("HTTP wrapper does not support writeable connections");
 						HttpResponseMessage response = http.GetAsync(path).Result;
 						if (!response.IsSuccessStatusCode) throw new IOException("HTTP request failed! HTTP/1.1 " + (int)response.StatusCode + " " + response.ReasonPhrase);
-						return new PhpStream(new MemoryStream(response.Content.ReadAsByteArrayAsync().Result, false), path, false);
+						stream = new PhpStream(new MemoryStream(response.Content.ReadAsByteArrayAsync().Result, false), path, false);
+						break;
 					default:
-						throw new IOException("Unable to find the wrapper \"" + wrapper + "\"");
+						stream = PhpWrappers.OpenUserStream(wrapper, path, mode, options, context);
+						if (stream == null) return null;
+						break;
 				}
+				stream.Mode = mode;
+				return stream;
 			}
 			catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is AggregateException || e is NotSupportedException)
 			{

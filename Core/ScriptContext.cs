@@ -153,9 +153,19 @@ namespace PHP.Core
 		public void DeclareFunction(string name, RoutineDelegate routine)
 		{
 			if (GetFunction(name) != null) PhpException.Throw(PhpError.Error, "Cannot redeclare " + name + "()");
-			userFunctions[name] = routine;
+			userFunctions[name] = (instance, stack) =>
+			{
+				object[] args = new object[stack.ArgCount];
+				for (int i = 0; i < args.Length; i++) args[i] = stack.PeekValueUnchecked(i + 1);
+				CallStack.Add(new KeyValuePair<string, object[]>(name, args));
+				try { return routine(instance, stack); }
+				finally { CallStack.RemoveAt(CallStack.Count - 1); }
+			};
 			DeclaredFunctions.Add(name);
 		}
+
+		/// <summary>The user functions that are running, the innermost last, each with its arguments.</summary>
+		public readonly List<KeyValuePair<string, object[]>> CallStack = new List<KeyValuePair<string, object[]>>();
 
 		/// <summary>
 		/// Gets the argless stub of the library function or the user function of the name (case-insensitive), or <B>null</B>.
@@ -164,6 +174,32 @@ namespace PHP.Core
 		{
 			RoutineDelegate routine;
 			if (LibraryTypes.Functions.TryGetValue(name, out routine) || userFunctions.TryGetValue(name, out routine)) return routine;
+			return null;
+		}
+
+		#endregion
+
+		#region Classes
+
+		private readonly Dictionary<string, Type> userTypes = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+
+		/// <summary>
+		/// Declares a user class or interface (a .NET type; a class derives from <see cref="PhpObject"/>), as a compiled
+		/// script declares its classes; a name that is taken is a fatal error.
+		/// </summary>
+		public void DeclareType(Type type)
+		{
+			if (GetDeclaredType(type.Name) != null) PhpException.Throw(PhpError.Error, "Cannot redeclare class " + type.Name);
+			userTypes[type.Name] = type;
+		}
+
+		/// <summary>
+		/// Gets the library's class or interface (an [ImplementsType] type) or the user's of the name (case-insensitive), or <B>null</B>.
+		/// </summary>
+		public Type GetDeclaredType(string name)
+		{
+			Type type;
+			if (LibraryTypes.Types.TryGetValue(name, out type) || userTypes.TryGetValue(name, out type)) return type;
 			return null;
 		}
 

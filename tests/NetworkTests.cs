@@ -66,7 +66,7 @@ namespace PHP.Tests
 			Assert.IsType<PhpArray>(addtl.value);
 		}
 
-		/// <summary>A server on loopback that answers each line with "echo: " and the line, and then keeps silent.</summary>
+		/// <summary>A server on loopback that answers a line with "echo: " and the line, then keeps silent until the client closes.</summary>
 		private static int EchoServer()
 		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
@@ -78,7 +78,7 @@ namespace PHP.Tests
 					StreamReader reader = new StreamReader(client.GetStream());
 					StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
 					writer.Write("echo: " + reader.ReadLine() + "\n");
-					Thread.Sleep(1000);
+					reader.ReadLine();
 				}
 				listener.Stop();
 			}) { IsBackground = true }.Start();

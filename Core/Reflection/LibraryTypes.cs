@@ -17,6 +17,7 @@ namespace PHP.Core.Reflection
 		private static Dictionary<string, RoutineDelegate> functions;
 		private static Dictionary<string, Type> wrapperTypes;
 		private static Dictionary<string, object> constants;
+		private static Dictionary<string, Type> types;
 
 		/// <summary>
 		/// The library functions by their PHP names (case-insensitive).
@@ -42,6 +43,14 @@ namespace PHP.Core.Reflection
 			get { Load(); return constants; }
 		}
 
+		/// <summary>
+		/// The PHP classes and interfaces of the libraries (their [ImplementsType] types), by name (case-insensitive).
+		/// </summary>
+		public static Dictionary<string, Type> Types
+		{
+			get { Load(); return types; }
+		}
+
 		private static void Load()
 		{
 			lock (libraryAssemblies)
@@ -57,12 +66,14 @@ namespace PHP.Core.Reflection
 				Dictionary<string, RoutineDelegate> found = new Dictionary<string, RoutineDelegate>(StringComparer.OrdinalIgnoreCase);
 				wrapperTypes = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
 				constants = new Dictionary<string, object>();
+				types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
 				foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
 				{
 					if (assembly != typeof(LibraryTypes).Assembly && Array.IndexOf(libraryAssemblies, assembly.GetName().Name) < 0) continue;
 
 					foreach (Type type in assembly.GetExportedTypes())
 					{
+						if (type.IsDefined(typeof(ImplementsTypeAttribute), false) && !types.ContainsKey(type.Name)) types[type.Name] = type;
 						foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
 						{
 							ImplementsConstantAttribute constant = field.GetCustomAttribute<ImplementsConstantAttribute>();
