@@ -20,5 +20,7 @@ dnsmasq --keep-in-foreground --port=5353 --listen-address=127.0.0.1 --bind-inter
 	--mx-host=phalanger.test,mail.phalanger.test,10 --mx-host=phalanger.test,backup.phalanger.test,20 \
 	--txt-record=phalanger.test,v=test >"$SERVERS/dns.log" 2>&1 &
 export PHALANGER_DNS=127.0.0.1:5353
+/usr/bin/python3 -u -W ignore -m smtpd -n -c DebuggingServer 127.0.0.1:2525 >"$SERVERS/smtp.log" 2>&1 &
+export PHALANGER_SMTP=127.0.0.1:2525 PHALANGER_SMTP_LOG="$SERVERS/smtp.log"
 
 dotnet test Phalanger.sln

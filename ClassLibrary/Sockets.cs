@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using PHP.Core;
+using PHP.Core.Text;
 
 namespace PHP.Library
 {
@@ -179,6 +180,192 @@ namespace PHP.Library
 		{
 			PhpStream stream = handle as PhpStream;
 			return stream != null ? stream.RawStream as SocketStream : null;
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// The stream_socket_* functions: client and server sockets (tcp://, udp://) as streams, accepting connections, the
+	/// names of the ends, and datagrams.
+	/// </summary>
+	public static class StreamSocket
+	{
+		/// <summary>The flags of stream_socket_client and stream_socket_server.</summary>
+		[Flags]
+		public enum SocketOptions
+		{
+			None = 0,
+			[ImplementsConstant("STREAM_CLIENT_PERSISTENT")] Persistent = 1,
+			[ImplementsConstant("STREAM_CLIENT_ASYNC_CONNECT")] AsyncConnect = 2,
+			[ImplementsConstant("STREAM_CLIENT_CONNECT")] Connect = 4,
+			[ImplementsConstant("STREAM_SERVER_BIND")] Bind = 4,
+			[ImplementsConstant("STREAM_SERVER_LISTEN")] Listen = 8
+		}
+
+		/// <summary>The flags of stream_socket_recvfrom and stream_socket_sendto.</summary>
+		[Flags]
+		public enum SendReceiveOptions
+		{
+			None = 0,
+			[ImplementsConstant("STREAM_OOB")] OutOfBand = 1,
+			[ImplementsConstant("STREAM_PEEK")] Peek = 2
+		}
+
+		private const double DefaultTimeout = 60;
+
+		/// <summary>The transports that the socket functions take.</summary>
+		public static PhpArray GetTransports()
+		{
+			return new PhpArray("tcp", "udp");
+		}
+
+		/// <summary>The transport, host and port of "transport://host:port"; false and a warning if it is not one.</summary>
+		private static Match Target(string address, string function, out int errno, out string errstr)
+		{
+			Match target = Regex.Match(address, @"^(?:([A-Za-z]+)://)?\[?(.*?)\]?:(\d+)$");
+			errno = 0;
+			errstr = target.Success ? "" : "Failed to parse address \"" + address + "\"";
+			if (!target.Success) PhpException.Throw(PhpError.Warning, function + "(): " + errstr);
+			return target;
+		}
+
+		#region ConnectClient, ConnectServer
+
+		public static PhpResource ConnectClient(string remote_socket) { int errno; string errstr; return ConnectClient(remote_socket, out errno, out errstr, DefaultTimeout, SocketOptions.Connect, null); }
+		public static PhpResource ConnectClient(string remote_socket, out int errno) { string errstr; return ConnectClient(remote_socket, out errno, out errstr, DefaultTimeout, SocketOptions.Connect, null); }
+		public static PhpResource ConnectClient(string remote_socket, out int errno, out string errstr) { return ConnectClient(remote_socket, out errno, out errstr, DefaultTimeout, SocketOptions.Connect, null); }
+		public static PhpResource ConnectClient(string remote_socket, out int errno, out string errstr, double timeout) { return ConnectClient(remote_socket, out errno, out errstr, timeout, SocketOptions.Connect, null); }
+		public static PhpResource ConnectClient(string remote_socket, out int errno, out string errstr, double timeout, SocketOptions flags) { return ConnectClient(remote_socket, out errno, out errstr, timeout, flags, null); }
+
+		/// <summary>
+		/// A stream connected to "transport://host:port" (tcp by default) within the timeout; null, the system's error and a
+		/// warning if it can't be connected.
+		/// </summary>
+		public static PhpResource ConnectClient(string remote_socket, out int errno, out string errstr, double timeout, SocketOptions flags, PhpResource context)
+		{
+			Match target = Target(remote_socket, "stream_socket_client", out errno, out errstr);
+			if (!target.Success) return null;
+			string scheme = target.Groups[1].Success ? target.Groups[1].Value.ToLowerInvariant() : "tcp";
+			return Sockets.Connect(scheme, target.Groups[2].Value, Int32.Parse(target.Groups[3].Value), timeout, out errno, out errstr, "stream_socket_client");
+		}
+
+		public static PhpResource ConnectServer(string local_socket) { int errno; string errstr; return ConnectServer(local_socket, out errno, out errstr, DefaultTimeout, SocketOptions.Bind | SocketOptions.Listen, null); }
+		public static PhpResource ConnectServer(string local_socket, out int errno) { string errstr; return ConnectServer(local_socket, out errno, out errstr, DefaultTimeout, SocketOptions.Bind | SocketOptions.Listen, null); }
+		public static PhpResource ConnectServer(string local_socket, out int errno, out string errstr) { return ConnectServer(local_socket, out errno, out errstr, DefaultTimeout, SocketOptions.Bind | SocketOptions.Listen, null); }
+		public static PhpResource ConnectServer(string local_socket, out int errno, out string errstr, double timeout) { return ConnectServer(local_socket, out errno, out errstr, timeout, SocketOptions.Bind | SocketOptions.Listen, null); }
+		public static PhpResource ConnectServer(string local_socket, out int errno, out string errstr, double timeout, SocketOptions flags) { return ConnectServer(local_socket, out errno, out errstr, timeout, flags, null); }
+
+		/// <summary>
+		/// A socket bound to "transport://host:port" (port 0: one the system picks) and, for TCP, listening; null, the
+		/// system's error and a warning if it can't be.
+		/// </summary>
+		public static PhpResource ConnectServer(string local_socket, out int errno, out string errstr, double timeout, SocketOptions flags, PhpResource context)
+		{
+			Match target = Target(local_socket, "stream_socket_server", out errno, out errstr);
+			if (!target.Success) return null;
+			bool udp = target.Groups[1].Value.ToLowerInvariant() == "udp";
+			Socket socket = null;
+			try
+			{
+				IPAddress address;
+				if (!IPAddress.TryParse(target.Groups[2].Value, out address)) address = System.Net.Dns.GetHostAddresses(target.Groups[2].Value)[0];
+				socket = new Socket(address.AddressFamily, udp ? SocketType.Dgram : SocketType.Stream, udp ? ProtocolType.Udp : ProtocolType.Tcp);
+				if ((flags & SocketOptions.Bind) != 0) socket.Bind(new IPEndPoint(address, Int32.Parse(target.Groups[3].Value)));
+				if (!udp && (flags & SocketOptions.Listen) != 0) socket.Listen(32);
+				return new PhpStream(new SocketStream(socket), local_socket, false);
+			}
+			catch (SocketException e)
+			{
+				if (socket != null) socket.Dispose();
+				errno = e.ErrorCode;
+				errstr = e.Message;
+				PhpException.Throw(PhpError.Warning, "stream_socket_server(): unable to connect to " + local_socket + " (" + errstr + ")");
+				return null;
+			}
+		}
+
+		#endregion
+
+		#region Accept, SocketGetName, ReceiveFrom, SendTo
+
+		private static Socket Socket(PhpResource handle, string function)
+		{
+			PhpStream stream = handle as PhpStream;
+			SocketStream socket = stream != null ? stream.RawStream as SocketStream : null;
+			if (socket == null) PhpException.Throw(PhpError.Warning, function + "(): supplied resource is not a valid socket resource");
+			return socket != null ? socket.Socket : null;
+		}
+
+		public static PhpResource Accept(PhpResource serverSocket) { string peerName; return Accept(serverSocket, (int)DefaultTimeout, out peerName); }
+		public static PhpResource Accept(PhpResource serverSocket, int timeout) { string peerName; return Accept(serverSocket, timeout, out peerName); }
+
+		/// <summary>
+		/// The stream of a connection to the listening socket, waiting for one up to the timeout, with the peer's address; null
+		/// and a warning if none comes.
+		/// </summary>
+		public static PhpResource Accept(PhpResource serverSocket, int timeout, out string peerName)
+		{
+			peerName = null;
+			Socket listener = Socket(serverSocket, "stream_socket_accept");
+			if (listener == null) return null;
+			if (!listener.Poll(timeout < 0 ? -1 : timeout * 1000000L > Int32.MaxValue ? Int32.MaxValue : timeout * 1000000, SelectMode.SelectRead))
+			{
+				PhpException.Throw(PhpError.Warning, "stream_socket_accept(): accept failed: Connection timed out");
+				return null;
+			}
+			Socket accepted = listener.Accept();
+			peerName = accepted.RemoteEndPoint.ToString();
+			return new PhpStream(new SocketStream(accepted), "tcp://" + peerName, false);
+		}
+
+		/// <summary>The address ("host:port") of the socket's end, or with <paramref name="want_peer"/> the other end's; null if it has none.</summary>
+		public static string SocketGetName(PhpResource handle, bool want_peer)
+		{
+			Socket socket = Socket(handle, "stream_socket_get_name");
+			if (socket == null) return null;
+			try
+			{
+				EndPoint end = want_peer ? socket.RemoteEndPoint : socket.LocalEndPoint;
+				return end != null ? end.ToString() : null;
+			}
+			catch (SocketException) { return null; }
+		}
+
+		public static string ReceiveFrom(PhpResource serverSocket, int bufferLength) { string peerName; return ReceiveFrom(serverSocket, bufferLength, SendReceiveOptions.None, out peerName); }
+		public static string ReceiveFrom(PhpResource serverSocket, int bufferLength, SendReceiveOptions options) { string peerName; return ReceiveFrom(serverSocket, bufferLength, options, out peerName); }
+
+		/// <summary>Up to <paramref name="bufferLength"/> bytes that have come to the socket (peeked with STREAM_PEEK), with the sender's address.</summary>
+		public static string ReceiveFrom(PhpResource serverSocket, int bufferLength, SendReceiveOptions options, out string peerName)
+		{
+			peerName = null;
+			Socket socket = Socket(serverSocket, "stream_socket_recvfrom");
+			if (socket == null) return null;
+			byte[] buffer = new byte[Math.Max(bufferLength, 0)];
+			EndPoint remote = new IPEndPoint(socket.AddressFamily == AddressFamily.InterNetworkV6 ? IPAddress.IPv6Any : IPAddress.Any, 0);
+			int n = socket.ReceiveFrom(buffer, 0, buffer.Length, (SocketFlags)options, ref remote);
+			peerName = remote.ToString();
+			return BinaryEncoding.GetString(buffer[..n]);
+		}
+
+		public static int SendTo(PhpResource serverSocket, string data) { return SendTo(serverSocket, data, SendReceiveOptions.None, null); }
+		public static int SendTo(PhpResource serverSocket, string data, SendReceiveOptions options) { return SendTo(serverSocket, data, options, null); }
+
+		/// <summary>Sends the data over the socket, to the address ("host:port") if given; the count of bytes sent, or -1.</summary>
+		public static int SendTo(PhpResource serverSocket, string data, SendReceiveOptions options, string peerName)
+		{
+			Socket socket = Socket(serverSocket, "stream_socket_sendto");
+			if (socket == null) return -1;
+			byte[] bytes = BinaryEncoding.GetBytes(data);
+			try
+			{
+				return String.IsNullOrEmpty(peerName) ? socket.Send(bytes, (SocketFlags)options) : socket.SendTo(bytes, (SocketFlags)options, IPEndPoint.Parse(peerName));
+			}
+			catch (Exception e) when (e is SocketException || e is FormatException)
+			{
+				PhpException.Throw(PhpError.Warning, "stream_socket_sendto(): " + e.Message);
+				return -1;
+			}
 		}
 
 		#endregion

@@ -84,6 +84,21 @@ namespace PHP.Core
 
 		#endregion
 
+		#region LoadModule
+
+		/// <summary>
+		/// Loads an extension module ("php_zlib") into the context's extension manager; whether it is there.
+		/// </summary>
+		public static bool LoadModule(string moduleName)
+		{
+			ScriptContext context = ScriptContext.CurrentContext;
+			ExtensionManager manager = ExtensionManager.Get(context);
+			PhpArray response = manager != null ? manager.Request(context, "load", moduleName) : null;
+			return response != null && Convert.ObjectToBoolean(response[2]);
+		}
+
+		#endregion
+
 		#region MarkParameterForBinding, MarshalBoundVariables
 
 		/// <summary>

@@ -24,6 +24,12 @@ namespace PHP.Core
 			this.chunkSize = chunkSize;
 		}
 
+		/// <summary>The handler that gets the buffer's text, or <B>null</B>.</summary>
+		public PhpCallback Handler { get { return handler; } }
+
+		/// <summary>The size at which the buffer flushes itself (0: none).</summary>
+		public int ChunkSize { get { return chunkSize; } }
+
 		/// <summary>The output below: the next buffer, or the context's output.</summary>
 		public TextWriter Below { get; private set; }
 
@@ -52,24 +58,31 @@ namespace PHP.Core
 	}
 
 	/// <summary>
-	/// The context's output below the buffers: it passes everything on, and tells whether anything has gone out (after
-	/// which headers can't be sent).
+	/// The context's output below the buffers: it passes everything on, flushing it at once while the ini option
+	/// implicit_flush is on, and tells whether anything has gone out (after which headers can't be sent).
 	/// </summary>
 	internal sealed class OutputSink : TextWriter
 	{
 		private readonly TextWriter target;
+		private readonly ScriptContext context;
 
-		public OutputSink(TextWriter target)
+		public OutputSink(TextWriter target, ScriptContext context)
 		{
 			this.target = target;
+			this.context = context;
 		}
 
 		public bool Started { get; private set; }
 
 		public override Encoding Encoding { get { return target.Encoding; } }
-		public override void Write(char value) { Started = true; target.Write(value); }
-		public override void Write(string value) { Started |= !String.IsNullOrEmpty(value); target.Write(value); }
-		public override void Write(char[] buffer, int index, int count) { Started |= count > 0; target.Write(buffer, index, count); }
+		public override void Write(char value) { Started = true; target.Write(value); Flushed(); }
+		public override void Write(string value) { Started |= !String.IsNullOrEmpty(value); target.Write(value); Flushed(); }
+		public override void Write(char[] buffer, int index, int count) { Started |= count > 0; target.Write(buffer, index, count); Flushed(); }
 		public override void Flush() { target.Flush(); }
+
+		private void Flushed()
+		{
+			if (Convert.ObjectToBoolean(context.Configuration["implicit_flush"])) target.Flush();
+		}
 	}
 }

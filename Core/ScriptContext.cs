@@ -41,7 +41,7 @@ namespace PHP.Core
 		public TextWriter Output
 		{
 			get { return output; }
-			set { output = sink = new OutputSink(value); }
+			set { output = sink = new OutputSink(value, this); }
 		}
 
 		/// <summary>Whether output has gone out below the buffers, so that headers can no longer be sent.</summary>
@@ -92,10 +92,11 @@ namespace PHP.Core
 		public static readonly IReadOnlyDictionary<string, object> DefaultConfiguration = new Dictionary<string, object>
 		{
 			{ "error_reporting", "2047" }, { "display_errors", "1" }, { "error_log", "" }, { "include_path", "." },
-			{ "max_execution_time", "0" }, { "ignore_user_abort", "0" }, { "magic_quotes_gpc", "0" }, { "magic_quotes_runtime", "0" },
+			{ "max_execution_time", "0" }, { "implicit_flush", "1" }, { "ignore_user_abort", "0" }, { "magic_quotes_gpc", "0" }, { "magic_quotes_runtime", "0" },
 			{ "precision", "14" }, { "date.timezone", "" }, { "date.default_latitude", "31.7667" }, { "date.default_longitude", "35.2333" },
 			{ "date.sunrise_zenith", "90.583333" }, { "date.sunset_zenith", "90.583333" }, { "SMTP", "localhost" }, { "smtp_port", "25" }, { "sendmail_from", "" },
-			{ "assert.active", "1" }, { "assert.bail", "0" }, { "assert.warning", "1" }, { "assert.callback", "" }, { "assert.quiet_eval", "0" }
+			{ "highlight.string", "#DD0000" }, { "highlight.comment", "#FF8000" }, { "highlight.keyword", "#007700" },
+			{ "highlight.default", "#0000BB" }, { "highlight.html", "#000000" }, { "assert.active", "1" }, { "assert.bail", "0" }, { "assert.warning", "1" }, { "assert.callback", "" }, { "assert.quiet_eval", "0" }
 		};
 
 		/// <summary>The context's options (ini_get, ini_set) by their names, PHP's defaults to begin with.</summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using PHP.Core.Emit;
 
 namespace PHP.Core.Reflection
 {
@@ -18,6 +19,7 @@ namespace PHP.Core.Reflection
 		private static Dictionary<string, Type> wrapperTypes;
 		private static Dictionary<string, object> constants;
 		private static Dictionary<string, Type> types;
+		private static Dictionary<string, string> functionModules;
 
 		/// <summary>
 		/// The library functions by their PHP names (case-insensitive).
@@ -49,6 +51,28 @@ namespace PHP.Core.Reflection
 		public static Dictionary<string, Type> Types
 		{
 			get { Load(); return types; }
+		}
+
+		/// <summary>
+		/// The extension module that each function of the wrappers calls ("php_zlib"), by the function's name.
+		/// </summary>
+		public static Dictionary<string, string> FunctionModules
+		{
+			get
+			{
+				lock (libraryAssemblies)
+				{
+					if (functionModules != null) return functionModules;
+					Dictionary<string, string> found = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+					foreach (KeyValuePair<string, RoutineDelegate> function in Functions)
+					{
+						if (function.Value.Method.DeclaringType.Assembly.GetName().Name != libraryAssemblies[0]) continue;
+						List<string> literals = StubReader.GetStringLiterals(function.Value.Method);
+						if (literals.Count > 0 && literals[0].StartsWith("php_", StringComparison.Ordinal)) found[function.Key] = literals[0];
+					}
+					return functionModules = found;
+				}
+			}
 		}
 
 		private static void Load()

@@ -12,6 +12,7 @@
  *       => ["ret", events, result, by-ref values, object id]
  *   ["bound", module, unbind] => ["ret", events, values of the module's bound variables]
  *   ["declare", names] => ["ret", events]: the user functions of the .NET side, callable here from now on
+ *   ["load", module] => ["ret", events, whether the module is here]: loads it (dl)
  * The events are the output and the warnings of the call, in order. Resources and objects stay here; the other
  * side holds their ids. While a call runs, the extension may call back into .NET: a user function, or a method of
  * a .NET object (a DotNet proxy here); that is the message ["cb", events, object id|0, name, args], answered by
@@ -209,6 +210,9 @@ function dispatch($request)
 		case 'bound':
 			$reply = ['ret', null, $bound[$request[1]] ?? []];
 			if ($request[2]) unset($bound[$request[1]]);
+			break;
+		case 'load':
+			$reply = ['ret', null, module($request[1])];
 			break;
 		case 'declare':
 			foreach ($request[1] as $name) {

@@ -1051,7 +1051,7 @@ PhpResource @retval=default(PhpResource);
 				string @remote_socket=Convert.ObjectToString(stack.PeekValueUnchecked(1));
 				stack.RemoveFrame();
 				@retval=PHP.Library.StreamSocket.ConnectClient(@remote_socket);
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 2:
 			{
@@ -1060,7 +1060,7 @@ PhpResource @retval=default(PhpResource);
 				stack.RemoveFrame();
 				@retval=PHP.Library.StreamSocket.ConnectClient(@remote_socket, out @__TMP_REF_1);
 				@errnor.value=@__TMP_REF_1;
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 3:
 			{
@@ -1071,7 +1071,7 @@ PhpResource @retval=default(PhpResource);
 				@retval=PHP.Library.StreamSocket.ConnectClient(@remote_socket, out @__TMP_REF_1, out @__TMP_REF_2);
 				@errnor.value=@__TMP_REF_1;
 				@errstr.value=@__TMP_REF_2;
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 4:
 			{
@@ -1083,7 +1083,7 @@ PhpResource @retval=default(PhpResource);
 				@retval=PHP.Library.StreamSocket.ConnectClient(@remote_socket, out @__TMP_REF_1, out @__TMP_REF_2, @timeout);
 				@errnor.value=@__TMP_REF_1;
 				@errstr.value=@__TMP_REF_2;
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 5:
 			{
@@ -1096,7 +1096,7 @@ PhpResource @retval=default(PhpResource);
 				@retval=PHP.Library.StreamSocket.ConnectClient(@remote_socket, out @__TMP_REF_1, out @__TMP_REF_2, @timeout, (PHP.Library.StreamSocket.SocketOptions)@flags);
 				@errnor.value=@__TMP_REF_1;
 				@errstr.value=@__TMP_REF_2;
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 6:
 			{
@@ -1121,7 +1121,7 @@ PhpResource @retval=default(PhpResource);
 					@errnor.value=@__TMP_REF_1;
 					@errstr.value=@__TMP_REF_2;
 				}
-				return(@retval);
+				return((object)@retval??false);
 			}
 			default:
 			{
@@ -1145,7 +1145,7 @@ PhpResource @retval=default(PhpResource);
 				string @local_socket=Convert.ObjectToString(stack.PeekValueUnchecked(1));
 				stack.RemoveFrame();
 				@retval=PHP.Library.StreamSocket.ConnectServer(@local_socket);
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 2:
 			{
@@ -1154,7 +1154,7 @@ PhpResource @retval=default(PhpResource);
 				stack.RemoveFrame();
 				@retval=PHP.Library.StreamSocket.ConnectServer(@local_socket, out @__TMP_REF_1);
 				@errnor.value=@__TMP_REF_1;
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 3:
 			{
@@ -1165,7 +1165,7 @@ PhpResource @retval=default(PhpResource);
 				@retval=PHP.Library.StreamSocket.ConnectServer(@local_socket, out @__TMP_REF_1, out @__TMP_REF_2);
 				@errnor.value=@__TMP_REF_1;
 				@errstr.value=@__TMP_REF_2;
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 4:
 			{
@@ -1177,7 +1177,7 @@ PhpResource @retval=default(PhpResource);
 				@retval=PHP.Library.StreamSocket.ConnectServer(@local_socket, out @__TMP_REF_1, out @__TMP_REF_2, @timeout);
 				@errnor.value=@__TMP_REF_1;
 				@errstr.value=@__TMP_REF_2;
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 5:
 			{
@@ -1190,7 +1190,7 @@ PhpResource @retval=default(PhpResource);
 				@retval=PHP.Library.StreamSocket.ConnectServer(@local_socket, out @__TMP_REF_1, out @__TMP_REF_2, @timeout, (PHP.Library.StreamSocket.SocketOptions)@flags);
 				@errnor.value=@__TMP_REF_1;
 				@errstr.value=@__TMP_REF_2;
-				return(@retval);
+				return((object)@retval??false);
 			}
 			case 6:
 			{
@@ -1215,7 +1215,7 @@ PhpResource @retval=default(PhpResource);
 					@errnor.value=@__TMP_REF_1;
 					@errstr.value=@__TMP_REF_2;
 				}
-				return(@retval);
+				return((object)@retval??false);
 			}
 			default:
 			{
