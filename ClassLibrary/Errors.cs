@@ -89,12 +89,12 @@ namespace PHP.Library
 		public static PhpArray Backtrace()
 		{
 			PhpArray result = new PhpArray();
-			List<KeyValuePair<string, object[]>> calls = ScriptContext.CurrentContext.CallStack;
+			List<CallFrame> calls = ScriptContext.CurrentContext.CallStack;
 			for (int i = calls.Count - 1; i >= 0; i--)
 			{
 				PhpArray frame = new PhpArray();
-				frame["function"] = calls[i].Key;
-				frame["args"] = new PhpArray(calls[i].Value.Select(arg => PhpVariable.Copy(arg, CopyReason.Assigned)).ToArray());
+				frame["function"] = calls[i].Name;
+				frame["args"] = new PhpArray(calls[i].Args.Select(arg => PhpVariable.Copy(arg, CopyReason.Assigned)).ToArray());
 				result.Add(frame);
 			}
 			return result;

@@ -177,6 +177,13 @@ namespace PHP.Core
 			return reply;
 		}
 
+		/// <summary>Ends the extension manager: it exits at the end of its input.</summary>
+		public void Close()
+		{
+			input.Close();
+			if (!process.WaitForExit(5000)) process.Kill();
+		}
+
 		private PhpArray Ended(ScriptContext context, string reason)
 		{
 			context.ExtensionManager = null;

@@ -99,6 +99,18 @@ namespace PHP.Core
 
 		#endregion
 
+		/// <summary>
+		/// Compiles a function of the arguments ("$a,$b") and body in the context's extension manager, under the name; false
+		/// and a warning if the code is not PHP.
+		/// </summary>
+		public static bool DefineFunction(string name, string arguments, string body)
+		{
+			ScriptContext context = ScriptContext.CurrentContext;
+			ExtensionManager manager = ExtensionManager.Get(context);
+			PhpArray response = manager != null ? manager.Request(context, "compile", name, arguments, body) : null;
+			return response != null && Convert.ObjectToBoolean(response[2]);
+		}
+
 		#region MarkParameterForBinding, MarshalBoundVariables
 
 		/// <summary>

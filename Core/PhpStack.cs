@@ -9,11 +9,36 @@ namespace PHP.Core
 	public delegate object RoutineDelegate(object instance, PhpStack stack);
 
 	/// <summary>
+	/// The namespaces that the code of a call imports, in which it names .NET types (clr_typeof).
+	/// </summary>
+	public sealed class NamingContext
+	{
+		public NamingContext(params string[] namespaces)
+		{
+			this.Namespaces = namespaces;
+		}
+
+		/// <summary>The imported namespaces ("System.Text").</summary>
+		public string[] Namespaces { get; private set; }
+	}
+
+	/// <summary>
+	/// A user function that is running: its name, and the arguments and type arguments of its call.
+	/// </summary>
+	public sealed class CallFrame
+	{
+		public string Name;
+		public object[] Args;
+		public Type[] TypeArgs;
+	}
+
+	/// <summary>
 	/// The argument frames of dynamic calls: the caller adds a frame, the called stub reads and removes it.
 	/// </summary>
 	public sealed class PhpStack
 	{
 		private readonly List<object[]> frames = new List<object[]>();
+		private readonly List<Type[]> typeFrames = new List<Type[]>();
 
 		/// <summary>The indices of the top frame's arguments marked for binding (<see cref="Externals.MarkParameterForBinding"/>).</summary>
 		internal readonly List<int> BoundArguments = new List<int>();
@@ -36,7 +61,22 @@ namespace PHP.Core
 		public void AddFrame(params object[] args)
 		{
 			frames.Add(args ?? new object[0]);
+			typeFrames.Add(Type.EmptyTypes);
 		}
+
+		/// <summary>
+		/// Gives the top frame type arguments, as a caller of a generic routine pushes them.
+		/// </summary>
+		public void AddTypeFrame(params Type[] types)
+		{
+			typeFrames[typeFrames.Count - 1] = types ?? Type.EmptyTypes;
+		}
+
+		/// <summary>The type arguments of the top frame.</summary>
+		public Type[] TypeArgs { get { return typeFrames[typeFrames.Count - 1]; } }
+
+		/// <summary>The namespaces of the calling code, if it imports any (set by the caller).</summary>
+		public NamingContext NamingContext { get; set; }
 
 		/// <summary>
 		/// Removes the top frame.
@@ -44,6 +84,7 @@ namespace PHP.Core
 		public void RemoveFrame()
 		{
 			frames.RemoveAt(frames.Count - 1);
+			typeFrames.RemoveAt(typeFrames.Count - 1);
 			BoundArguments.Clear();
 		}
 

@@ -146,7 +146,7 @@ namespace PHP.Core
 		private readonly Dictionary<string, RoutineDelegate> userFunctions = new Dictionary<string, RoutineDelegate>(StringComparer.OrdinalIgnoreCase);
 
 		/// <summary>The names of the user functions in the order of their declaration.</summary>
-		internal readonly List<string> DeclaredFunctions = new List<string>();
+		public readonly List<string> DeclaredFunctions = new List<string>();
 
 		/// <summary>
 		/// Declares a user function, as a compiled script declares its functions; a name that is taken is a fatal error.
@@ -158,7 +158,7 @@ namespace PHP.Core
 			{
 				object[] args = new object[stack.ArgCount];
 				for (int i = 0; i < args.Length; i++) args[i] = stack.PeekValueUnchecked(i + 1);
-				CallStack.Add(new KeyValuePair<string, object[]>(name, args));
+				CallStack.Add(new CallFrame { Name = name, Args = args, TypeArgs = stack.TypeArgs });
 				try { return routine(instance, stack); }
 				finally { CallStack.RemoveAt(CallStack.Count - 1); }
 			};
@@ -166,7 +166,33 @@ namespace PHP.Core
 		}
 
 		/// <summary>The user functions that are running, the innermost last, each with its arguments.</summary>
-		public readonly List<KeyValuePair<string, object[]>> CallStack = new List<KeyValuePair<string, object[]>>();
+		public readonly List<CallFrame> CallStack = new List<CallFrame>();
+
+		/// <summary>The calls to make when the script ends (register_shutdown_function), in order.</summary>
+		public readonly List<Action> ShutdownCalls = new List<Action>();
+
+		/// <summary>The tick functions (register_tick_function), each with its arguments.</summary>
+		public readonly List<KeyValuePair<PhpCallback, object[]>> TickFunctions = new List<KeyValuePair<PhpCallback, object[]>>();
+
+		/// <summary>Runs the tick functions, as compiled declare(ticks) code does at each tick.</summary>
+		public void Tick()
+		{
+			foreach (KeyValuePair<PhpCallback, object[]> tick in TickFunctions.ToArray()) tick.Key.Invoke(tick.Value);
+		}
+
+		/// <summary>
+		/// Ends the script as PHP ends it: runs the shutdown calls (those they register too), flushes the output buffers and
+		/// the output, and ends the extension manager; the thread's next use makes a new context.
+		/// </summary>
+		public void End()
+		{
+			for (int i = 0; i < ShutdownCalls.Count; i++) ShutdownCalls[i]();
+			while (EndBuffer(true)) { }
+			Output.Flush();
+			if (ExtensionManager != null) ExtensionManager.Close();
+			ExtensionManager = null;
+			if (current == this) current = null;
+		}
 
 		/// <summary>
 		/// Gets the argless stub of the library function or the user function of the name (case-insensitive), or <B>null</B>.

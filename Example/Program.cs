@@ -20,6 +20,7 @@ namespace PHP.Example
 			string text = "Phalanger runs PHP on .NET. PHP on .NET, PHP on .NET.";
 			string compressed = Zlib.gzcompress(text, 9);
 			Console.WriteLine("gzcompress: " + text.Length + " characters -> " + new PhpBytes(compressed).Length + " bytes; gzuncompress: " + Zlib.gzuncompress(compressed));
+			ScriptContext.CurrentContext.End();
 		}
 	}
 }

@@ -13,6 +13,8 @@
  *   ["bound", module, unbind] => ["ret", events, values of the module's bound variables]
  *   ["declare", names] => ["ret", events]: the user functions of the .NET side, callable here from now on
  *   ["load", module] => ["ret", events, whether the module is here]: loads it (dl)
+ *   ["compile", name, arguments, body] => ["ret", events, whether it compiled]: declares the function (create_function);
+ *       this stands in for a PHP compiler, which the .NET side lacks
  * The events are the output and the warnings of the call, in order. Resources and objects stay here; the other
  * side holds their ids. While a call runs, the extension may call back into .NET: a user function, or a method of
  * a .NET object (a DotNet proxy here); that is the message ["cb", events, object id|0, name, args], answered by
@@ -213,6 +215,15 @@ function dispatch($request)
 			break;
 		case 'load':
 			$reply = ['ret', null, module($request[1])];
+			break;
+		case 'compile':
+			try {
+				eval("function {$request[1]}({$request[2]}) { {$request[3]} }");
+				$reply = ['ret', null, true];
+			} catch (Throwable $e) {
+				warn(E_WARNING, "create_function(): " . $e->getMessage());
+				$reply = ['ret', null, false];
+			}
 			break;
 		case 'declare':
 			foreach ($request[1] as $name) {

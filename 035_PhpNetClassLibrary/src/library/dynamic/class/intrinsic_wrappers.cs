@@ -15,13 +15,13 @@ public sealed partial class PhpNetClassLibrary
 	{
 		object __PHP_Arg1;
 		PhpResource __PHP_Preparam_Arg1_As_PhpResource;
-		bool __PHP_Return = false;
+		object __PHP_Return = false;
 		object __PHP_Arg2;
 		PhpResource __PHP_Preparam_Arg2_As_PhpResource;
-		bool __PHP_Return2 = false;
+		object __PHP_Return2 = false;
 		object __PHP_Arg3;
 		PhpResource __PHP_Preparam_Arg3_As_PhpResource;
-		bool __PHP_Return3 = false;
+		object __PHP_Return3 = false;
 		PhpReference __PHP_Reference_Arg3_As_ref_string = null; // [out] ref string
 		switch (b.ArgCount) {
 		case 1:
