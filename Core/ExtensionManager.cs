@@ -14,7 +14,8 @@ namespace PHP.Core
 	/// messages that pass to it and back. A message is its length in digits, a new line, and one value:
 	/// <c>N</c> null, <c>b0</c>/<c>b1</c>, <c>i</c>integer<c>;</c>, <c>d</c>double<c>;</c>, <c>s</c>length<c>:</c>bytes,
 	/// <c>a</c>count<c>:</c> then the keys and values, <c>r</c>id<c>;</c> a resource and <c>o</c>id<c>;</c> an object that
-	/// the extension manager holds, each followed by its type's name as a string.
+	/// the extension manager holds, each followed by its type's name as a string, and <c>O</c> then an array, a stdClass
+	/// object by its properties.
 	/// </summary>
 	internal sealed class ExtensionManager
 	{
@@ -240,6 +241,11 @@ namespace PHP.Core
 				Write(stream, "r" + ((ExternalResource)value).HostId + ";");
 				Encode(stream, ((ExternalResource)value).TypeName);
 			}
+			else if (value is stdClass)
+			{
+				Write(stream, "O");
+				Encode(stream, ((stdClass)value).RuntimeFields);
+			}
 			else if (value is PhpObject && ((PhpObject)value).ExternalId != 0)
 			{
 				Write(stream, "o" + ((PhpObject)value).ExternalId + ";");
@@ -329,6 +335,8 @@ namespace PHP.Core
 					}
 				case 'c':
 					return callables[Int32.Parse(ReadUntil(message, ref i, ';'), CultureInfo.InvariantCulture) - 1];
+				case 'O':
+					return new stdClass(context, true) { RuntimeFields = (PhpArray)Decode(context, message, ref i) };
 				default:
 					throw new EndOfStreamException("malformed response");
 			}

@@ -52,4 +52,24 @@ namespace PHP.Core
 		/// <summary>The number of the object in the extension manager that holds it, or 0.</summary>
 		internal int ExternalId;
 	}
+
+	/// <summary>
+	/// PHP's stdClass: an object of properties alone (an extension's stdClass objects come back as these, by value).
+	/// </summary>
+	[Serializable, ImplementsType]
+	public class stdClass : PhpObject
+	{
+		public stdClass(ScriptContext context, bool newInstance)
+			: base(context, newInstance)
+		{
+		}
+
+		public stdClass()
+			: this(ScriptContext.CurrentContext, true)
+		{
+		}
+
+		/// <summary>The properties by name.</summary>
+		public PhpArray RuntimeFields = new PhpArray();
+	}
 }

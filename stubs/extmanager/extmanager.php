@@ -32,7 +32,10 @@ const RESOURCE_CLASSES = [
 	'PgSql\Connection' => 'pgsql link', 'PgSql\Result' => 'pgsql result', 'PgSql\Lob' => 'pgsql large object',
 	'LDAP\Connection' => 'ldap link', 'LDAP\Result' => 'ldap result', 'LDAP\ResultEntry' => 'ldap result entry',
 	'IMAP\Connection' => 'imap', 'Dba\Connection' => 'dba', 'XmlRpcServer' => 'xmlrpc server',
-	'SocketIovec' => 'socket i/o vector', 'PsFont' => 'gd PS font',
+	'SocketIovec' => 'socket i/o vector', 'PsFont' => 'gd PS font', 'php_interbase\Link' => 'Firebird/InterBase link',
+	'php_interbase\Transaction' => 'Firebird/InterBase transaction', 'php_interbase\Query' => 'Firebird/InterBase query',
+	'php_interbase\Result' => 'Firebird/InterBase result', 'php_interbase\Blob' => 'Firebird/InterBase blob',
+	'php_interbase\Service' => 'Firebird service manager handle',
 ];
 
 /** The extension of each module whose name is not php_<extension>. */
@@ -69,6 +72,7 @@ function encode($value)
 		return $s;
 	}
 	if ($value instanceof DotNet) return "c{$value->id};";
+	if (is_object($value) && get_class($value) === 'stdClass') return 'O' . encode((array)$value);
 	if (is_object($value) && isset(RESOURCE_CLASSES[get_class($value)])) {
 		$objects[$id = spl_object_id($value)] = $value;
 		return 'r-' . $id . ';' . encode(RESOURCE_CLASSES[get_class($value)]);
@@ -103,6 +107,8 @@ function decode($s, &$i)
 			$length = (int)substr($s, $i, $end - $i);
 			$i = $end + 1 + $length;
 			return substr($s, $end + 1, $length);
+		case 'O':
+			return (object)decode($s, $i);
 		case 'a':
 			$end = strpos($s, ':', $i);
 			$count = (int)substr($s, $i, $end - $i);
