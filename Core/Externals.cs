@@ -11,7 +11,8 @@ namespace PHP.Core
 	/// By-reference arguments are told by <c>refInfo</c>: for <see cref="InvokeFunction(string,string,ref object[],int[])"/>
 	/// and <see cref="InvokeMethod(string,string,string,PhpObject,ScriptContext,ref object[],int[])"/> the 0-based indices
 	/// of the by-reference arguments; for the dynamic versions one flag per argument, where -1 marks that argument and all
-	/// after it. The values that the extension leaves in them come back after the call.
+	/// after it. The values that the extension leaves in them come back after the call, as do the properties of a stdClass
+	/// argument, which PHP passes by handle.
 	/// </remarks>
 	public static class Externals
 	{
@@ -174,7 +175,7 @@ namespace PHP.Core
 			while (count > 0 && args[count - 1] == Missing.Value) count--;
 
 			PhpArray refs = new PhpArray();
-			for (int i = 0; i < count; i++) if (byRef[i]) refs.Add(i);
+			for (int i = 0; i < count; i++) if (byRef[i] || args[i] is stdClass) refs.Add(i);
 
 			PhpArray response = manager.Request(context, "call", moduleName, className, name, self != null ? (object)self.ExternalId : null,
 				new PhpArray(args[..count]), refs, bind);
@@ -190,7 +191,8 @@ namespace PHP.Core
 			foreach (KeyValuePair<object, object> item in (PhpArray)response[3])
 			{
 				int i = (int)item.Key;
-				if (args[i] is PhpReference) ((PhpReference)args[i]).value = item.Value;
+				if (args[i] is stdClass && item.Value is stdClass) ((stdClass)args[i]).RuntimeFields = ((stdClass)item.Value).RuntimeFields;
+				else if (args[i] is PhpReference) ((PhpReference)args[i]).value = item.Value;
 				else args[i] = item.Value;
 			}
 			if (self != null && self.ExternalId == 0)

@@ -7,7 +7,8 @@ namespace PHP.Core.Emit
 {
 	/// <summary>
 	/// Reads a compiled stub's IL for the string literals that it loads, in order (the extension module,
-	/// class and method that the stub passes to <see cref="Externals"/>).
+	/// class and method that the stub passes to <see cref="Externals"/>); a delegate that only calls the stub is read
+	/// through to it.
 	/// </summary>
 	internal static class StubReader
 	{
@@ -27,6 +28,7 @@ namespace PHP.Core.Emit
 			List<string> result = new List<string>();
 			MethodBody body = method.GetMethodBody();
 			if (body == null) return result;
+			MethodBase called = null;
 
 			byte[] il = body.GetILAsByteArray();
 			for (int i = 0; i < il.Length; )
@@ -38,9 +40,11 @@ namespace PHP.Core.Emit
 
 				if (code == OpCodes.Ldstr)
 					result.Add(method.Module.ResolveString(BitConverter.ToInt32(il, i)));
+				else if (code == OpCodes.Call && called == null)
+					called = method.Module.ResolveMethod(BitConverter.ToInt32(il, i));
 				i += OperandSize(code, il, i);
 			}
-			return result;
+			return result.Count == 0 && called is MethodInfo && called != method ? GetStringLiterals((MethodInfo)called) : result;
 		}
 
 		private static int OperandSize(OpCode code, byte[] il, int i)

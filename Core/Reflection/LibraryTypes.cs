@@ -115,7 +115,7 @@ namespace PHP.Core.Reflection
 						else if (type.IsSubclassOf(typeof(PhpObject)) && !type.IsAbstract)
 						{
 							string className = PhpTypeDesc.Get(type).ClassName;
-							if (className != null && !wrapperTypes.ContainsKey(className)) wrapperTypes[className] = type;
+							if (className != null && (!wrapperTypes.ContainsKey(className) || wrapperTypes[className].IsSubclassOf(type))) wrapperTypes[className] = type;
 						}
 					}
 				}

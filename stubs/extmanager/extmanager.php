@@ -4,7 +4,8 @@
  * wrappers call through PHP.Core.Externals. Here the extensions are Debian's PHP 8.2 modules, or the replacement
  * modules beside this file (php_<module>.php), loaded on a module's first call. For a served module, that file adds
  * the PHP 4 functions that PHP 8.2 lacks, from their PHP 8.2 counterparts, and returns false if the module is missing;
- * a function in the module's namespace (php_shmop\shmop_open) is called in place of PHP 8.2's of that name.
+ * a function or class in the module's namespace (php_shmop\shmop_open) is used in place of PHP 8.2's of that name,
+ * and an object of such a class goes to the .NET side under its short name.
  *
  * One process serves one ScriptContext. Each message, both ways, is its length in digits, a new line and one
  * value (see PHP.Core.ExtensionManager for the encoding). Requests and their replies:
@@ -32,10 +33,11 @@ const RESOURCE_CLASSES = [
 	'PgSql\Connection' => 'pgsql link', 'PgSql\Result' => 'pgsql result', 'PgSql\Lob' => 'pgsql large object',
 	'LDAP\Connection' => 'ldap link', 'LDAP\Result' => 'ldap result', 'LDAP\ResultEntry' => 'ldap result entry',
 	'IMAP\Connection' => 'imap', 'Dba\Connection' => 'dba', 'XmlRpcServer' => 'xmlrpc server',
-	'SocketIovec' => 'socket i/o vector', 'PsFont' => 'gd PS font', 'php_interbase\Link' => 'Firebird/InterBase link',
+	'SocketIovec' => 'socket i/o vector', 'PsFont' => 'gd PS font', 'GMP' => 'big_int', 'php_interbase\Link' => 'Firebird/InterBase link',
 	'php_interbase\Transaction' => 'Firebird/InterBase transaction', 'php_interbase\Query' => 'Firebird/InterBase query',
 	'php_interbase\Result' => 'Firebird/InterBase result', 'php_interbase\Blob' => 'Firebird/InterBase blob',
 	'php_interbase\Service' => 'Firebird service manager handle',
+	'php_xslt\Processor' => 'XSLT Processor',
 ];
 
 /** The extension of each module whose name is not php_<extension>. */
@@ -79,7 +81,7 @@ function encode($value)
 	}
 	if (is_object($value)) {
 		$objects[$id = spl_object_id($value)] = $value;
-		return "o$id;" . encode(get_class($value));
+		return "o$id;" . encode(preg_replace('/^.*\\\\/', '', get_class($value)));
 	}
 	$resources[$id = get_resource_id($value)] = $value;
 	return "r$id;" . encode(get_resource_type($value));
@@ -179,7 +181,8 @@ function call($module, $class, $name, $self, $args, $refs, $bind)
 		} else {
 			$object = $self ? $objects[$self] : null;
 			if ($object === null) {
-				$object = (new ReflectionClass($class))->newInstanceWithoutConstructor();
+				$type = class_exists("$module\\$class") ? "$module\\$class" : $class;
+				$object = (new ReflectionClass($type))->newInstanceWithoutConstructor();
 				$objects[$self = spl_object_id($object)] = $object;
 			}
 			$result = $object->{strcasecmp($name, $class) ? $name : '__construct'}(...$args);
