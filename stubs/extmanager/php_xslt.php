@@ -3,7 +3,7 @@
  * Replacement of PHP 4's Sablotron xslt module (xslt_*), which PHP 8.2 lacks, on XSLTProcessor (php8.2-xsl). A
  * processor keeps its base URI, output encoding, log file and handlers: the error handler hears of each error, the SAX
  * handlers get the events of the result as xml_parse gives them, and the scheme handlers' get_all gives the documents of
- * their schemes (through a stream wrapper of each scheme, which libxml reads).
+ * other schemes than libxml's own (through libxml's external entity loader).
  */
 
 namespace php_xslt;
@@ -25,40 +25,19 @@ function xslt_set_sax_handlers($xh, $handlers) { $xh->sax = $handlers; }
 function xslt_error($xh) { return $xh->error; }
 function xslt_errno($xh) { return $xh->errno; }
 
-/** The stream wrapper of a scheme with a handler: a document is what the handler's get_all gives for the URI. */
-final class SchemeStream
-{
-	public static array $handlers = [];
-	private $data = '';
-	private $position = 0;
-	public $context;
-
-	public function stream_open($path, $mode, $options, &$opened_path)
-	{
-		[$scheme, $rest] = explode(':', $path, 2);
-		[$xh, $handlers] = self::$handlers[$scheme];
-		$this->data = (string)call_user_func($handlers['get_all'], $xh, $scheme, $rest);
-		return true;
-	}
-
-	public function stream_read($count) { $part = substr($this->data, $this->position, $count); $this->position += strlen($part); return $part; }
-	public function stream_eof() { return $this->position >= strlen($this->data); }
-	public function stream_stat() { return []; }
-	public function url_stat($path, $flags) { return []; }
-}
-
 function xslt_set_scheme_handlers($xh, $handlers) { $xh->schemes = $handlers; }
 
-/** Registers the stream wrapper of each scheme that the stylesheet's document() calls and includes name. */
-function schemes($xh, \DOMDocument $xsl)
+/** Loads the documents of other schemes than http, https, ftp and file through the scheme handler's get_all. */
+function schemes($xh)
 {
-	if (!isset($xh->schemes['get_all'])) return;
-	preg_match_all('/(?:document\(\s*|href=)["\']([a-zA-Z][\w+.-]*):/', $xsl->saveXML(), $m);
-	foreach (array_unique($m[1]) as $scheme) {
-		if (in_array(strtolower($scheme), ['http', 'https', 'file', 'arg'])) continue;
-		if (!in_array($scheme, stream_get_wrappers())) stream_wrapper_register($scheme, SchemeStream::class);
-		SchemeStream::$handlers[$scheme] = [$xh, $xh->schemes];
-	}
+	$handler = $xh->schemes['get_all'] ?? null;
+	libxml_set_external_entity_loader(function ($public, $system) use ($xh, $handler) {
+		if ($handler === null || !preg_match('/^([a-z][\w+.-]*):(.*)$/is', $system, $m) || in_array(strtolower($m[1]), ['http', 'https', 'ftp', 'file'])) return $system;
+		$stream = fopen('php://memory', 'w+');
+		fwrite($stream, (string)call_user_func($handler, $xh, $m[1], $m[2]));
+		rewind($stream);
+		return $stream;
+	});
 }
 
 /** Notes an error of the processor: its number and message, the log, and the error handler. */
@@ -86,12 +65,12 @@ function document($xh, $container, $arguments, $what)
 
 function xslt_process($xh, $xmlcontainer, $xslcontainer, $resultcontainer = null, $arguments = [], $parameters = [])
 {
+	schemes($xh);
 	$xml = document($xh, $xmlcontainer, $arguments ?? [], 'XML document');
 	if ($xml === false) return false;
 	$xsl = document($xh, $xslcontainer, $arguments ?? [], 'XSL stylesheet');
 	if ($xsl === false) return false;
 
-	schemes($xh, $xsl);
 	$processor = new \XSLTProcessor();
 	libxml_use_internal_errors(true);
 	$imported = $processor->importStylesheet($xsl);
