@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using PHP.Core;
+using Xunit;
+using Msql = PHP.Library.Msql;
+using MsqlStubs = PHP.Dynamic.Msql;
+using Mssql = PHP.Library.Mssql;
+using MssqlStubs = PHP.Dynamic.Mssql;
+
+namespace PHP.Tests
+{
+	/// <summary>Modules whose PHP module or server can't be had here, through the extension manager's replacements and stand-ins.</summary>
+	public class UnservedModulesTests
+	{
+		[Fact]
+		public void MssqlOnSqlite()
+		{
+			PhpResource link = Mssql.mssql_connect(Php.TempDirectory());
+			Assert.Equal(true, Php.Call(MssqlStubs.mssql_select_db, "shop", link));
+			Assert.Equal(true, Php.Call(MssqlStubs.mssql_query, "CREATE TABLE goods (id INTEGER, name TEXT, price REAL)", link));
+			Php.Call(MssqlStubs.mssql_query, "INSERT INTO goods VALUES (1, 'pen', 1.5), (2, 'ink', 4.25)", link);
+			object result = Php.Call(MssqlStubs.mssql_query, "SELECT id, name, price FROM goods ORDER BY id", link);
+			Assert.Equal(2, Mssql.mssql_num_rows((PhpResource)result));
+			Assert.Equal("3 name text", Php.Call(MssqlStubs.mssql_num_fields, result) + " " + Php.Call(MssqlStubs.mssql_field_name, result, 1) + " " + Php.Call(MssqlStubs.mssql_field_type, result, 1));
+			Assert.Equal("0=1 1=pen 2=1.5", Php.Dump(Php.Call(MssqlStubs.mssql_fetch_row, result)));
+			Assert.Equal("id=2 name=ink price=4.25", Php.Dump(Php.Call(MssqlStubs.mssql_fetch_assoc, result)));
+			Assert.Equal(true, Php.Call(MssqlStubs.mssql_data_seek, result, 0));
+			Assert.Equal("0=1 id=1 1=pen name=pen 2=1.5 price=1.5", Php.Dump(Php.Call(MssqlStubs.mssql_fetch_array, result)));
+			Assert.Equal("pen", ((stdClass)Php.Call(MssqlStubs.mssql_fetch_object, Php.Call(MssqlStubs.mssql_query, "SELECT name FROM goods WHERE id = 1", link))).RuntimeFields["name"]);
+			Assert.Equal("ink", Php.Call(MssqlStubs.mssql_result, result, 1, "name"));
+
+			Assert.Equal(true, Php.Call(MssqlStubs.mssql_query, "CREATE PROCEDURE total AS SELECT @a * @b AS product", link));
+			object statement = Php.Call(MssqlStubs.mssql_init, "total", link);
+			PhpReference a = new PhpReference(6), b = new PhpReference(7), product = new PhpReference();
+			Php.Call(MssqlStubs.mssql_bind, statement, "@a", a, 56);
+			Php.Call(MssqlStubs.mssql_bind, statement, "@b", b, 56);
+			Php.Call(MssqlStubs.mssql_bind, statement, "@product", product, 56, true);
+			Assert.IsAssignableFrom<PhpResource>(Php.Call(MssqlStubs.mssql_execute, statement));
+			Assert.Equal(42, product.value);
+
+			StringWriter output = Php.CaptureOutput();
+			Assert.Equal(false, Php.Call(MssqlStubs.mssql_query, "SELECT missing FROM nowhere", link));
+			Assert.Contains("no such table: nowhere", (string)Php.Call(MssqlStubs.mssql_get_last_message));
+			Assert.Contains("Warning: mssql_query(): message: no such table: nowhere", output.ToString());
+			Assert.Equal(true, Php.Call(MssqlStubs.mssql_close, link));
+		}
+
+		[Fact]
+		public void MsqlOnSqlite()
+		{
+			int link = Msql.msql_connect(Php.TempDirectory());
+			Assert.Equal(true, Php.Call(MsqlStubs.msql_create_db, "library", link));
+			Assert.Equal(true, Php.Call(MsqlStubs.msql_select_db, "library", link));
+			Assert.Equal(true, Php.Call(MsqlStubs.msql_query, "CREATE TABLE books (title TEXT, year INTEGER)", link));
+			Php.Call(MsqlStubs.msql_query, "INSERT INTO books VALUES ('Dune', 1965), ('Emma', 1815)", link);
+			int result = Msql.msql_query("SELECT title, year FROM books ORDER BY year", link);
+			Assert.Equal(2, Msql.msql_num_rows(result));
+			Assert.Equal("0=Emma 1=1815", Php.Dump(Msql.msql_fetch_row(result)));
+			Assert.Equal("0=Dune title=Dune 1=1965 year=1965", Php.Dump(Php.Call(MsqlStubs.msql_fetch_array, result)));
+			Assert.Equal("Dune", Php.Call(MsqlStubs.msql_result, result, 1, "title"));
+			Assert.Equal("title year", Php.Call(MsqlStubs.msql_field_name, result, 0) + " " + Php.Call(MsqlStubs.msql_fieldname, result, 1));
+			object tables = Php.Call(MsqlStubs.msql_list_tables, "library", link);
+			Assert.Equal("books", Php.Call(MsqlStubs.msql_tablename, tables, 0));
+			Assert.Equal("library", Php.Call(MsqlStubs.msql_dbname, Php.Call(MsqlStubs.msql_list_dbs, link), 0));
+
+			StringWriter output = Php.CaptureOutput();
+			Assert.Equal(false, Php.Call(MsqlStubs.msql_query, "SELECT missing FROM nowhere", link));
+			Assert.Contains("no such table: nowhere", (string)Php.Call(MsqlStubs.msql_error));
+			Assert.Equal(true, Php.Call(MsqlStubs.msql_close, link));
+		}
+	}
+}
