@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using PHP.Core;
 using Xunit;
+using Filepro = PHP.Library.Filepro;
+using FileproStubs = PHP.Dynamic.Filepro;
 using Msql = PHP.Library.Msql;
 using MsqlStubs = PHP.Dynamic.Msql;
 using Mssql = PHP.Library.Mssql;
@@ -68,6 +70,25 @@ namespace PHP.Tests
 			Assert.Equal(false, Php.Call(MsqlStubs.msql_query, "SELECT missing FROM nowhere", link));
 			Assert.Contains("no such table: nowhere", (string)Php.Call(MsqlStubs.msql_error));
 			Assert.Equal(true, Php.Call(MsqlStubs.msql_close, link));
+		}
+
+		[Fact]
+		public void FileproDatabase()
+		{
+			string directory = Php.TempDirectory();
+			File.WriteAllText(Path.Combine(directory, "map"), "map:13:0:2\nname:10:ALLUP\nage:3:*\n");
+			string header = new string('\0', 19);
+			File.WriteAllText(Path.Combine(directory, "key"), "\u0001" + header + "Ann       34 " + "\0" + header + "Gone      99 " + "\u0001" + header + "Bob       7  ");
+			Assert.Equal(true, Php.Call(FileproStubs.filepro, directory));
+			Assert.Equal(2, Filepro.filepro_fieldcount());
+			Assert.Equal("name ALLUP 10 age * 3", Filepro.filepro_fieldname(0) + " " + Php.Call(FileproStubs.filepro_fieldtype, 0) + " " + Filepro.filepro_fieldwidth(0)
+				+ " " + Php.Call(FileproStubs.filepro_fieldname, 1) + " " + Php.Call(FileproStubs.filepro_fieldtype, 1) + " " + Php.Call(FileproStubs.filepro_fieldwidth, 1));
+			Assert.Equal(2, Php.Call(FileproStubs.filepro_rowcount));
+			Assert.Equal("Bob 7", Php.Call(FileproStubs.filepro_retrieve, 2, 0) + " " + Php.Call(FileproStubs.filepro_retrieve, 2, 1));
+
+			StringWriter output = Php.CaptureOutput();
+			Assert.Equal(false, Php.Call(FileproStubs.filepro, Path.Combine(directory, "missing")));
+			Assert.Contains("Warning: filepro(): Cannot open map", output.ToString());
 		}
 	}
 }
