@@ -5,6 +5,7 @@ using PHP.Core;
 using Xunit;
 using Filepro = PHP.Library.Filepro;
 using FileproStubs = PHP.Dynamic.Filepro;
+using HyperwaveStubs = PHP.Dynamic.Hyperwave;
 using Msql = PHP.Library.Msql;
 using MsqlStubs = PHP.Dynamic.Msql;
 using Mssql = PHP.Library.Mssql;
@@ -89,6 +90,37 @@ namespace PHP.Tests
 			StringWriter output = Php.CaptureOutput();
 			Assert.Equal(false, Php.Call(FileproStubs.filepro, Path.Combine(directory, "missing")));
 			Assert.Contains("Warning: filepro(): Cannot open map", output.ToString());
+		}
+
+		[Fact]
+		public void HyperwaveStore()
+		{
+			object hw = Php.Call(HyperwaveStubs.hw_connect, "localhost", 418);
+			object root = Php.Call(HyperwaveStubs.hw_root);
+			object collection = Php.Call(HyperwaveStubs.hw_inscoll, hw, root, "Name=reports\nTitle=en:Reports");
+			object first = Php.Call(HyperwaveStubs.hw_insdoc, hw, collection, "Name=first\nTitle=en:First", "first text");
+			object second = Php.Call(HyperwaveStubs.hw_insdoc, hw, collection, "Name=second\nAuthor=ann", "second text");
+			Assert.Equal("0=" + first + " 1=" + second, Php.Dump(Php.Call(HyperwaveStubs.hw_children, hw, collection)));
+
+			PhpArray record = (PhpArray)Php.Call(HyperwaveStubs.hw_objrec2array, Php.Call(HyperwaveStubs.hw_getobject, hw, first));
+			Assert.Equal("Document first", record["Type"] + " " + record["Name"]);
+			Assert.Equal("First", ((PhpArray)record["Title"])["en"]);
+			Assert.Equal("Name=x\nTitle=en:X", Php.Call(HyperwaveStubs.hw_array2objrec, Php.Map("Name", "x", "Title", Php.Map("en", "X"))));
+
+			Assert.Equal(true, Php.Call(HyperwaveStubs.hw_modifyobject, hw, first, Php.Map("Name", "first"), Php.Map("Name", "renamed"), 0));
+			Assert.Equal("0=" + first, Php.Dump(Php.Call(HyperwaveStubs.hw_getobjectbyquery, hw, "Name=renamed", -1)));
+			Assert.Equal("0=" + second, Php.Dump(Php.Call(HyperwaveStubs.hw_getobjectbyftquery, hw, "second", -1)));
+			Assert.Equal("second text", Php.Call(HyperwaveStubs.hw_document_content, Php.Call(HyperwaveStubs.hw_gettext, hw, second)));
+
+			Assert.Equal(1, Php.Call(HyperwaveStubs.hw_mv, hw, new PhpArray(second), collection, root));
+			Assert.Equal("0=" + first, Php.Dump(Php.Call(HyperwaveStubs.hw_children, hw, collection)));
+			Assert.Equal("0=" + root, Php.Dump(Php.Call(HyperwaveStubs.hw_getparents, hw, second)));
+			Assert.Equal(true, Php.Call(HyperwaveStubs.hw_deleteobject, hw, first));
+			Assert.Equal(0, ((PhpArray)Php.Call(HyperwaveStubs.hw_children, hw, collection)).Count);
+
+			Assert.Equal(false, Php.Call(HyperwaveStubs.hw_getobject, hw, first));
+			Assert.NotEqual(0, Php.Call(HyperwaveStubs.hw_error, hw));
+			Assert.Equal("No such object", Php.Call(HyperwaveStubs.hw_errormsg, hw));
 		}
 	}
 }
