@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using PHP.Core;
 using Xunit;
+using PHP.Library;
 using Filepro = PHP.Library.Filepro;
 using FileproStubs = PHP.Dynamic.Filepro;
 using HyperwaveStubs = PHP.Dynamic.Hyperwave;
 using Msql = PHP.Library.Msql;
+using MingStubs = PHP.Dynamic.Ming;
 using MsqlStubs = PHP.Dynamic.Msql;
 using Mssql = PHP.Library.Mssql;
 using MssqlStubs = PHP.Dynamic.Mssql;
@@ -121,6 +123,37 @@ namespace PHP.Tests
 			Assert.Equal(false, Php.Call(HyperwaveStubs.hw_getobject, hw, first));
 			Assert.NotEqual(0, Php.Call(HyperwaveStubs.hw_error, hw));
 			Assert.Equal("No such object", Php.Call(HyperwaveStubs.hw_errormsg, hw));
+		}
+
+		[Fact]
+		public void MingMovieListing()
+		{
+			ScriptContext context = ScriptContext.CurrentContext;
+			Ming.ming_setscale(10);
+			MingSwfMovie movie = new MingSwfMovie(context, true);
+			movie.SWFMovie();
+			movie.setDimension(320, 240);
+			FontWrapper font = new FontWrapper(context, true);
+			font.SWFFont("serif.fdb");
+			Assert.Equal(3 * 512, font.getWidth("abc"));
+			TextFieldWrapper field = new TextFieldWrapper(context, true);
+			field.SWFTextField();
+			field.setHeight(12);
+			MingSwfButton button = new MingSwfButton(context, true);
+			button.SWFButton();
+			button.setUp(field);
+			((SWFDisplayItem)movie.add(field)).moveTo(5, 6);
+			((SWFDisplayItem)movie.add(button)).rotateTo(90);
+			movie.nextFrame();
+			string file = Path.Combine(Php.TempDirectory(), "movie.swf");
+			movie.save(file);
+			string listing = File.ReadAllText(file);
+			Assert.StartsWith("SWF movie (scale 10, swf version 5, cubic threshold 10000, constants 0), 2 frame(s)", listing);
+			Assert.Contains("  setdimension(320, 240)\n", listing);
+			Assert.Contains("      setheight(12)\n", listing);
+			Assert.Contains(": moveto(5, 6)\n", listing);
+			Assert.Matches(@"setup\(SWFTextfield #\d+\)\n(.|\n)*display of SWFButton #\d+: rotateto\(90.0\)", listing);
+			Assert.Equal(97 << 9, Php.Call(MingStubs.ming_keypress, "a"));
 		}
 	}
 }
