@@ -9,7 +9,8 @@ $SUDO apt-get update -qq
 $SUDO env DEBIAN_FRONTEND=noninteractive apt-get install -y -qq php8.2-cli php8.2-xml php8.2-mbstring php8.2-xmlrpc \
 	php8.2-dba php8.2-mcrypt php8.2-gd php8.2-zip gettext libimage-exiftool-perl fonts-dejavu-core fonts-urw-base35 \
 	tzdata netbase python3-pyftpdlib dnsmasq-base php8.2-imap php8.2-pgsql php8.2-snmp php8.2-ldap php8.2-interbase \
-	dovecot-imapd postgresql snmpd slapd ldap-utils firebird3.0-server php8.2-gmp php8.2-sqlite3 >/dev/null
+	dovecot-imapd postgresql snmpd slapd ldap-utils firebird3.0-server php8.2-gmp php8.2-sqlite3 \
+	php-fpdf poppler-utils >/dev/null
 
 # The servers, on loopback; the tests find each through its setting.
 SERVERS=$(mktemp -d)

@@ -5,6 +5,7 @@ using PHP.Core;
 using Xunit;
 using PHP.Library;
 using Filepro = PHP.Library.Filepro;
+using CpdfStubs = PHP.Dynamic.Cpdf;
 using FileproStubs = PHP.Dynamic.Filepro;
 using HyperwaveStubs = PHP.Dynamic.Hyperwave;
 using Msql = PHP.Library.Msql;
@@ -154,6 +155,42 @@ namespace PHP.Tests
 			Assert.Contains(": moveto(5, 6)\n", listing);
 			Assert.Matches(@"setup\(SWFTextfield #\d+\)\n(.|\n)*display of SWFButton #\d+: rotateto\(90.0\)", listing);
 			Assert.Equal(97 << 9, Php.Call(MingStubs.ming_keypress, "a"));
+		}
+
+		[Fact]
+		public void CpdfTwoPageDocument()
+		{
+			object pdf = Php.Call(CpdfStubs.cpdf_open, 0);
+			for (int page = 1; page <= 2; page++)
+			{
+				Php.Call(CpdfStubs.cpdf_page_init, pdf, page, 0, 4, 3);
+				Php.Call(CpdfStubs.cpdf_begin_text, pdf);
+				Php.Call(CpdfStubs.cpdf_set_font, pdf, "Helvetica", 24, "WinAnsiEncoding");
+				Php.Call(CpdfStubs.cpdf_text, pdf, "Page " + page, 0.5, 3);
+				Php.Call(CpdfStubs.cpdf_end_text, pdf);
+				Php.Call(CpdfStubs.cpdf_moveto, pdf, 0.5, 0.5);
+				Php.Call(CpdfStubs.cpdf_lineto, pdf, 2.5, 0.5);
+				Php.Call(CpdfStubs.cpdf_stroke, pdf);
+				Php.Call(CpdfStubs.cpdf_setrgbcolor_fill, pdf, 1, 0, 0);
+				Php.Call(CpdfStubs.cpdf_rect, pdf, 1, 1, 1, 1);
+				Assert.Equal(true, Php.Call(CpdfStubs.cpdf_fill, pdf));
+				Php.Call(CpdfStubs.cpdf_finalize_page, pdf, page);
+			}
+			Assert.Equal((667 + 3 * 556) * 24 / 1000.0, Php.Call(CpdfStubs.cpdf_stringwidth, pdf, "Page"));
+			Php.Call(CpdfStubs.cpdf_finalize, pdf);
+			string directory = Php.TempDirectory(), file = Path.Combine(directory, "two.pdf");
+			Assert.Equal(true, Php.Call(CpdfStubs.cpdf_save_to_file, pdf, file));
+
+			Assert.Equal("Page 1\n\n\fPage 2\n\n\f", Php.Run("pdftotext", file, "-"));
+			Php.Run("pdftoppm", "-r", "10", file, Path.Combine(directory, "page"));
+			byte[] second = File.ReadAllBytes(Path.Combine(directory, "page-2.ppm"));
+			int red = second.Length - 3 * (30 * 40 - (25 * 30 + 15));
+			Assert.Equal(new byte[] { 255, 0, 0 }, second[red..(red + 3)]);
+
+			StringWriter output = Php.CaptureOutput();
+			Php.Call(CpdfStubs.cpdf_output_buffer, pdf);
+			Assert.Equal(File.ReadAllBytes(file), PHP.Core.Text.BinaryEncoding.GetBytes(output.ToString()));
+			Assert.Equal(true, Php.Call(CpdfStubs.cpdf_close, pdf));
 		}
 	}
 }
