@@ -10,7 +10,7 @@ $SUDO env DEBIAN_FRONTEND=noninteractive apt-get install -y -qq php8.2-cli php8.
 	php8.2-dba php8.2-mcrypt php8.2-gd php8.2-zip gettext libimage-exiftool-perl fonts-dejavu-core fonts-urw-base35 \
 	tzdata netbase python3-pyftpdlib dnsmasq-base php8.2-imap php8.2-pgsql php8.2-snmp php8.2-ldap php8.2-interbase \
 	dovecot-imapd postgresql snmpd slapd ldap-utils firebird3.0-server php8.2-gmp php8.2-sqlite3 \
-	php-fpdf poppler-utils >/dev/null
+	php-fpdf poppler-utils yaz >/dev/null
 
 # The servers, on loopback; the tests find each through its setting.
 SERVERS=$(mktemp -d)
@@ -117,5 +117,12 @@ wait_for 3050
 . /etc/firebird/3.0/SYSDBA.password
 export PHALANGER_INTERBASE="127.0.0.1/3050:$SERVERS/firebird/test.fdb" PHALANGER_INTERBASE_USER=SYSDBA PHALANGER_INTERBASE_PASSWORD="$ISC_PASSWORD"
 echo "CREATE DATABASE '$PHALANGER_INTERBASE' USER 'SYSDBA' PASSWORD '$ISC_PASSWORD';" | isql-fb -q
+
+# yaz-ztest answers a scan from the word list of its directory ("word:count" lines)
+mkdir "$SERVERS/yaz"
+printf 'apple:3\nbanana:5\ncherry:2\n' >"$SERVERS/yaz/dummy-words"
+(cd "$SERVERS/yaz" && exec yaz-ztest tcp:127.0.0.1:2100 >"$SERVERS/yaz.log" 2>&1) &
+wait_for 2100
+export PHALANGER_YAZ=127.0.0.1:2100
 
 dotnet test Phalanger.sln

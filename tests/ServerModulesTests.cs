@@ -9,6 +9,8 @@ using LdapStubs = PHP.Dynamic.Ldap;
 using PgsqlStubs = PHP.Dynamic.Pgsql;
 using Snmp = PHP.Library.Snmp;
 using SnmpStubs = PHP.Dynamic.Snmp;
+using Yaz = PHP.Library.Yaz;
+using YazStubs = PHP.Dynamic.Yaz;
 
 namespace PHP.Tests
 {
@@ -158,6 +160,38 @@ namespace PHP.Tests
 			Assert.Contains("Table unknown", (string)Php.Call(InterbaseStubs.ibase_errmsg));
 			Assert.Contains("Warning: ibase_query(): ", output.ToString());
 			Assert.Equal(true, Php.Call(InterbaseStubs.ibase_close, link));
+		}
+
+		[Fact]
+		public void YazSearch()
+		{
+			PhpResource link = Yaz.yaz_connect(Setting("PHALANGER_YAZ") + "/Default");
+			Php.Call(YazStubs.yaz_syntax, link, "usmarc");
+			Assert.Equal(true, Yaz.yaz_range(link, 1, 2));
+			Assert.Equal(true, Php.Call(YazStubs.yaz_search, link, "rpn", "@attr 1=4 7"));
+			Assert.Equal(true, Php.Call(YazStubs.yaz_wait));
+			Assert.Equal(7, Php.Call(YazStubs.yaz_hits, link));
+			Assert.Contains("245 10 $a How to program a computer", Yaz.yaz_record(link, 1, "string"));
+			Assert.Equal("", Php.Call(YazStubs.yaz_record, link, 3, "string"));
+
+			Yaz.yaz_ccl_conf(link, Php.Map("ti", "1=4"));
+			PhpReference parsed = new PhpReference();
+			Assert.Equal(true, Php.Call(YazStubs.yaz_ccl_parse, link, "ti=water", parsed));
+			Assert.Equal("@attr 1=4 water ", ((PhpArray)parsed.value)["rpn"]);
+			Assert.Equal(false, Yaz.yaz_ccl_parse(link, "ti=(water", out PhpArray error));
+			Assert.Equal("')' expected", error["errorstring"]);
+
+			Yaz.yaz_scan(link, "rpn", "@attr 1=4 a");
+			Yaz.yaz_wait();
+			PhpArray terms = (PhpArray)Php.Call(YazStubs.yaz_scan_result, link);
+			Assert.Equal("0=banana 1=5", Php.Dump(terms[1]));
+			Assert.Equal(true, Php.Call(YazStubs.yaz_close, link));
+
+			PhpResource closed = Yaz.yaz_connect("127.0.0.1:1");
+			Yaz.yaz_search(closed, "rpn", "water");
+			Yaz.yaz_wait();
+			Assert.Equal(10000, Php.Call(YazStubs.yaz_errno, closed));
+			Assert.Equal("Connect failed", Php.Call(YazStubs.yaz_error, closed));
 		}
 	}
 }

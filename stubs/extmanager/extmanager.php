@@ -38,7 +38,7 @@ const RESOURCE_CLASSES = [
 	'php_interbase\Result' => 'Firebird/InterBase result', 'php_interbase\Blob' => 'Firebird/InterBase blob',
 	'php_interbase\Service' => 'Firebird service manager handle',
 	'php_xslt\Processor' => 'XSLT Processor',
-	'php_hyperwave\Document' => 'hyperwave document', 'sqlite_server\Connection' => 'mssql link', 'sqlite_server\Result' => 'mssql result', 'php_mssql\Statement' => 'mssql statement',
+	'php_hyperwave\Document' => 'hyperwave document', 'sqlite_server\Connection' => 'mssql link', 'sqlite_server\Result' => 'mssql result', 'php_mssql\Statement' => 'mssql statement', 'php_yaz\Connection' => 'z3950 link',
 ];
 
 /** The extension of each module whose name is not php_<extension>. */
