@@ -136,7 +136,7 @@ namespace PHP.Library
 		private static extern int flock(int fd, int operation);
 
 		/// <summary>The stream of a handle; a warning and null if it is not an open stream.</summary>
-		private static PhpStream Stream(PhpResource handle, string function)
+		internal static PhpStream Stream(PhpResource handle, string function)
 		{
 			PhpStream stream = handle as PhpStream;
 			if (stream == null || !stream.IsValid)

@@ -16,13 +16,6 @@ namespace PHP.Library
 	/// </summary>
 	public static class PhpStreams
 	{
-		private static PhpStream Stream(PhpResource handle, string function)
-		{
-			PhpStream stream = handle as PhpStream;
-			if (stream == null || !stream.IsValid) PhpException.Throw(PhpError.Warning, function + "(): supplied resource is not a valid stream resource");
-			return stream != null && stream.IsValid ? stream : null;
-		}
-
 		#region Copy, ReadLine, ReadContents
 
 		public static int Copy(PhpResource source, PhpResource destination) { return Copy(source, destination, -1); }
@@ -30,7 +23,7 @@ namespace PHP.Library
 		/// <summary>Copies the rest of the source, at most <paramref name="maxLength"/> bytes (-1: all), to the destination; the count, or -1.</summary>
 		public static int Copy(PhpResource source, PhpResource destination, int maxLength)
 		{
-			PhpStream from = Stream(source, "stream_copy_to_stream"), to = Stream(destination, "stream_copy_to_stream");
+			PhpStream from = PhpFile.Stream(source, "stream_copy_to_stream"), to = PhpFile.Stream(destination, "stream_copy_to_stream");
 			if (from == null || to == null) return -1;
 			byte[] data = from.Read(maxLength < 0 ? Int32.MaxValue / 2 : maxLength);
 			return to.Write(data) < 0 ? -1 : data.Length;
@@ -41,7 +34,7 @@ namespace PHP.Library
 		/// </summary>
 		public static string ReadLine(PhpResource handle, int length, string ending)
 		{
-			PhpStream stream = Stream(handle, "stream_get_line");
+			PhpStream stream = PhpFile.Stream(handle, "stream_get_line");
 			if (stream == null) return null;
 			byte[] delimiter = BinaryEncoding.GetBytes(ending ?? "");
 			List<byte> line = new List<byte>();
@@ -65,7 +58,7 @@ namespace PHP.Library
 		/// <summary>The rest of the stream from the offset (-1: from here), at most <paramref name="maxLength"/> bytes (-1: all).</summary>
 		public static string ReadContents(PhpResource handle, int maxLength, int offset)
 		{
-			PhpStream stream = Stream(handle, "stream_get_contents");
+			PhpStream stream = PhpFile.Stream(handle, "stream_get_contents");
 			if (stream == null) return null;
 			if (offset >= 0 && !stream.Seek(offset, 0))
 			{
@@ -85,7 +78,7 @@ namespace PHP.Library
 		/// </summary>
 		public static PhpArray GetMetaData(PhpResource handle)
 		{
-			PhpStream stream = Stream(handle, "stream_get_meta_data");
+			PhpStream stream = PhpFile.Stream(handle, "stream_get_meta_data");
 			if (stream == null) return null;
 			PhpArray status = Sockets.GetStatus(stream);
 			if (stream.RawStream is SocketStream) return status;
@@ -108,7 +101,7 @@ namespace PHP.Library
 		/// <summary>Makes reads of a socket wait for data or not; a file always blocks.</summary>
 		public static bool SetBlocking(PhpResource handle, int mode)
 		{
-			PhpStream stream = Stream(handle, "stream_set_blocking");
+			PhpStream stream = PhpFile.Stream(handle, "stream_set_blocking");
 			return stream != null && (!(stream.RawStream is SocketStream) || Sockets.SetBlocking(stream, mode));
 		}
 
@@ -117,19 +110,19 @@ namespace PHP.Library
 		/// <summary>Sets how long a read of a socket waits; false for another stream.</summary>
 		public static bool SetTimeout(PhpResource handle, int seconds, int microseconds)
 		{
-			PhpStream stream = Stream(handle, "stream_set_timeout");
+			PhpStream stream = PhpFile.Stream(handle, "stream_set_timeout");
 			return stream != null && Sockets.SetTimeout(stream, seconds, microseconds);
 		}
 
 		/// <summary>Takes the size of the stream's write buffer; the streams write through, so it is noted and no more.</summary>
 		public static bool SetFileBuffer(PhpResource handle, int size)
 		{
-			return Stream(handle, "set_file_buffer") != null;
+			return PhpFile.Stream(handle, "set_file_buffer") != null;
 		}
 
 		public static bool SetWriteBuffer(PhpResource handle, int size)
 		{
-			return Stream(handle, "stream_set_write_buffer") != null;
+			return PhpFile.Stream(handle, "stream_set_write_buffer") != null;
 		}
 
 		public static bool Select(PhpArray read, PhpArray write, PhpArray except, int seconds) { return Select(read, write, except, seconds, 0); }
