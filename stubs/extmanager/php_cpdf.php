@@ -18,7 +18,7 @@ final class Document extends \FPDF
 	public static int $next = 1;
 
 	public $page, $filename, $unit = 72.0, $pointX = 0.0, $pointY = 0.0, $textAngle = 0.0, $numbers = [], $annotations = [], $transitions = [],
-		$outlines = [], $preferences = [], $pageMode = null, $putting = 0;
+		$outlines = [], $outlinesObject = 0, $preferences = [], $pageMode = null, $putting = 0;
 
 	public function __construct($compression, $filename)
 	{
@@ -122,7 +122,7 @@ final class Document extends \FPDF
 		$this->putting = 0;
 		parent::_putresources();
 		if (!$this->outlines) return;
-		$first = $this->n + 1;
+		$first = $this->outlinesObject = $this->n + 1;
 		$this->_newobj();
 		$top = array_keys(array_filter($this->outlines, fn($o) => $o['parent'] == 0));
 		$this->_put(sprintf('<</Type /Outlines /First %d 0 R /Last %d 0 R /Count %d>>', $first + reset($top), $first + end($top), count($top)));
@@ -140,14 +140,13 @@ final class Document extends \FPDF
 			$this->_put($s . sprintf(' /Dest [%d 0 R /Fit]>>', $this->PageInfo[$page]['n']));
 			$this->_put('endobj');
 		}
-		$this->outlines = [$first];
 	}
 
 	protected function _putcatalog()
 	{
 		parent::_putcatalog();
-		if ($this->outlines) $this->_put(sprintf('/Outlines %d 0 R', $this->outlines[0]));
-		if ($this->pageMode ?? ($this->outlines ? 'UseOutlines' : null)) $this->_put('/PageMode /' . ($this->pageMode ?? 'UseOutlines'));
+		if ($this->outlinesObject) $this->_put(sprintf('/Outlines %d 0 R', $this->outlinesObject));
+		if ($mode = $this->pageMode ?? ($this->outlinesObject ? 'UseOutlines' : null)) $this->_put("/PageMode /$mode");
 		if ($this->preferences) $this->_put('/ViewerPreferences <<' . implode(' ', $this->preferences) . '>>');
 	}
 }
