@@ -18,7 +18,7 @@ chmod 755 "$SERVERS"
 PG=/usr/lib/postgresql/$(ls /usr/lib/postgresql | sort -n | tail -1)/bin
 stop() {
 	$SUDO runuser -u postgres -- "$PG/pg_ctl" -D "$SERVERS/pg/data" -m fast stop >/dev/null 2>&1 || true
-	$SUDO pkill -f "^/usr/sbin/firebird" || true
+	[ -z "${FIREBIRD:-}" ] || $SUDO pkill -P "$FIREBIRD" || true
 	kill $(jobs -p) 2>/dev/null || true
 	$SUDO rm -rf "$SERVERS"
 }
@@ -113,6 +113,7 @@ export PHALANGER_LDAP=ldap://127.0.0.1:3890 PHALANGER_LDAP_ADMIN=cn=admin,dc=pha
 mkdir "$SERVERS/firebird"
 chown firebird "$SERVERS/firebird"
 runuser -u firebird -- /usr/sbin/firebird >"$SERVERS/firebird.log" 2>&1 &
+FIREBIRD=$!
 wait_for 3050
 . /etc/firebird/3.0/SYSDBA.password
 export PHALANGER_INTERBASE="127.0.0.1/3050:$SERVERS/firebird/test.fdb" PHALANGER_INTERBASE_USER=SYSDBA PHALANGER_INTERBASE_PASSWORD="$ISC_PASSWORD"

@@ -177,13 +177,17 @@ namespace PHP.Core
 			PhpArray refs = new PhpArray();
 			for (int i = 0; i < count; i++) if (byRef[i] || args[i] is stdClass) refs.Add(i);
 
+			// a bound variable is bound by reference: the module sees its value of now
+			List<PhpReference> bound;
+			if (manager.Bound.TryGetValue(moduleName, out bound))
+				manager.Request(context, "bound", moduleName, false, new PhpArray(bound.ConvertAll(reference => reference.value).ToArray()));
+
 			PhpArray response = manager.Request(context, "call", moduleName, className, name, self != null ? (object)self.ExternalId : null,
 				new PhpArray(args[..count]), refs, bind);
 			if (response == null) return null;
 
 			foreach (KeyValuePair<object, object> item in bind)
 			{
-				List<PhpReference> bound;
 				if (!manager.Bound.TryGetValue(moduleName, out bound)) manager.Bound[moduleName] = bound = new List<PhpReference>();
 				bound.Add((PhpReference)args[(int)item.Value]);
 			}

@@ -39,6 +39,7 @@ namespace PHP.Tests
 			PhpObject text = (PhpObject)((PhpArray)Method(first, "children"))[0];
 			Assert.IsType<DomText>(text);
 			Assert.Equal("3 one", Method(text, "node_type") + " " + Method(text, "node_value"));
+			Assert.Null(Method(first, "node_value"));
 
 			DomElement added = (DomElement)Method(document, "create_element", "item");
 			Method(added, "set_attribute", "new", "yes");
@@ -73,6 +74,9 @@ namespace PHP.Tests
 			Assert.Equal("11111111", Php.Call(BigIntStubs.bi_base_convert, "ff", 16, 2));
 			Assert.Equal(new object[] { -1, 1, 0 }, new[] { Php.Call(BigIntStubs.bi_cmp, a, b), Php.Call(BigIntStubs.bi_cmp, b, a), Php.Call(BigIntStubs.bi_cmp, a, "1234567890123456789012345678901234567890") });
 			Assert.Equal(false, Php.Call(BigIntStubs.bi_from_str, "12x"));
+			StringWriter output = Php.CaptureOutput();
+			Assert.Equal(false, Php.Call(BigIntStubs.bi_add, "12x", 5));
+			Assert.Equal("Warning: bi_add(): '12x' is not a number", output.ToString().Trim());
 		}
 
 		[Fact]
@@ -98,7 +102,16 @@ namespace PHP.Tests
 			Assert.Equal(1, Db.dbmdelete(db, "one"));
 			Assert.Equal(0, Db.dbmexists(db, "one"));
 			Assert.Contains("db4", Db.dblist());
+
+			int other = Db.dbmopen(Path.Combine(Php.TempDirectory(), "other.db"), "n");
+			Db.dbminsert(other, "who", "other");
 			Assert.Equal(true, Php.Call(DbStubs.dbmclose, db));
+			int third = Db.dbmopen(Path.Combine(Php.TempDirectory(), "third.db"), "n");
+			Assert.NotEqual(other, third);
+			Assert.Equal("other", Php.Call(DbStubs.dbmfetch, other, "who"));
+			StringWriter output = Php.CaptureOutput();
+			Assert.Equal(false, Php.Call(DbStubs.dbmfetch, 99, "x"));
+			Assert.Equal("Warning: dbmfetch(): Unable to find dbm identifier 99", output.ToString().Trim());
 		}
 
 		[Fact]
@@ -148,6 +161,8 @@ namespace PHP.Tests
 			Php.Call(XsltStubs.xslt_set_base, processor, "file://" + directory + "/");
 			Assert.Equal("Yo Ann;Yo Bob;", Php.Call(XsltStubs.xslt_process, processor, "people.xml", "greet.xsl", null, null, Php.Map("greeting", "Yo")));
 			Php.Call(XsltStubs.xslt_set_encoding, processor, "ISO-8859-1");
+			object latin = Php.Call(XsltStubs.xslt_process, processor, "arg:/_xml", "arg:/_xsl", null, Php.Map("/_xml", "<p>caf\u00e9</p>", "/_xsl", "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:template match=\"/\"><xsl:copy-of select=\".\"/></xsl:template></xsl:stylesheet>"), null);
+			Assert.Equal(System.Text.Encoding.Latin1.GetBytes("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>\n<p>caf\u00e9</p>\n"), ((PhpBytes)latin).Data);
 			Php.Call(XsltStubs.xslt_set_log, processor, Path.Combine(directory, "xslt.log"));
 
 			List<string> heard = new List<string>();
@@ -164,6 +179,9 @@ namespace PHP.Tests
 			Assert.True(Xslt.xslt_errno(processor) > 0);
 			Assert.Equal(new[] { Xslt.xslt_error(processor) }, heard);
 			Assert.Contains("msgtype:error", File.ReadAllText(Path.Combine(directory, "xslt.log")));
+			Assert.Equal(false, Php.Call(XsltStubs.xslt_process, processor, "arg:/_xml", "arg:/_xsl", null, Php.Map("/_xml", xml, "/_xsl",
+				"<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:template match=\"/\"><xsl:frobnicate/></xsl:template></xsl:stylesheet>"), null));
+			Assert.Contains("frobnicate was not compiled", heard[1]);
 			Xslt.xslt_free(processor);
 		}
 	}

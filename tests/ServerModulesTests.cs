@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using PHP.Core;
 using Xunit;
@@ -111,6 +112,10 @@ namespace PHP.Tests
 			PhpArray entries = (PhpArray)Php.Call(LdapStubs.ldap_get_entries, link, result);
 			Assert.Equal(3, entries["count"]);
 			Assert.Equal("Adamson Miason Zoeson", ((PhpArray)((PhpArray)entries[0])["sn"])[0] + " " + ((PhpArray)((PhpArray)entries[1])["sn"])[0] + " " + ((PhpArray)((PhpArray)entries[2])["sn"])[0]);
+			List<string> order = new List<string>();
+			for (object entry = Php.Call(LdapStubs.ldap_first_entry, link, result); entry is PhpResource; entry = Php.Call(LdapStubs.ldap_next_entry, link, entry))
+				order.Add((string)Php.Call(LdapStubs.ldap_get_dn, link, entry));
+			Assert.Equal(new[] { "Adam", "Mia", "Zoe" }, order.ConvertAll(dn => dn.Substring(3, dn.IndexOf(',') - 3)));
 
 			string mia = "cn=Mia,ou=" + unit + ",dc=phalanger,dc=test";
 			Assert.Equal(true, Php.Call(LdapStubs.ldap_modify, link, mia, Php.Map("sn", "Changed")));
@@ -149,6 +154,7 @@ namespace PHP.Tests
 
 			object result = Php.Call(InterbaseStubs.ibase_query, link, "SELECT ID, NAME FROM " + table + " ORDER BY ID");
 			Assert.Equal(2, Php.Call(InterbaseStubs.ibase_num_fields, result));
+			Assert.Equal(false, Php.Call(InterbaseStubs.ibase_field_info, result, 2));
 			Assert.Equal("0=1 1=Ann", Php.Dump(Php.Call(InterbaseStubs.ibase_fetch_row, result)));
 			Assert.Equal("ID=2 NAME=Bob", Php.Dump(Php.Call(InterbaseStubs.ibase_fetch_assoc, result)));
 			Assert.Equal("ID=4 NAME=Kept", Php.Dump(((stdClass)Php.Call(InterbaseStubs.ibase_fetch_object, result)).RuntimeFields));
@@ -159,7 +165,21 @@ namespace PHP.Tests
 			Assert.Equal(false, Php.Call(InterbaseStubs.ibase_query, link, "SELECT X FROM NOWHERE"));
 			Assert.Contains("Table unknown", (string)Php.Call(InterbaseStubs.ibase_errmsg));
 			Assert.Contains("Warning: ibase_query(): ", output.ToString());
+
+			Php.Call(InterbaseStubs.ibase_query, link, "ALTER TABLE " + table + " ADD AMOUNT NUMERIC(8,2)");
+			object query = Php.Call(InterbaseStubs.ibase_prepare, link, "SELECT ID, AMOUNT FROM " + table);
+			result = Php.Call(InterbaseStubs.ibase_execute, query);
+			Assert.Equal(false, Php.Call(InterbaseStubs.ibase_errmsg));
+			PhpArray info = (PhpArray)Php.Call(InterbaseStubs.ibase_field_info, result, 1);
+			Assert.Equal(table + " NUMERIC(9,2)", info["relation"] + " " + info["type"]);
+			Php.Call(InterbaseStubs.ibase_free_result, result);
+			Php.Call(InterbaseStubs.ibase_free_query, query);
+			Php.Call(InterbaseStubs.ibase_free_query, insert);
+			Assert.Equal(true, Php.Call(InterbaseStubs.ibase_query, link, "DROP TABLE " + table));
 			Assert.Equal(true, Php.Call(InterbaseStubs.ibase_close, link));
+			link = Php.Call(InterbaseStubs.ibase_connect, Setting("PHALANGER_INTERBASE"), Setting("PHALANGER_INTERBASE_USER"), Setting("PHALANGER_INTERBASE_PASSWORD"));
+			result = Php.Call(InterbaseStubs.ibase_query, link, "SELECT COUNT(*) FROM MON$ATTACHMENTS WHERE MON$ATTACHMENT_ID <> CURRENT_CONNECTION AND MON$REMOTE_PROTOCOL IS NOT NULL");
+			Assert.Equal("0=0", Php.Dump(Php.Call(InterbaseStubs.ibase_fetch_row, result)));
 		}
 
 		[Fact]

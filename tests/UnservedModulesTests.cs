@@ -24,11 +24,13 @@ namespace PHP.Tests
 		{
 			PhpResource link = Mssql.mssql_connect(Php.TempDirectory());
 			Assert.Equal(true, Php.Call(MssqlStubs.mssql_select_db, "shop", link));
-			Assert.Equal(true, Php.Call(MssqlStubs.mssql_query, "CREATE TABLE goods (id INTEGER, name TEXT, price REAL)", link));
+			Assert.Equal(true, Php.Call(MssqlStubs.mssql_query, "CREATE TABLE goods (id INTEGER, name VARCHAR(20), price REAL)", link));
 			Php.Call(MssqlStubs.mssql_query, "INSERT INTO goods VALUES (1, 'pen', 1.5), (2, 'ink', 4.25)", link);
 			object result = Php.Call(MssqlStubs.mssql_query, "SELECT id, name, price FROM goods ORDER BY id", link);
 			Assert.Equal(2, Mssql.mssql_num_rows((PhpResource)result));
-			Assert.Equal("3 name text", Php.Call(MssqlStubs.mssql_num_fields, result) + " " + Php.Call(MssqlStubs.mssql_field_name, result, 1) + " " + Php.Call(MssqlStubs.mssql_field_type, result, 1));
+			Assert.Equal("3 name int char real", Php.Call(MssqlStubs.mssql_num_fields, result) + " " + Php.Call(MssqlStubs.mssql_field_name, result, 1)
+				+ " " + Php.Call(MssqlStubs.mssql_field_type, result, 0) + " " + Php.Call(MssqlStubs.mssql_field_type, result, 1) + " " + Php.Call(MssqlStubs.mssql_field_type, result, 2));
+			Assert.Equal(1, ((stdClass)Php.Call(MssqlStubs.mssql_fetch_field, result, 2)).RuntimeFields["numeric"]);
 			Assert.Equal("0=1 1=pen 2=1.5", Php.Dump(Php.Call(MssqlStubs.mssql_fetch_row, result)));
 			Assert.Equal("id=2 name=ink price=4.25", Php.Dump(Php.Call(MssqlStubs.mssql_fetch_assoc, result)));
 			Assert.Equal(true, Php.Call(MssqlStubs.mssql_data_seek, result, 0));
@@ -44,11 +46,15 @@ namespace PHP.Tests
 			Php.Call(MssqlStubs.mssql_bind, statement, "@product", product, 56, true);
 			Assert.IsAssignableFrom<PhpResource>(Php.Call(MssqlStubs.mssql_execute, statement));
 			Assert.Equal(42, product.value);
+			a.value = 11;
+			b.value = 3;
+			Php.Call(MssqlStubs.mssql_execute, statement);
+			Assert.Equal(33, product.value);
 
 			StringWriter output = Php.CaptureOutput();
 			Assert.Equal(false, Php.Call(MssqlStubs.mssql_query, "SELECT missing FROM nowhere", link));
 			Assert.Contains("no such table: nowhere", (string)Php.Call(MssqlStubs.mssql_get_last_message));
-			Assert.Contains("Warning: mssql_query(): message: no such table: nowhere", output.ToString());
+			Assert.Equal("Warning: mssql_query(): message: no such table: nowhere (severity 16)", output.ToString().Trim());
 			Assert.Equal(true, Php.Call(MssqlStubs.mssql_close, link));
 		}
 
@@ -92,7 +98,7 @@ namespace PHP.Tests
 
 			StringWriter output = Php.CaptureOutput();
 			Assert.Equal(false, Php.Call(FileproStubs.filepro, Path.Combine(directory, "missing")));
-			Assert.Contains("Warning: filepro(): Cannot open map", output.ToString());
+			Assert.Equal("Warning: filepro(): Cannot open map: [2] No such file or directory", output.ToString().Trim());
 		}
 
 		[Fact]
@@ -111,6 +117,8 @@ namespace PHP.Tests
 			Assert.Equal("Name=x\nTitle=en:X", Php.Call(HyperwaveStubs.hw_array2objrec, Php.Map("Name", "x", "Title", Php.Map("en", "X"))));
 
 			Assert.Equal(true, Php.Call(HyperwaveStubs.hw_modifyobject, hw, first, Php.Map("Name", "first"), Php.Map("Name", "renamed"), 0));
+			Php.Call(HyperwaveStubs.hw_modifyobject, hw, first, Php.Map("Title", Php.Map("en", "First")), Php.Map("Title", Php.Map("en", "The Fugue")), 0);
+			Assert.Contains("\nTitle=en:The Fugue\n", (string)Php.Call(HyperwaveStubs.hw_getobject, hw, first));
 			Assert.Equal("0=" + first, Php.Dump(Php.Call(HyperwaveStubs.hw_getobjectbyquery, hw, "Name=renamed", -1)));
 			Assert.Equal("0=" + second, Php.Dump(Php.Call(HyperwaveStubs.hw_getobjectbyftquery, hw, "second", -1)));
 			Assert.Equal("second text", Php.Call(HyperwaveStubs.hw_document_content, Php.Call(HyperwaveStubs.hw_gettext, hw, second)));
@@ -163,10 +171,10 @@ namespace PHP.Tests
 			object pdf = Php.Call(CpdfStubs.cpdf_open, 0);
 			for (int page = 1; page <= 2; page++)
 			{
-				Php.Call(CpdfStubs.cpdf_page_init, pdf, page, 0, 4, 3);
+				Php.Call(CpdfStubs.cpdf_page_init, pdf, page, 0, 5 - page, 2 + page);
 				Php.Call(CpdfStubs.cpdf_begin_text, pdf);
 				Php.Call(CpdfStubs.cpdf_set_font, pdf, "Helvetica", 24, "WinAnsiEncoding");
-				Php.Call(CpdfStubs.cpdf_text, pdf, "Page " + page, 0.5, 3);
+				Php.Call(CpdfStubs.cpdf_text, pdf, "Page " + page, 0.5, 2.5);
 				Php.Call(CpdfStubs.cpdf_end_text, pdf);
 				Php.Call(CpdfStubs.cpdf_moveto, pdf, 0.5, 0.5);
 				Php.Call(CpdfStubs.cpdf_lineto, pdf, 2.5, 0.5);
@@ -184,7 +192,8 @@ namespace PHP.Tests
 			Assert.Equal("Page 1\n\n\fPage 2\n\n\f", Php.Run("pdftotext", file, "-"));
 			Php.Run("pdftoppm", "-r", "10", file, Path.Combine(directory, "page"));
 			byte[] second = File.ReadAllBytes(Path.Combine(directory, "page-2.ppm"));
-			int red = second.Length - 3 * (30 * 40 - (25 * 30 + 15));
+			Assert.Equal("P6\n40 30\n", System.Text.Encoding.ASCII.GetString(second[..9]));
+			int red = second.Length - 3 * (30 * 40 - (15 * 40 + 15));
 			Assert.Equal(new byte[] { 255, 0, 0 }, second[red..(red + 3)]);
 
 			StringWriter output = Php.CaptureOutput();

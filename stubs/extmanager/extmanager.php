@@ -11,7 +11,7 @@
  * value (see PHP.Core.ExtensionManager for the encoding). Requests and their replies:
  *   ["call", module, class|null, name, object id|null, args, by-ref indices, indices to bind]
  *       => ["ret", events, result, by-ref values, object id]
- *   ["bound", module, unbind] => ["ret", events, values of the module's bound variables]
+ *   ["bound", module, unbind, new values|null] => ["ret", events, values of the module's bound variables] (set first)
  *   ["declare", names] => ["ret", events]: the user functions of the .NET side, callable here from now on
  *   ["load", module] => ["ret", events, whether the module is here]: loads it (dl)
  *   ["compile", name, arguments, body] => ["ret", events, whether it compiled]: declares the function (create_function);
@@ -165,7 +165,7 @@ function keep_output()
 }
 
 set_error_handler(function ($level, $message) {
-	return ($level & (E_DEPRECATED | E_USER_DEPRECATED | E_STRICT)) ? true : warn($level, $message);
+	return ($level & (E_DEPRECATED | E_USER_DEPRECATED | E_STRICT)) || !(error_reporting() & $level) ? true : warn($level, $message);
 });
 
 function call($module, $class, $name, $self, $args, $refs, $bind)
@@ -190,7 +190,7 @@ function call($module, $class, $name, $self, $args, $refs, $bind)
 		}
 	} catch (Throwable $e) {
 		warn(E_WARNING, $e->getMessage());
-		$result = null;
+		$result = $e instanceof DomainException ? false : null; // a replacement refuses its arguments as PHP 4 did
 	}
 	$values = [];
 	foreach ($refs as $i) $values[$i] = $args[$i] ?? null;
@@ -220,6 +220,7 @@ function dispatch($request)
 			$reply = call(...array_slice($request, 1));
 			break;
 		case 'bound':
+			foreach ($request[3] ?? [] as $i => $value) $bound[$request[1]][$i] = $value;
 			$reply = ['ret', null, $bound[$request[1]] ?? []];
 			if ($request[2]) unset($bound[$request[1]]);
 			break;

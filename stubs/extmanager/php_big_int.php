@@ -6,18 +6,18 @@
 
 namespace php_big_int;
 
-use GMP, ValueError, TypeError;
+use GMP, ValueError, TypeError, DomainException;
 
 if (!extension_loaded('gmp')) return false;
 
-/** The number of a big_int, a decimal string or an integer; null if it is none. */
+/** The number of a big_int, a decimal string or an integer; the call is refused if it is none. */
 function num($value)
 {
 	if ($value instanceof GMP) return $value;
 	try {
 		return gmp_init(is_string($value) ? trim($value) : (int)$value, 10);
 	} catch (ValueError | TypeError $e) {
-		return null;
+		throw new DomainException(substr(debug_backtrace(0, 2)[1]['function'], 12) . "(): '$value' is not a number");
 	}
 }
 

@@ -65,7 +65,7 @@ final class Document extends \FPDF
 	{
 		$this->unit = (float)$unit;
 		$this->page = count($this->pages);
-		$this->AddPage($orientation ? 'L' : 'P', [$width * $unit, $height * $unit]);
+		$this->AddPage($orientation || $width > $height ? 'L' : 'P', [$width * $unit, $height * $unit]);
 		$this->numbers[$number] = $this->page;
 		return true;
 	}

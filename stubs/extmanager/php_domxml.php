@@ -60,7 +60,7 @@ class domnode
 	public function node() { return $this; }
 	public function node_name() { return $this->node->nodeName; }
 	public function node_type() { return $this->node->nodeType; }
-	public function node_value() { return $this->node->nodeValue; }
+	public function node_value() { return in_array($this->node->nodeType, [XML_TEXT_NODE, XML_COMMENT_NODE, XML_CDATA_SECTION_NODE, XML_ATTRIBUTE_NODE]) ? $this->node->nodeValue : null; }
 	public function owner_document() { return wrap($this->node->ownerDocument); }
 	public function prefix() { return $this->node->prefix ?? ''; }
 	public function namespace_uri() { return $this->node->namespaceURI; }

@@ -159,17 +159,23 @@ function hw_getchilddoccollobj($connection, $objectID) { return records(children
 function hw_getparents($connection, $objectID) { $object = object($objectID); return $object === null ? false : $object['parents']; }
 function hw_getparentsobj($connection, $objectID) { return records(hw_getparents($connection, $objectID)); }
 
-/** Removes the attributes of the remove array and adds those of the add array (name => value). */
+/** Removes the values of the remove array and adds those of the add array (name => value, or language => text). */
 function hw_modifyobject($connection, $object_to_change, $remove, $add, $mode = 0)
 {
 	if (object($object_to_change) === null) return false;
 	$record = &Store::$objects[$object_to_change]['record'];
-	foreach ($remove ?? [] as $name => $value) unset($record[$name]);
-	foreach ($add ?? [] as $name => $value) $record[$name] = is_array($value) ? array_values($value) : [$value];
+	foreach (parse(hw_array2objrec($remove ?? [])) as $name => $values) $record[$name] = array_values(array_diff($record[$name] ?? [], $values));
+	foreach (parse(hw_array2objrec($add ?? [])) as $name => $values) $record[$name] = array_merge($record[$name] ?? [], $values);
+	$record = array_filter($record);
 	return true;
 }
 
-function hw_changeobject($connection, $objid, $attributes) { return hw_modifyobject($connection, $objid, $attributes, $attributes); }
+function hw_changeobject($connection, $objid, $attributes)
+{
+	if (object($objid) === null) return false;
+	foreach ($attributes as $name => $value) unset(Store::$objects[$objid]['record'][$name]);
+	return hw_modifyobject($connection, $objid, [], $attributes);
+}
 
 /** Moves the objects from the source collection to the destination; the count moved. */
 function hw_mv($connection, $object_id_array, $source_id, $destination_id)

@@ -34,7 +34,7 @@ final class Query
 
 final class Result
 {
-	public function __construct(public PDOStatement $statement) {}
+	public function __construct(public PDOStatement $statement, public ?Link $link = null) {}
 }
 
 final class Blob
@@ -93,7 +93,9 @@ function ibase_pconnect(...$args) { return ibase_connect(...$args); }
 
 function ibase_close($link = null)
 {
-	if (($link ?? State::$default) === State::$default) State::$default = null;
+	$link = $link ?? State::$default;
+	if ($link === State::$default) State::$default = null;
+	if ($link !== null) $link->pdo = null;
 	return true;
 }
 
@@ -154,12 +156,13 @@ function ibase_rollback_ret($target = null) { return end_transaction($target, fa
 /** Runs a prepared statement with the arguments: a result if it gives rows, else the count of rows changed or true. */
 function run(Link $link, PDOStatement $statement, array $args, $function)
 {
+	State::$error = [false, false];
 	try {
 		$statement->execute(array_values($args));
 	} catch (PDOException $e) {
 		return failed($function, $e);
 	}
-	if ($statement->columnCount() > 0) return new Result($statement);
+	if ($statement->columnCount() > 0) return new Result($statement, $link);
 	$link->affected = $statement->rowCount();
 	return $link->affected > 0 ? $link->affected : true;
 }
@@ -197,8 +200,8 @@ function ibase_execute(Query $query, ...$args)
 	return run($query->link, $query->statement, $args, 'ibase_execute');
 }
 
-function ibase_free_query(Query $query) { return true; }
-function ibase_free_result(Result $result) { $result->statement->closeCursor(); return true; }
+function ibase_free_query(Query $query) { unset($query->statement); return true; }
+function ibase_free_result(Result $result) { unset($result->statement); return true; }
 function ibase_affected_rows($target = null) { return ($target instanceof Transaction ? $target->link : ($target ?? State::$default))->affected; }
 
 function ibase_fetch_row(Result $result, $flags = 0) { return $result->statement->fetch(PDO::FETCH_NUM); }
@@ -207,13 +210,23 @@ function ibase_fetch_object(Result $result, $flags = 0) { return $result->statem
 
 function ibase_num_fields(Result $result) { return $result->statement->columnCount(); }
 
+/** A column's name, alias, table (relation), length and type; its table and type are Firebird's of the query's first FROM. */
 function ibase_field_info(Result $result, $index)
 {
+	if ($index < 0 || $index >= $result->statement->columnCount()) return false;
 	$meta = $result->statement->getColumnMeta($index);
 	if ($meta === false) return false;
 	$type = [PDO::PARAM_INT => 'INTEGER', PDO::PARAM_STR => 'VARCHAR', PDO::PARAM_BOOL => 'BOOLEAN', PDO::PARAM_LOB => 'BLOB'][$meta['pdo_type']] ?? 'VARCHAR';
-	$info = [$meta['name'], $meta['name'], '', $meta['len'], $type];
-	return $info + ['name' => $meta['name'], 'alias' => $meta['name'], 'relation' => '', 'length' => $meta['len'], 'type' => $type];
+	$relation = preg_match('/\bfrom\s+"?(\w+)/i', $result->statement->queryString, $m) ? strtoupper($m[1]) : '';
+	$field = $result->link->pdo->prepare('SELECT f.RDB$FIELD_TYPE, f.RDB$FIELD_SCALE FROM RDB$RELATION_FIELDS r JOIN RDB$FIELDS f ON f.RDB$FIELD_NAME = r.RDB$FIELD_SOURCE WHERE r.RDB$RELATION_NAME = ? AND r.RDB$FIELD_NAME = ?');
+	$field->execute([$relation, $meta['name']]);
+	[$code, $scale] = $field->fetch(PDO::FETCH_NUM) ?: [null, 0];
+	if ($code === null) $relation = '';
+	elseif ($scale < 0) $type = sprintf('NUMERIC(%d,%d)', [7 => 4, 8 => 9][$code] ?? 18, -$scale);
+	else $type = [7 => 'SMALLINT', 8 => 'INTEGER', 10 => 'FLOAT', 12 => 'DATE', 13 => 'TIME', 14 => 'CHAR', 16 => 'BIGINT', 23 => 'BOOLEAN',
+		27 => 'DOUBLE PRECISION', 35 => 'TIMESTAMP', 37 => 'VARCHAR', 261 => 'BLOB'][$code] ?? 'UNKNOWN';
+	$info = [$meta['name'], $meta['name'], $relation, $meta['len'], $type];
+	return $info + ['name' => $meta['name'], 'alias' => $meta['name'], 'relation' => $relation, 'length' => $meta['len'], 'type' => $type];
 }
 
 /** The count of the query's parameters: its question marks outside quotes. */

@@ -78,9 +78,16 @@ function xslt_process($xh, $xmlcontainer, $xslcontainer, $resultcontainer = null
 	libxml_use_internal_errors(false);
 	if (!$imported) return failed($xh, $error ? $error->code : 2, 'XSL stylesheet: ' . ($error ? trim($error->message) : 'not a stylesheet'));
 	foreach ($parameters ?? [] as $name => $value) $processor->setParameter('', $name, $value);
+	$warnings = [];
+	set_error_handler(function ($level, $message) use (&$warnings) { $warnings[] = preg_replace('/^.*?\(\): /', '', $message); return true; });
 	$result = $processor->transformToXML($xml);
-	if ($result === false) return failed($xh, 3, 'the transformation failed');
-	if ($xh->encoding && strcasecmp($xh->encoding, 'UTF-8')) $result = mb_convert_encoding($result, $xh->encoding, 'UTF-8');
+	restore_error_handler();
+	if (!is_string($result)) return failed($xh, 3, 'the transformation failed' . ($warnings ? ': ' . implode('; ', $warnings) : ''));
+	foreach ($warnings as $warning) trigger_error("xslt_process(): $warning", E_USER_WARNING);
+	if ($xh->encoding && strcasecmp($xh->encoding, 'UTF-8')) {
+		$result = mb_convert_encoding($result, $xh->encoding, 'UTF-8');
+		$result = preg_replace('/^<\?xml version="1\.0"(?: encoding="[^"]*")?/', "<?xml version=\"1.0\" encoding=\"{$xh->encoding}\"", $result, 1);
+	}
 	sax($xh, $result);
 	$xh->error = '';
 	$xh->errno = 0;

@@ -65,13 +65,16 @@ function query(Connection $connection, $sql, array $parameters = [])
 	if ($result === false) return fail($connection);
 	$connection->affected = $connection->db->changes();
 	if ($result->numColumns() === 0) return true;
-	$rows = [];
-	while (($row = $result->fetchArray(SQLITE3_NUM)) !== false) $rows[] = $row;
+	$rows = $types = [];
+	while (($row = $result->fetchArray(SQLITE3_NUM)) !== false) {
+		$types = $types ?: array_map(fn($i) => $result->columnType($i), array_keys($row));
+		$rows[] = $row;
+	}
 	$columns = [];
 	for ($i = 0; $i < $result->numColumns(); $i++) {
-		$type = $result->columnType($i);
+		$type = $types[$i] ?? false;
 		$values = array_column($rows, $i);
-		$columns[] = ['name' => $result->columnName($i), 'type' => $type === false ? 'text' : [SQLITE3_INTEGER => 'int', SQLITE3_FLOAT => 'real', SQLITE3_TEXT => 'text', SQLITE3_BLOB => 'blob', SQLITE3_NULL => 'text'][$type],
+		$columns[] = ['name' => $result->columnName($i), 'type' => $type === false ? 'text' : [SQLITE3_INTEGER => 'int', SQLITE3_FLOAT => 'real', SQLITE3_TEXT => 'char', SQLITE3_BLOB => 'blob', SQLITE3_NULL => 'text'][$type],
 			'length' => max(array_map(fn($v) => strlen((string)$v), $values ?: ['']) ?: [0]), 'table' => table($sql)];
 	}
 	return new Result($columns, $rows);
