@@ -505,6 +505,11 @@ namespace PHP.Library
 		/// </summary>
 		private static object GetSunTime(int timestamp, TimeFormats format, double? latitude, double? longitude, double? zenith, double? utcOffset, bool rise)
 		{
+			if (format != TimeFormats.Integer && format != TimeFormats.String && format != TimeFormats.Double)
+			{
+				PhpException.Throw(PhpError.Warning, (rise ? "date_sunrise" : "date_sunset") + "(): Wrong return format given, pick one of SUNFUNCS_RET_TIMESTAMP, SUNFUNCS_RET_STRING or SUNFUNCS_RET_DOUBLE");
+				return false;
+			}
 			Dictionary<string, object> options = ScriptContext.CurrentContext.Configuration;
 			TimeZoneInfo zone = PhpTimeZone.CurrentTimeZone;
 			DateTime utc = epoch.AddSeconds(timestamp), date = TimeZoneInfo.ConvertTimeFromUtc(utc, zone).Date;

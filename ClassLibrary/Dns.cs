@@ -181,7 +181,7 @@ namespace PHP.Library
 				if (response == null) continue;
 				foreach (DnsResourceRecord record in response.Answers) AddRecord(result, record);
 				foreach (DnsResourceRecord record in response.Authorities) AddRecord(authns, record);
-				foreach (DnsResourceRecord record in response.Additionals) AddRecord(addtl, record);
+				foreach (DnsResourceRecord record in response.Additionals.Where(additional => additional.RecordType != ResourceRecordType.OPT)) AddRecord(addtl, record);
 			}
 			return result;
 		}

@@ -169,9 +169,18 @@ namespace PHP.Library
 
 		public static object SetErrorHandler(PhpCallback errorHandler) { return SetErrorHandler(errorHandler, (int)(PhpError.All | PhpError.Strict)); }
 
-		/// <summary>Sets the handler of the errors of the levels given and gives the one it replaces (null if none).</summary>
+		/// <summary>
+		/// Sets the handler of the errors of the levels given and gives the one it replaces (null if none); null and a warning
+		/// for a callback that is not there.
+		/// </summary>
 		public static object SetErrorHandler(PhpCallback errorHandler, int errorTypes)
 		{
+			if (errorHandler != null && errorHandler.Bind() == null)
+			{
+				PhpException.Throw(PhpError.Warning, "set_error_handler() expects the argument (" + (errorHandler.Instance != null
+					? errorHandler.Instance.GetType().Name + "::" : "") + errorHandler.RoutineName + ") to be a valid callback");
+				return null;
+			}
 			List<KeyValuePair<PhpCallback, PhpError>> handlers = ScriptContext.CurrentContext.ErrorHandlers;
 			object old = handlers.Count > 0 ? CallbackValue(handlers[handlers.Count - 1].Key) : null;
 			handlers.Add(new KeyValuePair<PhpCallback, PhpError>(errorHandler, (PhpError)errorTypes));
@@ -266,6 +275,11 @@ namespace PHP.Library
 			int comment = text.IndexOf(';');
 			if (comment >= 0) text = text.Substring(0, comment).TrimEnd();
 
+			if (text.IndexOfAny(operators) >= 0)
+			{
+				int i = 0;
+				return Expression(text, ref i).ToString();
+			}
 			switch (text.ToLowerInvariant())
 			{
 				case "true": case "on": case "yes": return "1";
@@ -273,6 +287,39 @@ namespace PHP.Library
 			}
 			object constant;
 			return LibraryTypes.Constants.TryGetValue(text, out constant) ? Convert.ObjectToString(constant) : text;
+		}
+
+		private static readonly char[] operators = { '|', '&', '~', '!', '(', ')' };
+
+		/// <summary>The value of constants and numbers joined by | and &amp; (left to right, as the ini parser takes them).</summary>
+		private static int Expression(string text, ref int i)
+		{
+			int value = Operand(text, ref i);
+			while (i < text.Length && (text[i] == '|' || text[i] == '&'))
+			{
+				char op = text[i++];
+				int operand = Operand(text, ref i);
+				value = op == '|' ? value | operand : value & operand;
+			}
+			return value;
+		}
+
+		/// <summary>A constant or number, or ~, ! or a parenthesized expression of one.</summary>
+		private static int Operand(string text, ref int i)
+		{
+			while (i < text.Length && Char.IsWhiteSpace(text[i])) i++;
+			char op = i < text.Length ? text[i] : '\0';
+			if (op == '~' || op == '!' || op == '(')
+			{
+				i++;
+				int value = op == '(' ? Expression(text, ref i) : Operand(text, ref i);
+				if (op == '(' && i < text.Length && text[i] == ')') i++;
+				while (i < text.Length && Char.IsWhiteSpace(text[i])) i++;
+				return op == '~' ? ~value : op == '!' ? (value == 0 ? 1 : 0) : value;
+			}
+			int start = i;
+			while (i < text.Length && Array.IndexOf(operators, text[i]) < 0) i++;
+			return Convert.ObjectToInteger(Value(text.Substring(start, i - start).Trim()));
 		}
 	}
 

@@ -77,9 +77,18 @@ namespace PHP.Library
 			return result;
 		}
 
-		/// <summary>An item of the current locale's information (nl_langinfo(3), with the system's item numbers).</summary>
+		/// <summary>
+		/// An item of the current locale's information (nl_langinfo(3), with the system's item numbers): CODESET, or one of
+		/// LC_NUMERIC, LC_TIME, LC_MONETARY or LC_MESSAGES; null and a warning for another.
+		/// </summary>
 		public static string nl_langinfo(int item)
 		{
+			int[] counts = { 0, 3, 0x32, 0, 0x10, 4 };
+			if (item != 14 && (item < 0 || item >> 16 >= counts.Length || (item & 0xFFFF) >= counts[item >> 16]))
+			{
+				PhpException.Throw(PhpError.Warning, "nl_langinfo(): Item '" + item + "' is not valid");
+				return null;
+			}
 			IntPtr text = nl_langinfo_(item);
 			return text != IntPtr.Zero ? Marshal.PtrToStringUTF8(text) : null;
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -18,9 +19,9 @@ namespace PHP.Library
 		public static bool Mail(string to, string subject, string message, string additional_headers) { return Mail(to, subject, message, additional_headers, null); }
 
 		/// <summary>
-		/// Sends the message with the headers to the recipients (separated by commas) through the SMTP server, from the
-		/// address of the From header or the ini option sendmail_from; false and a warning if the server can't be reached or
-		/// refuses it.
+		/// Sends the message with the headers to the recipients (separated by commas) and those of the Cc and Bcc headers
+		/// through the SMTP server, from the address of the From header or the ini option sendmail_from, without the Bcc
+		/// header; false and a warning if it has no recipient, or the server can't be reached or refuses it.
 		/// </summary>
 		public static bool Mail(string to, string subject, string message, string additional_headers, string additional_parameters)
 		{
@@ -33,6 +34,14 @@ namespace PHP.Library
 				PhpException.Throw(PhpError.Warning, "mail(): \"sendmail_from\" not set in php.ini or custom \"From:\" header missing");
 				return false;
 			}
+			string[] recipients = Regex.Matches(headers, @"^(?:Cc|Bcc):(.*)$", RegexOptions.Multiline | RegexOptions.IgnoreCase)
+				.Select(header => header.Groups[1].Value).Prepend(to).SelectMany(list => list.Split(',')).Select(Address).Where(address => address.Length > 0).ToArray();
+			if (recipients.Length == 0)
+			{
+				PhpException.Throw(PhpError.Warning, "mail(): No recipient addresses found in header");
+				return false;
+			}
+			headers = Regex.Replace(headers, @"^Bcc:.*\n?", "", RegexOptions.Multiline | RegexOptions.IgnoreCase).Trim();
 			string host = Convert.ObjectToString(context.Configuration["SMTP"]);
 			int port = Convert.ObjectToInteger(context.Configuration["smtp_port"]);
 			try
@@ -57,8 +66,8 @@ namespace PHP.Library
 					string body = "To: " + to + "\r\nSubject: " + subject + "\r\n" + (headers.Length > 0 ? headers.Replace("\r\n", "\n").Replace("\n", "\r\n") + "\r\n" : "")
 						+ "\r\n" + Regex.Replace(message.Replace("\r\n", "\n").Replace("\n", "\r\n"), "^\\.", "..", RegexOptions.Multiline) + "\r\n.";
 					bool sent = say(null, "220") && say("HELO " + Environment.MachineName, "250") && say("MAIL FROM:<" + Address(sender) + ">", "250");
-					foreach (string recipient in to.Split(','))
-						sent = sent && say("RCPT TO:<" + Address(recipient) + ">", "25");
+					foreach (string recipient in recipients)
+						sent = sent && say("RCPT TO:<" + recipient + ">", "25");
 					sent = sent && say("DATA", "354") && say(body, "250");
 					say("QUIT", "221");
 					return sent;

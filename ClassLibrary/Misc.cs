@@ -66,7 +66,7 @@ namespace PHP.Library
 		/// <summary>A version in PHP's canonical form: parts split at '.', '-', '_', '+' and between digits and others.</summary>
 		private static string[] VersionParts(string version)
 		{
-			string canonical = Regex.Replace(Regex.Replace(version, "[-_+]|[^0-9A-Za-z.]", "."), @"(?<=\d)(?=[^\d.])|(?<=[^\d.])(?=\d)", ".");
+			string canonical = Regex.Replace(Regex.Replace(version, @"[-_+]|(?<!\d)[^0-9A-Za-z.]", "."), @"(?<=\d)(?=[^\d.])|(?<=[^\d.])(?=\d)", ".");
 			return canonical.Split('.', StringSplitOptions.RemoveEmptyEntries);
 		}
 
@@ -231,7 +231,7 @@ namespace PHP.Library
 		/// <summary>The names of the extension's functions; null if it is not loaded.</summary>
 		public static PhpArray GetExtensionFunctions(string extension_name)
 		{
-			string[] functions = FunctionExtensions().Where(item => String.Equals(item.Value, extension_name, StringComparison.OrdinalIgnoreCase)).Select(item => item.Key).OrderBy(name => name).ToArray();
+			string[] functions = FunctionExtensions().Where(item => String.Equals(item.Value, extension_name, StringComparison.OrdinalIgnoreCase)).Select(item => item.Key.ToLowerInvariant()).OrderBy(name => name).ToArray();
 			return functions.Length > 0 ? new PhpArray(functions) : null;
 		}
 

@@ -242,8 +242,9 @@ namespace PHP.Library
 		private static string Rewrite(string html)
 		{
 			if (variables == null || variables.Count == 0) return html;
-			string query = String.Join("&", variables.Select(item => Web.UrlEncode(Convert.ObjectToString(item.Key)) + "=" + Web.UrlEncode(Convert.ObjectToString(item.Value))));
-			string inputs = String.Concat(variables.Select(item => "<input type=\"hidden\" name=\"" + item.Key + "\" value=\"" + item.Value + "\" />"));
+			Func<object, string> encode = value => Web.UrlEncode(Convert.ObjectToString(value));
+			string query = String.Join("&", variables.Select(item => encode(item.Key) + "=" + encode(item.Value)));
+			string inputs = String.Concat(variables.Select(item => "<input type=\"hidden\" name=\"" + encode(item.Key) + "\" value=\"" + encode(item.Value) + "\" />"));
 			html = Regex.Replace(html, @"(<(?:a|area)\s[^>]*?\bhref\s*=\s*|<(?:frame|input)\s[^>]*?\bsrc\s*=\s*)(""[^""]*""|'[^']*'|[^\s>]+)", m =>
 			{
 				string url = m.Groups[2].Value, quote = url[0] == '"' || url[0] == '\'' ? url.Substring(0, 1) : "";

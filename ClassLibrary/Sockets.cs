@@ -110,7 +110,7 @@ namespace PHP.Library
 			Socket socket = null;
 			try
 			{
-				if (scheme != "tcp" && scheme != "udp") throw new NotSupportedException("Unable to find the socket transport \"" + scheme + "\"");
+				Transport(scheme);
 				IPAddress address;
 				if (!IPAddress.TryParse(host, out address)) address = System.Net.Dns.GetHostAddresses(host)[0];
 				bool udp = scheme == "udp";
@@ -123,11 +123,19 @@ namespace PHP.Library
 			{
 				if (socket != null) socket.Dispose();
 				SocketException error = e as SocketException ?? e.InnerException as SocketException;
-				errno = error != null ? error.ErrorCode : 0;
-				errstr = error != null ? error.Message : e.Message;
+				bool unresolved = error != null && error.SocketErrorCode is SocketError.HostNotFound or SocketError.TryAgain or SocketError.NoData;
+				errno = error != null && !unresolved ? error.ErrorCode : 0;
+				errstr = error != null ? (unresolved ? "php_network_getaddresses: getaddrinfo failed: " : "") + error.Message : e.Message;
 				PhpException.Throw(PhpError.Warning, function + "(): unable to connect to " + host + ":" + port + " (" + errstr + ")");
 				return null;
 			}
+		}
+
+		/// <summary>Refuses a transport other than tcp and udp, as PHP does.</summary>
+		internal static void Transport(string scheme)
+		{
+			if (scheme != "tcp" && scheme != "udp")
+				throw new NotSupportedException("Unable to find the socket transport \"" + scheme + "\" - did you forget to enable it when you configured PHP?");
 		}
 
 		#endregion
@@ -140,12 +148,8 @@ namespace PHP.Library
 		/// </summary>
 		public static PhpArray GetStatus(PhpResource handle)
 		{
-			PhpStream stream = handle as PhpStream;
-			if (stream == null)
-			{
-				PhpException.Throw(PhpError.Warning, "socket_get_status(): supplied resource is not a valid stream resource");
-				return null;
-			}
+			PhpStream stream = PhpFile.Stream(handle, "socket_get_status");
+			if (stream == null) return null;
 			SocketStream socket = stream.RawStream as SocketStream;
 			PhpArray result = new PhpArray();
 			result["timed_out"] = socket != null && socket.TimedOut;
@@ -264,10 +268,12 @@ namespace PHP.Library
 		{
 			Match target = Target(local_socket, "stream_socket_server", out errno, out errstr);
 			if (!target.Success) return null;
-			bool udp = target.Groups[1].Value.ToLowerInvariant() == "udp";
+			string scheme = target.Groups[1].Success ? target.Groups[1].Value.ToLowerInvariant() : "tcp";
+			bool udp = scheme == "udp";
 			Socket socket = null;
 			try
 			{
+				Sockets.Transport(scheme);
 				IPAddress address;
 				if (!IPAddress.TryParse(target.Groups[2].Value, out address)) address = System.Net.Dns.GetHostAddresses(target.Groups[2].Value)[0];
 				socket = new Socket(address.AddressFamily, udp ? SocketType.Dgram : SocketType.Stream, udp ? ProtocolType.Udp : ProtocolType.Tcp);
@@ -275,10 +281,10 @@ namespace PHP.Library
 				if (!udp && (flags & SocketOptions.Listen) != 0) socket.Listen(32);
 				return new PhpStream(new SocketStream(socket), local_socket, false);
 			}
-			catch (SocketException e)
+			catch (Exception e) when (e is SocketException || e is NotSupportedException)
 			{
 				if (socket != null) socket.Dispose();
-				errno = e.ErrorCode;
+				errno = e is SocketException ? ((SocketException)e).ErrorCode : 0;
 				errstr = e.Message;
 				PhpException.Throw(PhpError.Warning, "stream_socket_server(): unable to connect to " + local_socket + " (" + errstr + ")");
 				return null;

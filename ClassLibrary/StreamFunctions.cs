@@ -448,11 +448,13 @@ namespace PHP.Library
 
 	/// <summary>
 	/// The stream of a user wrapper's object: reads, writes, seeks and the end are its stream_read, stream_write, stream_seek,
-	/// stream_tell and stream_eof, flushing its stream_flush and closing its stream_close.
+	/// stream_tell and stream_eof, flushing its stream_flush and closing its stream_close. The stream keeps its position as
+	/// it reads and writes, and takes stream_tell's after a seek.
 	/// </summary>
 	public sealed class UserWrapperStream : Stream
 	{
 		private readonly DObject wrapper;
+		private long position;
 
 		public UserWrapperStream(DObject wrapper)
 		{
@@ -475,12 +477,14 @@ namespace PHP.Library
 			byte[] data = Convert.ObjectToPhpBytes(Call("stream_read", count)).Data;
 			int length = Math.Min(data.Length, count);
 			Array.Copy(data, 0, buffer, offset, length);
+			position += length;
 			return length;
 		}
 
 		public override void Write(byte[] buffer, int offset, int count)
 		{
 			Call("stream_write", BinaryEncoding.GetString(buffer[offset..(offset + count)]));
+			position += count;
 		}
 
 		public override bool CanRead { get { return true; } }
@@ -490,14 +494,14 @@ namespace PHP.Library
 
 		public override long Position
 		{
-			get { return Convert.ObjectToInteger(Call("stream_tell")); }
+			get { return position; }
 			set { Seek(value, SeekOrigin.Begin); }
 		}
 
 		public override long Seek(long offset, SeekOrigin origin)
 		{
 			if (!Convert.ObjectToBoolean(Call("stream_seek", (int)offset, (int)origin))) throw new IOException("stream_seek failed");
-			return Position;
+			return position = Convert.ObjectToInteger(Call("stream_tell"));
 		}
 
 		public override void Flush() { Call("stream_flush"); }

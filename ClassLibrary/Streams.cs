@@ -104,7 +104,7 @@ namespace PHP.Library
 		/// <summary>The position, or -1.</summary>
 		public long Tell()
 		{
-			return RawStream.CanSeek ? RawStream.Position : -1;
+			return RawStream.CanSeek || RawStream is UserWrapperStream ? RawStream.Position : -1;
 		}
 
 		public override void Close()

@@ -644,10 +644,12 @@ namespace PHP.Library
 				else
 				{
 					char quote = '\0';
-					for (end = i + 1; end < str.Length && (quote != '\0' || str[end] != '>'); end++)
+					int depth = 0;
+					for (end = i + 1; end < str.Length && (quote != '\0' || str[end] != '>' || depth-- > 0); end++)
 					{
 						if (quote == '\0' && (str[end] == '"' || str[end] == '\'')) quote = str[end];
 						else if (str[end] == quote) quote = '\0';
+						else if (quote == '\0' && str[end] == '<') depth++;
 					}
 				}
 				if (end < i + 1 || end >= str.Length) break;
@@ -821,7 +823,10 @@ namespace PHP.Library
 					return sign + (specifier == 'E' ? e.ToUpperInvariant() : e);
 				case 'g':
 				case 'G':
-					string g = sign + Convert.DoubleToString(Double.Parse(d.ToString("G" + (precision <= 0 ? 6 : precision), CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+					string g = d.ToString("G" + (precision <= 0 ? 6 : precision), CultureInfo.InvariantCulture);
+					int exponent = g.IndexOf('E');
+					g = sign + (exponent < 0 ? Convert.DoubleToString(Double.Parse(g, CultureInfo.InvariantCulture))
+						: g.Substring(0, exponent) + (g.Contains('.') ? "" : ".0") + "E" + g[exponent + 1] + Int32.Parse(g.Substring(exponent + 2)));
 					return specifier == 'g' ? g.Replace('E', 'e') : g;
 				case 'x': return System.Convert.ToString(l, 16);
 				case 'X': return System.Convert.ToString(l, 16).ToUpperInvariant();

@@ -337,7 +337,7 @@ namespace PHP.Library
 					case Tokens.T_OPEN_TAG: case Tokens.T_OPEN_TAG_WITH_ECHO: case Tokens.T_CLOSE_TAG: case Tokens.T_STRING: case Tokens.T_VARIABLE:
 					case Tokens.T_LNUMBER: case Tokens.T_DNUMBER: case Tokens.T_STRING_VARNAME: case Tokens.T_NUM_STRING:
 						next = color("default"); break;
-					case Tokens.T_CONSTANT_ENCAPSED_STRING: case Tokens.T_ENCAPSED_AND_WHITESPACE: case Tokens.T_START_HEREDOC: case Tokens.T_END_HEREDOC:
+					case Tokens.T_CONSTANT_ENCAPSED_STRING: case Tokens.T_ENCAPSED_AND_WHITESPACE:
 						next = color("string"); break;
 					case Tokens.T_WHITESPACE: next = last; break;
 					default: next = token.Id == 0 && token.Text == "\"" ? color("string") : color("keyword"); break;

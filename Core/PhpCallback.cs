@@ -42,6 +42,12 @@ namespace PHP.Core
 		/// <summary>The routine called, when given as such.</summary>
 		public RoutineDelegate Routine { get; private set; }
 
+		/// <summary>The routine that the callback calls, or <B>null</B> if it is not there.</summary>
+		public RoutineDelegate Bind()
+		{
+			return Routine ?? (Instance != null ? PhpTypeDesc.Get(Instance.GetType()).GetMethod(RoutineName) : ScriptContext.CurrentContext.GetFunction(RoutineName));
+		}
+
 		/// <summary>
 		/// Pushes the arguments as a frame of the context's stack and calls the routine; a routine that is not there is
 		/// a warning and gives <B>null</B>.
@@ -49,8 +55,7 @@ namespace PHP.Core
 		public object Invoke(params object[] args)
 		{
 			ScriptContext context = ScriptContext.CurrentContext;
-			RoutineDelegate routine = Routine
-				?? (Instance != null ? PhpTypeDesc.Get(Instance.GetType()).GetMethod(RoutineName) : context.GetFunction(RoutineName));
+			RoutineDelegate routine = Bind();
 			if (routine == null)
 			{
 				PhpException.Throw(PhpError.Warning, Instance != null

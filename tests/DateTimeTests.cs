@@ -112,6 +112,9 @@ namespace PHP.Tests
 			int rise = (int)Php.Call("date_sunrise", noon, 0, 50.0875, 14.4214, 90.583333);
 			Assert.InRange(minutes(PhpDateTime.FormatDate("H:i", rise)), 4 * 60 + 51, 4 * 60 + 53);
 			Assert.Equal(false, Php.Call("date_sunset", noon, 1, 80.0, 14.4214));
+			StringWriter output = Php.CaptureOutput();
+			Assert.Equal(false, Php.Call("date_sunrise", noon, 7, 50.0875, 14.4214));
+			Assert.Equal("Warning: date_sunrise(): Wrong return format given, pick one of SUNFUNCS_RET_TIMESTAMP, SUNFUNCS_RET_STRING or SUNFUNCS_RET_DOUBLE", output.ToString().Trim());
 		}
 	}
 }

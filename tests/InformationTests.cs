@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -28,11 +30,11 @@ namespace PHP.Tests
 			Assert.Equal("cli", Php.Call("php_sapi_name"));
 			Assert.Equal("PHPE9568F34-D428-11d2-A769-00AA001ACF42 PHPE9568F35-D428-11d2-A769-00AA001ACF42", Php.Call("php_logo_guid") + " " + Php.Call("zend_logo_guid"));
 
-			Assert.Equal(new object[] { -1, -1, 1, 0, true, false, null }, new[]
+			Assert.Equal(new object[] { -1, -1, 1, 0, true, false, null, 1 }, new[]
 			{
 				Php.Call("version_compare", "1.0rc1", "1.0"), Php.Call("version_compare", "1.0", "1.0.1"), Php.Call("version_compare", "1.0pl1", "1.0"),
 				Php.Call("version_compare", "1.0.0", "1.0-0"), Php.Call("version_compare", "1.0", "1.0.1", "<"), Php.Call("version_compare", "1.0rc1", "1.0", "ge"),
-				Php.Call("version_compare", "1", "2", "nothing")
+				Php.Call("version_compare", "1", "2", "nothing"), Php.Call("version_compare", "1#0", "1.0")
 			});
 
 			string script = Assembly.GetEntryAssembly().Location;
@@ -86,6 +88,7 @@ namespace PHP.Tests
 			string loaded = Php.Dump(Php.Call("get_loaded_extensions"));
 			foreach (string name in new[] { "=calendar", "=zlib", "=standard", "=pcre", "=ctype", "=gd" }) Assert.Contains(name, loaded);
 			Assert.Contains("=cal_days_in_month", Php.Dump(Php.Call("get_extension_funcs", "calendar")));
+			Assert.Contains("=frenchtojd", Php.Dump(Php.Call("get_extension_funcs", "calendar")));
 			Assert.Contains("=preg_match", Php.Dump(Php.Call("get_extension_funcs", "pcre")));
 
 			Assert.Equal(true, Php.Call("dl", "php_zlib.dll"));
@@ -171,6 +174,8 @@ namespace PHP.Tests
 				+ "<span style=\"color: #0000BB\">$a&nbsp;</span><span style=\"color: #007700\">=&nbsp;</span><span style=\"color: #0000BB\">1</span>"
 				+ "<span style=\"color: #007700\">;<br /></span><span style=\"color: #0000BB\">?&gt;<br /></span>&lt;b&gt;x&lt;/b&gt;</span>\n</code>";
 			Assert.Equal(html, Php.Call("highlight_string", source, true));
+			Assert.Contains("&lt;&lt;&lt;EOT<br /></span><span style=\"color: #DD0000\">hi<br /></span><span style=\"color: #007700\">EOT;",
+				(string)Php.Call("highlight_string", "<?php $a = <<<EOT\nhi\nEOT;\n", true));
 			StringWriter output = Php.CaptureOutput();
 			Assert.Equal(true, Php.Call("highlight_string", source));
 			Assert.Equal(html, output.ToString());
@@ -206,6 +211,39 @@ namespace PHP.Tests
 			Php.Call("ini_set", "smtp_port", "1");
 			Assert.Equal(false, Php.Call("mail", "ann@phalanger.test", "lost", "body", "From: me@phalanger.test"));
 			Assert.Contains("Warning: mail(): Failed to connect to mailserver at \"" + server[0] + "\" port 1", output.ToString());
+			Assert.Equal(false, Php.Call("mail", "", "s", "b", "From: me@phalanger.test"));
+			Assert.Contains("Warning: mail(): No recipient addresses found in header", output.ToString());
+
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			StringBuilder session = new StringBuilder();
+			Thread peer = new Thread(() =>
+			{
+				using (TcpClient client = listener.AcceptTcpClient())
+				{
+					StreamReader reader = new StreamReader(client.GetStream());
+					StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true };
+					writer.Write("220 peer\r\n");
+					bool data = false;
+					for (string line; (line = reader.ReadLine()) != null && line != "QUIT"; )
+					{
+						session.Append(line).Append('\n');
+						if (data && line != ".") continue;
+						data = line == "DATA";
+						writer.Write(data ? "354 go\r\n" : "250 ok\r\n");
+					}
+					writer.Write("221 bye\r\n");
+				}
+			});
+			peer.Start();
+			Php.Call("ini_set", "SMTP", "127.0.0.1");
+			Php.Call("ini_set", "smtp_port", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+			Assert.Equal(true, Php.Call("mail", "ann@phalanger.test", "s", "b", "From: me@phalanger.test\r\nCc: Cy <cy@phalanger.test>\r\nBcc: bo@phalanger.test\r\nX-Extra: yes"));
+			peer.Join();
+			listener.Stop();
+			Assert.Contains("RCPT TO:<ann@phalanger.test>\nRCPT TO:<cy@phalanger.test>\nRCPT TO:<bo@phalanger.test>\nDATA\n", session.ToString());
+			Assert.Contains("Cc: Cy <cy@phalanger.test>\r\nX-Extra: yes", session.ToString().Replace("\n", "\r\n"));
+			Assert.DoesNotContain("Bcc", session.ToString());
 			Php.Call("ini_restore", "SMTP");
 			Php.Call("ini_restore", "smtp_port");
 			Assert.Equal(44, Php.Call("ezmlm_hash", "user@example.com"));
@@ -216,9 +254,11 @@ namespace PHP.Tests
 		{
 			StringWriter output = Php.CaptureOutput();
 			Assert.Equal(true, Php.Call("output_add_rewrite_var", "sid", "42"));
+			Php.Call("output_add_rewrite_var", "tok", "a b&c\"");
 			ScriptContext.CurrentContext.Output.Write("<a href=\"page.php#top\">x</a><a href='http://other.test/'>y</a><form action=\"f.php\"></form>");
 			Php.Call("ob_flush");
-			Assert.Equal("<a href=\"page.php?sid=42#top\">x</a><a href='http://other.test/'>y</a><form action=\"f.php\"><input type=\"hidden\" name=\"sid\" value=\"42\" /></form>", output.ToString());
+			Assert.Equal("<a href=\"page.php?sid=42&tok=a+b%26c%22#top\">x</a><a href='http://other.test/'>y</a><form action=\"f.php\"><input type=\"hidden\" name=\"sid\" value=\"42\" />"
+				+ "<input type=\"hidden\" name=\"tok\" value=\"a+b%26c%22\" /></form>", output.ToString());
 			Assert.Equal(true, Php.Call("output_reset_rewrite_vars"));
 			ScriptContext.CurrentContext.Output.Write("<a href=\"page.php\">x</a>");
 			Php.Call("ob_end_flush");
@@ -232,6 +272,8 @@ namespace PHP.Tests
 				Assert.Equal("C.UTF-8", Php.Call("setlocale", 6, "0"));
 				Assert.Equal(false, Php.Call("setlocale", 6, "xx_NONE"));
 				Assert.Equal("UTF-8", Php.Call("nl_langinfo", 14));
+				Assert.Null(Php.Call("nl_langinfo", 99999));
+				Assert.Contains("Warning: nl_langinfo(): Item '99999' is not valid", output.ToString());
 				PhpArray conventions = (PhpArray)Php.Call("localeconv");
 				Assert.Equal(".", conventions["decimal_point"]);
 				Assert.Equal(-1, conventions["p_sign_posn"]);
@@ -265,6 +307,8 @@ namespace PHP.Tests
 			Assert.Equal(111, errno.value);
 			Assert.Equal("Connection refused", errstr.value);
 			Assert.Contains("Warning: stream_socket_client(): unable to connect to 127.0.0.1:", output.ToString());
+			Assert.Equal(false, Php.Call("stream_socket_server", "bogus://127.0.0.1:0", errno, errstr));
+			Assert.Equal("0 Unable to find the socket transport \"bogus\" - did you forget to enable it when you configured PHP?", errno.value + " " + errstr.value);
 		}
 	}
 }

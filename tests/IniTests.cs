@@ -70,6 +70,12 @@ namespace PHP.Tests
 			Php.Call("preg_match", "/unended", "");
 			Assert.Equal(new[] { "2 preg_match(): No ending delimiter '/' found", "2 preg_match(): No ending delimiter '/' found" }, heard);
 			Assert.Contains("Warning: preg_match(): No ending delimiter", output.ToString());
+			Php.Call("set_error_handler", name);
+			Assert.Null(Php.Call("set_error_handler", "no_such_fn"));
+			Assert.Equal(name, Php.Call("set_error_handler", name));
+			Assert.Equal("2 set_error_handler() expects the argument (no_such_fn) to be a valid callback", heard[heard.Count - 1]);
+			Php.Call("restore_error_handler");
+			Php.Call("restore_error_handler");
 
 			Assert.Null(Php.Call("set_exception_handler", "first"));
 			Assert.Equal("first", Php.Call("set_exception_handler", "second"));
@@ -101,6 +107,9 @@ namespace PHP.Tests
 			File.WriteAllText(path, "; comment\n[first]\nname = \"quoted ; value\"\nenabled = yes\ndisabled = Off\nnothing = null\n"
 				+ "mode = E_WARNING\nplain = some text ; trailing\n[second]\nlist[] = a\nlist[] = b\nmap[k] = v\n");
 			Assert.Equal("name=quoted ; value enabled=1 disabled= nothing= mode=2 plain=some text list=Array map=Array", Php.Dump(Php.Call("parse_ini_file", path)));
+			string expressions = Path.Combine(Php.TempDirectory(), "levels.ini");
+			File.WriteAllText(expressions, "either = E_WARNING | E_NOTICE\nnot = ~E_WARNING\nsome = E_ALL & ~(E_NOTICE | E_WARNING)\nnone = !E_ALL\n");
+			Assert.Equal("either=10 not=-3 some=" + ((int)Php.Call("constant", "E_ALL") & ~10) + " none=0", Php.Dump(Php.Call("parse_ini_file", expressions)));
 			PhpArray sections = (PhpArray)Php.Call("parse_ini_file", path, true);
 			Assert.Equal("name=quoted ; value enabled=1 disabled= nothing= mode=2 plain=some text", Php.Dump(sections["first"]));
 			Assert.Equal("0=a 1=b", Php.Dump(((PhpArray)sections["second"])["list"]));

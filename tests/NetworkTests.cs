@@ -63,7 +63,7 @@ namespace PHP.Tests
 			PhpArray txt = (PhpArray)Php.Call("dns_get_record", "phalanger.test", DNS_TXT, authns, addtl);
 			Assert.Equal("v=test", ((PhpArray)txt[0])["txt"]);
 			Assert.IsType<PhpArray>(authns.value);
-			Assert.IsType<PhpArray>(addtl.value);
+			Assert.Equal(0, ((PhpArray)addtl.value).Count);
 		}
 
 		/// <summary>A server on loopback that answers a line with "echo: " and the line, then keeps silent until the client closes.</summary>
@@ -102,6 +102,9 @@ namespace PHP.Tests
 			Assert.Equal(true, Php.Call("socket_set_blocking", socket, 0));
 			Assert.Equal(false, ((PhpArray)Php.Call("socket_get_status", socket))["blocked"]);
 			Assert.Equal(true, Php.Call("fclose", socket));
+			StringWriter output = Php.CaptureOutput();
+			Assert.Null(Php.Call("socket_get_status", socket));
+			Assert.Contains("Warning: socket_get_status(): " + socket.Id + " is not a valid stream resource", output.ToString());
 
 			socket = (PhpResource)Php.Call("pfsockopen", "tcp://127.0.0.1", EchoServer());
 			Php.Call("fwrite", socket, "again\n");
@@ -123,6 +126,8 @@ namespace PHP.Tests
 			Assert.Equal(111, errno.value);
 			Assert.Equal("Connection refused", errstr.value);
 			Assert.Contains("Warning: fsockopen(): unable to connect to 127.0.0.1:" + port + " (Connection refused)", output.ToString());
+			Assert.Equal(false, Php.Call("fsockopen", "no-such-host.invalid", 80, errno, errstr, 5.0));
+			Assert.Equal("0 php_network_getaddresses: getaddrinfo failed: Name or service not known", errno.value + " " + errstr.value);
 		}
 	}
 }

@@ -18,8 +18,8 @@ namespace PHP.Tests
 			Php.Call("printf", "[%s|%5d|%-5s|%05.1f|%x|%X|%o|%b|%c|%%|%u|%e|%F|%2$s %1$s|%+d|%'*8s|%-05d|%05d]", "a", 42, "ab", 3.14159, 255, 255, 8, 5, 65, 3, 1234.5, 1.5, -3, "x", 12, -12);
 			Assert.Equal("[a|   42|ab   |003.1|ff|FF|10|101|A|%|3|1.234500e+3|1.500000|42 a|-3|*******x|12   |-0012]", output.ToString());
 
-			Php.Call("printf", "|%g|%G|", 0.00001234, 0.00001234);
-			Assert.EndsWith("|1.234e-5|1.234E-5|", output.ToString());
+			Php.Call("printf", "|%g|%G|%g|%g|%g|", 0.00001234, 0.00001234, 1234567.0, 1000000.0, 123456.0);
+			Assert.EndsWith("|1.234e-5|1.234E-5|1.23457e+6|1.0e+6|123456|", output.ToString());
 
 			Php.Call("vprintf", "%2$s-%1$04d-%3$u", new PhpArray(7, "x", -1));
 			Assert.EndsWith("x-0007-18446744073709551615", output.ToString());

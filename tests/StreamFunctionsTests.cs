@@ -208,12 +208,14 @@ namespace PHP.Tests
 			PhpResource stream = (PhpResource)Php.Call("fopen", "var://greeting", "w", false, context);
 			Assert.Equal("limit=5 mode=x", Php.Dump(((PhpArray)VariableStream.OpenedWith)["var"]));
 			Assert.Equal(5, Php.Call("fwrite", stream, "hello"));
+			Assert.Equal(5, Php.Call("ftell", stream));
 			Php.Call("fclose", stream);
 			Assert.Equal("hello", VariableStream.Variables["greeting"]);
 
 			stream = (PhpResource)Php.Call("fopen", "var://greeting", "r");
 			Assert.Equal(false, Php.Call("feof", stream));
 			Assert.Equal("hel", Php.Call("fread", stream, 3));
+			Assert.Equal(3, Php.Call("ftell", stream));
 			Assert.Equal("lo", Php.Call("fread", stream, 10));
 			Assert.Equal(true, Php.Call("feof", stream));
 			Assert.Equal(true, Php.Call("fclose", stream));

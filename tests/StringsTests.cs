@@ -134,6 +134,7 @@ namespace PHP.Tests
 			Assert.Equal("Hello <b>bold</b> x", Php.Call("strip_tags", "<p>Hello <b>bold</b> <!-- c --><i>x</i></p>", "<b>"));
 			Assert.Equal("a > b", Php.Call("strip_tags", "<span title=\"a>b\">a</span> > b"));
 			Assert.Equal("a < b and c > d", Php.Call("strip_tags", "a < b and c > d"));
+			Assert.Equal("a  c|x  y", Php.Call("strip_tags", "a <<b>> c") + "|" + Php.Call("strip_tags", "x <a <b>> y"));
 		}
 
 		[Fact]
