@@ -179,11 +179,10 @@ namespace PHP.Core
 
 			// a bound variable is bound by reference: the module sees its value of now
 			List<PhpReference> bound;
-			if (manager.Bound.TryGetValue(moduleName, out bound))
-				manager.Request(context, "bound", moduleName, false, new PhpArray(bound.ConvertAll(reference => reference.value).ToArray()));
+			PhpArray values = manager.Bound.TryGetValue(moduleName, out bound) ? new PhpArray(bound.ConvertAll(reference => reference.value).ToArray()) : null;
 
 			PhpArray response = manager.Request(context, "call", moduleName, className, name, self != null ? (object)self.ExternalId : null,
-				new PhpArray(args[..count]), refs, bind);
+				new PhpArray(args[..count]), refs, bind, values);
 			if (response == null) return null;
 
 			foreach (KeyValuePair<object, object> item in bind)

@@ -9,9 +9,9 @@
  *
  * One process serves one ScriptContext. Each message, both ways, is its length in digits, a new line and one
  * value (see PHP.Core.ExtensionManager for the encoding). Requests and their replies:
- *   ["call", module, class|null, name, object id|null, args, by-ref indices, indices to bind]
- *       => ["ret", events, result, by-ref values, object id]
- *   ["bound", module, unbind, new values|null] => ["ret", events, values of the module's bound variables] (set first)
+ *   ["call", module, class|null, name, object id|null, args, by-ref indices, indices to bind, values of the module's
+ *       bound variables|null (set first)] => ["ret", events, result, by-ref values, object id]
+ *   ["bound", module, unbind] => ["ret", events, values of the module's bound variables]
  *   ["declare", names] => ["ret", events]: the user functions of the .NET side, callable here from now on
  *   ["load", module] => ["ret", events, whether the module is here]: loads it (dl)
  *   ["compile", name, arguments, body] => ["ret", events, whether it compiled]: declares the function (create_function);
@@ -189,8 +189,9 @@ function call($module, $class, $name, $self, $args, $refs, $bind)
 			$result = $object->{strcasecmp($name, $class) ? $name : '__construct'}(...$args);
 		}
 	} catch (Throwable $e) {
-		warn(E_WARNING, $e->getMessage());
-		$result = $e instanceof DomainException ? false : null; // a replacement refuses its arguments as PHP 4 did
+		$refused = $e instanceof DomainException; // a replacement refuses its arguments as PHP 4 did: a warning and false
+		warn(E_WARNING, ($refused ? "$name(): " : '') . $e->getMessage());
+		$result = $refused ? false : null;
 	}
 	$values = [];
 	foreach ($refs as $i) $values[$i] = $args[$i] ?? null;
@@ -217,10 +218,10 @@ function dispatch($request)
 	ob_start();
 	switch ($request[0]) {
 		case 'call':
-			$reply = call(...array_slice($request, 1));
+			foreach ($request[8] ?? [] as $i => $value) $bound[$request[1]][$i] = $value;
+			$reply = call(...array_slice($request, 1, 7));
 			break;
 		case 'bound':
-			foreach ($request[3] ?? [] as $i => $value) $bound[$request[1]][$i] = $value;
 			$reply = ['ret', null, $bound[$request[1]] ?? []];
 			if ($request[2]) unset($bound[$request[1]]);
 			break;

@@ -17,7 +17,7 @@ function num($value)
 	try {
 		return gmp_init(is_string($value) ? trim($value) : (int)$value, 10);
 	} catch (ValueError | TypeError $e) {
-		throw new DomainException(substr(debug_backtrace(0, 2)[1]['function'], 12) . "(): '$value' is not a number");
+		throw new DomainException("'$value' is not a number");
 	}
 }
 

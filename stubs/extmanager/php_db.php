@@ -22,21 +22,17 @@ function dbmopen($filename, $mode)
 	return $id;
 }
 
-/** The database of the id; false and a warning if none is open under it. */
-function db($id)
-{
-	if (!isset(Databases::$open[$id])) trigger_error(substr(debug_backtrace(0, 2)[1]['function'], 7) . "(): Unable to find dbm identifier $id", E_USER_WARNING);
-	return Databases::$open[$id] ?? false;
-}
+/** The database of the id; the call is refused (a warning and false) if none is open under it. */
+function db($id) { return Databases::$open[$id] ?? throw new \DomainException("Unable to find dbm identifier $id"); }
 
 /** Adds the key's value: 0, or 1 if the key is there already. */
-function dbminsert($id, $key, $value) { return ($db = db($id)) ? (dba_insert($key, $value, $db) ? 0 : 1) : false; }
-function dbmreplace($id, $key, $value) { return ($db = db($id)) ? dba_replace($key, $value, $db) : false; }
-function dbmfetch($id, $key) { return ($db = db($id)) ? dba_fetch($key, $db) : false; }
-function dbmexists($id, $key) { return ($db = db($id)) ? dba_exists($key, $db) : false; }
-function dbmdelete($id, $key) { return ($db = db($id)) ? dba_delete($key, $db) : false; }
-function dbmfirstkey($id) { return ($db = db($id)) ? dba_firstkey($db) : false; }
-function dbmnextkey($id, $key) { return ($db = db($id)) ? dba_nextkey($db) : false; }
+function dbminsert($id, $key, $value) { return dba_insert($key, $value, db($id)) ? 0 : 1; }
+function dbmreplace($id, $key, $value) { return dba_replace($key, $value, db($id)); }
+function dbmfetch($id, $key) { return dba_fetch($key, db($id)); }
+function dbmexists($id, $key) { return dba_exists($key, db($id)); }
+function dbmdelete($id, $key) { return dba_delete($key, db($id)); }
+function dbmfirstkey($id) { return dba_firstkey(db($id)); }
+function dbmnextkey($id, $key) { return dba_nextkey(db($id)); }
 
 function dbmclose($id)
 {
