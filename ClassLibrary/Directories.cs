@@ -212,7 +212,14 @@ namespace PHP.Library
 				if (!recursive) return Fail("mkdir(): No such file or directory");
 				if (!MakeDirectory(parent, mode, true, context)) return false;
 			}
-			System.IO.Directory.CreateDirectory(path, (UnixFileMode)(mode & 0xfff));
+			try
+			{
+				System.IO.Directory.CreateDirectory(path, (UnixFileMode)(mode & 0xfff));
+			}
+			catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+			{
+				return Fail("mkdir(): " + PhpStream.ErrorMessage(e));
+			}
 			return true;
 		}
 
@@ -224,7 +231,14 @@ namespace PHP.Library
 			string path = ScriptContext.CurrentContext.ResolvePath(directory);
 			if (!System.IO.Directory.Exists(path)) return Fail("rmdir(" + directory + "): No such file or directory");
 			if (System.IO.Directory.EnumerateFileSystemEntries(path).Any()) return Fail("rmdir(" + directory + "): Directory not empty");
-			System.IO.Directory.Delete(path);
+			try
+			{
+				System.IO.Directory.Delete(path);
+			}
+			catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+			{
+				return Fail("rmdir(" + directory + "): " + PhpStream.ErrorMessage(e));
+			}
 			return true;
 		}
 

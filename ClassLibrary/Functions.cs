@@ -484,7 +484,15 @@ namespace PHP.Library
 			{
 				ScriptContext context = ScriptContext.CurrentContext;
 				context.Stack.AddFrame(args);
-				routine(instance, context.Stack);
+				try
+				{
+					routine(instance, context.Stack);
+				}
+				catch (Exception e)
+				{
+					// an error ends the thread's script as a fatal error ends a script; PHP's own were reported as they were thrown
+					if (!(e is PhpException)) context.Output.Write(Environment.NewLine + "Fatal error: " + e.Message + Environment.NewLine);
+				}
 				context.End();
 			}) { IsBackground = true };
 			thread.Start();

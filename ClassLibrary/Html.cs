@@ -127,7 +127,8 @@ namespace PHP.Library
 
 		private static string Encode(string str, QuoteStyle quoteStyle, string charSet, bool allEntities)
 		{
-			if (IsLatin1(charSet)) str = new string(str.Select(c => c >= '\udc80' && c <= '\udcff' ? (char)(c - 0xdc00) : c).ToArray());
+			bool latin1 = IsLatin1(charSet);
+			if (latin1) str = Encoding.Latin1.GetString(BinaryEncoding.GetBytes(str));
 			StringBuilder result = new StringBuilder(str.Length);
 			foreach (char c in str)
 			{
@@ -137,7 +138,7 @@ namespace PHP.Library
 				else if (allEntities && entities.TryGetValue(c, out name)) result.Append('&').Append(name).Append(';');
 				else result.Append(c);
 			}
-			return result.ToString();
+			return latin1 ? BinaryEncoding.GetString(Encoding.Latin1.GetBytes(result.ToString())) : result.ToString();
 		}
 
 		private static string Decode(string str, QuoteStyle quoteStyle, string charSet, bool allEntities)

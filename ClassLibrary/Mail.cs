@@ -26,6 +26,8 @@ namespace PHP.Library
 		public static bool Mail(string to, string subject, string message, string additional_headers, string additional_parameters)
 		{
 			ScriptContext context = ScriptContext.CurrentContext;
+			to = HeaderValue(to);
+			subject = HeaderValue(subject);
 			string headers = (additional_headers ?? "").Trim();
 			Match from = Regex.Match(headers, @"^From:\s*(.*)$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
 			string sender = from.Success ? from.Groups[1].Value.Trim() : Convert.ObjectToString(context.Configuration["sendmail_from"]);
@@ -79,6 +81,12 @@ namespace PHP.Library
 					+ ", verify your \"SMTP\" and \"smtp_port\" setting in php.ini or use ini_set()");
 				return false;
 			}
+		}
+
+		/// <summary>The text without trailing white space, each control character a space but where CRLF and a space or tab fold a line.</summary>
+		private static string HeaderValue(string text)
+		{
+			return Regex.Replace(text.TrimEnd(), @"\r\n(?=[ \t])|[\x00-\x1f\x7f]", control => control.Length > 1 ? control.Value : " ");
 		}
 
 		/// <summary>The address of "Name &lt;address&gt;", or the text as it is.</summary>

@@ -244,7 +244,8 @@ namespace PHP.Library
 			if (variables == null || variables.Count == 0) return html;
 			Func<object, string> encode = value => Web.UrlEncode(Convert.ObjectToString(value));
 			string query = String.Join("&", variables.Select(item => encode(item.Key) + "=" + encode(item.Value)));
-			string inputs = String.Concat(variables.Select(item => "<input type=\"hidden\" name=\"" + encode(item.Key) + "\" value=\"" + encode(item.Value) + "\" />"));
+			Func<object, string> escape = value => (string)PhpStrings.HtmlSpecialCharsEncode(Convert.ObjectToString(value), QuoteStyle.BothQuotes);
+			string inputs = String.Concat(variables.Select(item => "<input type=\"hidden\" name=\"" + escape(item.Key) + "\" value=\"" + escape(item.Value) + "\" />"));
 			html = Regex.Replace(html, @"(<(?:a|area)\s[^>]*?\bhref\s*=\s*|<(?:frame|input)\s[^>]*?\bsrc\s*=\s*)(""[^""]*""|'[^']*'|[^\s>]+)", m =>
 			{
 				string url = m.Groups[2].Value, quote = url[0] == '"' || url[0] == '\'' ? url.Substring(0, 1) : "";

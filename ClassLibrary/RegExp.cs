@@ -584,10 +584,11 @@ namespace PHP.Library
 		{
 			Match match = regex.Match(str, start);
 			if (!match.Success || regex.ToString().IndexOf('|') < 0) return match;
-			Regex whole = new Regex("\\G(?:" + regex + ")\\z", regex.Options);
+			// a shorter end is marked by U+FFFF after it, so that '$' (\z) still takes only the real end
+			Regex whole = new Regex("\\G(?:" + regex + ")\\z", regex.Options), within = new Regex("\\G(?:" + regex + ")(?=\\uFFFF\\z)", regex.Options);
 			for (int end = str.Length; end > match.Index + match.Length; end--)
 			{
-				Match longer = whole.Match(str.Substring(0, end), match.Index);
+				Match longer = end == str.Length ? whole.Match(str, match.Index) : within.Match(str.Substring(0, end) + "\uFFFF", match.Index);
 				if (longer.Success) return longer;
 			}
 			return match;

@@ -133,7 +133,7 @@ namespace PHP.Library
 		/// </summary>
 		public static bool Select(PhpArray read, PhpArray write, PhpArray except, int seconds, int microseconds)
 		{
-			PhpArray[] arrays = { read, write, except };
+			PhpArray[] arrays = { read ?? new PhpArray(), write ?? new PhpArray(), except ?? new PhpArray() };
 			List<Socket>[] sockets = arrays.Select(array => array.Select(item => item.Value as PhpStream)
 				.Where(s => s != null && s.RawStream is SocketStream).Select(s => ((SocketStream)s.RawStream).Socket).ToList()).ToArray();
 			if (sockets.Any(list => list.Count > 0))

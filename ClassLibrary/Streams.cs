@@ -184,7 +184,7 @@ namespace PHP.Library
 			if (fd < 0) throw new IOException(Marshal.GetLastPInvokeErrorMessage());
 
 			FileStream stream = new FileStream(new SafeFileHandle((IntPtr)fd, true), (flags & 3) == 0 ? FileAccess.Read : (flags & 3) == O_WRONLY ? FileAccess.Write : FileAccess.ReadWrite);
-			if (mode[0] == 'a') stream.Seek(0, SeekOrigin.End);
+			if (mode[0] == 'a' && stream.CanSeek) stream.Seek(0, SeekOrigin.End);
 			return new PhpStream(stream, path, mode[0] == 'a');
 		}
 

@@ -22,6 +22,8 @@ namespace PHP.Tests
 			StringWriter output = Php.CaptureOutput();
 			Assert.Equal(false, Php.Call("mkdir", deep));
 			Assert.Contains("Warning: mkdir(): No such file or directory", output.ToString());
+			Assert.Equal(false, Php.Call("mkdir", "/sys/phalanger"));
+			Assert.Contains("Warning: mkdir(): Permission denied", output.ToString());
 
 			Assert.Equal(true, Php.Call("mkdir", deep, 448, true));
 			Assert.Equal(UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute, File.GetUnixFileMode(deep));

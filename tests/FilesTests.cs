@@ -38,6 +38,12 @@ namespace PHP.Tests
 			StringWriter output = Php.CaptureOutput();
 			Assert.Equal(false, Php.Call("fopen", path, "x"));
 			Assert.Contains("failed to open stream: File exists", output.ToString());
+			string fifo = NewFile("fifo", null);
+			Php.Run("mkfifo", fifo);
+			f = Php.Call("fopen", fifo, "a+");
+			Assert.Equal(3, Php.Call("fwrite", f, "hi\n"));
+			Assert.Equal("hi\n", Php.Call("fgets", f));
+			Php.Call("fclose", f);
 
 			f = Php.Call("fopen", path, "r+b");
 			Assert.Equal("line1\n", Php.Call("fgets", f));
@@ -281,6 +287,8 @@ namespace PHP.Tests
 			StringWriter output = Php.CaptureOutput();
 			Assert.Null(Php.Call("unpack", "N", new PhpBytes(new byte[] { 1 })));
 			Assert.Contains("not enough input", output.ToString());
+			Assert.Equal(new byte[] { 0x10 }, ((PhpBytes)Php.Call("pack", "H2", "1g")).Data);
+			Assert.Contains("Warning: pack(): Type H: illegal hex digit g", output.ToString());
 		}
 
 		[Fact]

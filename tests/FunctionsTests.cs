@@ -218,6 +218,19 @@ namespace PHP.Tests
 			((Thread)thread.RealObject).Join();
 			Assert.Equal(new[] { "x 2 True" }, seen);
 
+			string failing = "failing" + Guid.NewGuid().ToString("N");
+			ScriptContext.CurrentContext.DeclareFunction(failing, (instance, stack) =>
+			{
+				stack.RemoveFrame();
+				Php.CaptureOutput();
+				ScriptContext.CurrentContext.ShutdownCalls.Add(() => { lock (seen) seen.Add("ended"); });
+				PhpException.Throw(PhpError.UserError, "stop");
+				return null;
+			});
+			thread = (ClrObject)Php.Call("clr_create_thread", failing);
+			((Thread)thread.RealObject).Join();
+			Assert.Equal(new[] { "x 2 True", "ended" }, seen);
+
 			Assert.Equal(typeof(string), ((ClrObject)Php.Call("clr_typeof", "System.String")).RealObject);
 			PhpStack stack = ScriptContext.CurrentContext.Stack;
 			stack.NamingContext = new NamingContext("System:::Text");

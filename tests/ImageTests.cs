@@ -21,6 +21,7 @@ namespace PHP.Tests
 			size = Image.getimagesize(ExifTests.Jpeg(directory, "image.jpg", 8, 6), info);
 			Assert.Equal("image/jpeg", size["mime"]);
 			Assert.True(info.ContainsKey("APP0"));
+			Assert.Equal(6, Image.getimagesize(Path.Combine(directory, "image.jpg"), null)[1]);
 
 			PhpReference stubInfo = new PhpReference();
 			Assert.Equal(6, ((PhpArray)Php.Call(ImageStubs.getimagesize, Path.Combine(directory, "image.jpg"), stubInfo))[1]);

@@ -238,12 +238,13 @@ namespace PHP.Tests
 			peer.Start();
 			Php.Call("ini_set", "SMTP", "127.0.0.1");
 			Php.Call("ini_set", "smtp_port", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
-			Assert.Equal(true, Php.Call("mail", "ann@phalanger.test", "s", "b", "From: me@phalanger.test\r\nCc: Cy <cy@phalanger.test>\r\nBcc: bo@phalanger.test\r\nX-Extra: yes"));
+			Assert.Equal(true, Php.Call("mail", "ann@phalanger.test", "two\nlines", "b", "From: me@phalanger.test\r\nCc: Cy <cy@phalanger.test>\r\nBcc: bo@phalanger.test\r\nX-Extra: yes"));
 			peer.Join();
 			listener.Stop();
 			Assert.Contains("RCPT TO:<ann@phalanger.test>\nRCPT TO:<cy@phalanger.test>\nRCPT TO:<bo@phalanger.test>\nDATA\n", session.ToString());
 			Assert.Contains("Cc: Cy <cy@phalanger.test>\r\nX-Extra: yes", session.ToString().Replace("\n", "\r\n"));
 			Assert.DoesNotContain("Bcc", session.ToString());
+			Assert.Contains("\nSubject: two lines\n", session.ToString());
 			Php.Call("ini_restore", "SMTP");
 			Php.Call("ini_restore", "smtp_port");
 			Assert.Equal(44, Php.Call("ezmlm_hash", "user@example.com"));
@@ -258,7 +259,7 @@ namespace PHP.Tests
 			ScriptContext.CurrentContext.Output.Write("<a href=\"page.php#top\">x</a><a href='http://other.test/'>y</a><form action=\"f.php\"></form>");
 			Php.Call("ob_flush");
 			Assert.Equal("<a href=\"page.php?sid=42&tok=a+b%26c%22#top\">x</a><a href='http://other.test/'>y</a><form action=\"f.php\"><input type=\"hidden\" name=\"sid\" value=\"42\" />"
-				+ "<input type=\"hidden\" name=\"tok\" value=\"a+b%26c%22\" /></form>", output.ToString());
+				+ "<input type=\"hidden\" name=\"tok\" value=\"a b&amp;c&quot;\" /></form>", output.ToString());
 			Assert.Equal(true, Php.Call("output_reset_rewrite_vars"));
 			ScriptContext.CurrentContext.Output.Write("<a href=\"page.php\">x</a>");
 			Php.Call("ob_end_flush");

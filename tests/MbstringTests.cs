@@ -13,6 +13,9 @@ namespace PHP.Tests
 			Assert.Equal("éll", Php.Call(Mbstring.mb_substr, "héllo", 1, 3, "UTF-8"));
 			Assert.Equal("HÉLLO", Php.Call(Mbstring.mb_strtoupper, "héllo", "UTF-8"));
 			Assert.Equal(5, Php.Call(Mbstring.mbstrlen, "héllo", "UTF-8"));
+			PhpReference parsed = new PhpReference();
+			Php.Call(Mbstring.mb_parse_str, "a=h%C3%A9&b[]=1", parsed);
+			Assert.Equal("hé", ((PhpArray)parsed.value)["a"]);
 		}
 
 		[Fact]

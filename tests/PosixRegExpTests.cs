@@ -14,6 +14,7 @@ namespace PHP.Tests
 			Assert.Equal("0=joe@example.com 1=joe 2=example", Php.Dump(regs.value));
 			Assert.Equal(2, Php.Call("ereg", "a|ab", "xabc", regs));
 			Assert.Equal("0=ab", Php.Dump(regs.value));
+			Assert.Equal(1, Php.Call("ereg", "x|xy$", "xyz", regs));
 			Assert.Equal(2, Php.Call("ereg", "x(y)?(z)", "xz", regs));
 			Assert.Equal("0=xz 1= 2=z", Php.Dump(regs.value));
 			Assert.Equal(false, ((PhpArray)regs.value)[1]);

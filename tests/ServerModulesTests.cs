@@ -100,6 +100,7 @@ namespace PHP.Tests
 			Uri server = new Uri(Setting("PHALANGER_LDAP"));
 			string admin = Setting("PHALANGER_LDAP_ADMIN"), password = Setting("PHALANGER_LDAP_PASSWORD");
 			PhpResource link = Ldap.ldap_connect(server.Host, server.Port);
+			Assert.Equal(true, Php.Call(LdapStubs.ldap_set_option, link, Ldap.LDAP_OPT_PROTOCOL_VERSION, 3));
 			Assert.Equal(true, Php.Call(LdapStubs.ldap_bind, link, admin, password));
 
 			string unit = "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -129,6 +130,20 @@ namespace PHP.Tests
 			Assert.Equal(latin, ((PhpBytes)Php.Call(LdapStubs.ldap_t61_to_8859, t61)).Data);
 
 			StringWriter output = Php.CaptureOutput();
+			object limited = Php.Call(LdapStubs.ldap_search, link, "ou=" + unit + ",dc=phalanger,dc=test", "(objectClass=person)", new PhpArray(), 0, 1);
+			PhpReference errcode = new PhpReference(), errmsg = new PhpReference(), referrals = new PhpReference();
+			Assert.Equal(true, Php.Call(LdapStubs.ldap_parse_result, link, limited, errcode, new PhpReference(), errmsg, new PhpReference()));
+			Assert.Equal(4, errcode.value);
+			Assert.True(Ldap.ldap_parse_result(link, (PhpResource)limited, out int code, out string matched, out string message, out PhpArray none));
+			Assert.Equal(4, code);
+			Assert.Equal(true, Php.Call(LdapStubs.ldap_add, link, "ou=far,ou=" + unit + ",dc=phalanger,dc=test",
+				Php.Map("objectClass", new PhpArray("referral", "extensibleObject"), "ou", "far", "ref", "ldap://other.phalanger.test/ou=far")));
+			PhpResource reference = Ldap.ldap_first_reference(link, (PhpResource)Php.Call(LdapStubs.ldap_search, link, "ou=" + unit + ",dc=phalanger,dc=test", "(ou=far)"));
+			Assert.Equal(true, Php.Call(LdapStubs.ldap_parse_reference, link, reference, referrals));
+			Assert.Equal("ldap://other.phalanger.test/ou=far??sub", ((PhpArray)referrals.value)[0]);
+			Assert.True(Ldap.ldap_parse_reference(link, reference, out PhpArray list));
+			Assert.Equal("ldap://other.phalanger.test/ou=far??sub", list[0]);
+
 			Assert.Equal(false, Php.Call(LdapStubs.ldap_bind, link, admin, "wrong"));
 			Assert.Equal("Invalid credentials", Php.Call(LdapStubs.ldap_error, link));
 		}

@@ -148,6 +148,8 @@ namespace PHP.Tests
 					Assert.Equal(1, read.Count);
 					Assert.Equal("!", Php.Call("fread", read[1], 1));
 					Assert.Equal(false, Php.Call("stream_select", new PhpArray(quiet), write, except, 0, 200000));
+					talkingPeer.Send(new byte[] { (byte)'?' });
+					Assert.Equal(true, Php.Call("stream_select", new PhpArray(quiet, talking), null, null, 2));
 				}
 			}
 			listener.Stop();

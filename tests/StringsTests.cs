@@ -122,6 +122,8 @@ namespace PHP.Tests
 
 			Assert.Equal("caf&eacute; &copy; &hearts;", Php.Call("htmlentities", "café © ♥"));
 			Assert.Equal("caf&eacute;", Php.Call("htmlentities", new PhpBytes(new byte[] { 0x63, 0x61, 0x66, 0xe9 }), ENT_QUOTES, "ISO-8859-1"));
+			Assert.Equal(new byte[] { 0xe9, 0x80, 0x26, 0x6c, 0x74, 0x3b },
+				new PhpBytes((string)Php.Call("htmlspecialchars", new PhpBytes(new byte[] { 0xe9, 0x80, 0x3c }), ENT_QUOTES, "ISO-8859-1")).Data);
 			Assert.Equal("é♥AB\"&#039;", Php.Call("html_entity_decode", "&eacute;&hearts;&#65;&#x42;&quot;&#039;", ENT_COMPAT));
 			Assert.Equal(new byte[] { 0xe9, 0x26, 0x68, 0x65, 0x61, 0x72, 0x74, 0x73, 0x3b },
 				new PhpBytes((string)Php.Call("html_entity_decode", "&eacute;&hearts;", ENT_QUOTES, "ISO-8859-1")).Data);

@@ -71,10 +71,12 @@ namespace PHP.Tests
 			Assert.Equal("0=Emma 1=1815", Php.Dump(Msql.msql_fetch_row(result)));
 			Assert.Equal("0=Dune title=Dune 1=1965 year=1965", Php.Dump(Php.Call(MsqlStubs.msql_fetch_array, result)));
 			Assert.Equal("Dune", Php.Call(MsqlStubs.msql_result, result, 1, "title"));
+			Assert.Equal("Emma", Msql.msql_result(result, 0, "title"));
 			Assert.Equal("title year", Php.Call(MsqlStubs.msql_field_name, result, 0) + " " + Php.Call(MsqlStubs.msql_fieldname, result, 1));
 			object tables = Php.Call(MsqlStubs.msql_list_tables, "library", link);
 			Assert.Equal("books", Php.Call(MsqlStubs.msql_tablename, tables, 0));
 			Assert.Equal("library", Php.Call(MsqlStubs.msql_dbname, Php.Call(MsqlStubs.msql_list_dbs, link), 0));
+			Assert.Equal("books library", Msql.msql_tablename(Msql.msql_list_tables("library", link), 0) + " " + Msql.msql_dbname(Msql.msql_list_dbs(link), 0));
 
 			StringWriter output = Php.CaptureOutput();
 			Assert.Equal(false, Php.Call(MsqlStubs.msql_query, "SELECT missing FROM nowhere", link));

@@ -13,8 +13,9 @@ namespace PHP.Tests
 			string request = Xmlrpc.xmlrpc_encode_request("sum", new PhpArray(2, "three"));
 			Assert.Contains("<methodName>sum</methodName>", request);
 
-			PhpArray args = Xmlrpc.xmlrpc_decode_request(request, "");
+			PhpArray args = Xmlrpc.xmlrpc_decode_request(request, out string name);
 			Assert.Equal("three", args[1]);
+			Assert.Equal("sum", name);
 
 			PhpReference method = new PhpReference();
 			args = (PhpArray)Php.Call(XmlrpcStubs.xmlrpc_decode_request, Php.Call(XmlrpcStubs.xmlrpc_encode_request, "sum", new PhpArray(2.5)), method);

@@ -222,7 +222,7 @@ namespace PHP.Dynamic {
 			return Externals.InvokeFunctionDynamic ("php_gd2","imagedestroy",stack, (int[]) null);
 		}
 		public static object imagecreatefromgd (object instance, PhpStack stack) {
-			return Externals.InvokeFunctionDynamic ("php_gd2","imagecreatefromgd",stack, (int[]) null);
+			return Externals.InvokeFunctionDynamic ("php_gd2","imagecreatefromgd",stack, (int[]) null) ?? (object) false;
 		}
 		public static object imagefilledrectangle (object instance, PhpStack stack) {
 			return Externals.InvokeFunctionDynamic ("php_gd2","imagefilledrectangle",stack, (int[]) null);

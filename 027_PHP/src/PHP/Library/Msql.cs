@@ -433,18 +433,18 @@ namespace PHP.Library
 		}
 
 		[ImplementsFunctionAttribute("msql_result")]
-		public static int msql_result(int query, int row, object field) {
+		public static string msql_result(int query, int row, object field) {
 			string __ext_name = "php_msql";
 			string __func_name = "msql_result";
 			object[] __arguments = new object[]{ query, row, field };
-			return Convert.ObjectToInteger(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
+			return Convert.ObjectToString(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
 		}
 		[ImplementsFunctionAttribute("msql_result")]
-		public static int msql_result(int query, int row) {
+		public static string msql_result(int query, int row) {
 			string __ext_name = "php_msql";
 			string __func_name = "msql_result";
 			object[] __arguments = new object[]{ query, row };
-			return Convert.ObjectToInteger(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
+			return Convert.ObjectToString(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
 		}
 
 		[ImplementsFunctionAttribute("msql_numrows")]
@@ -502,33 +502,33 @@ namespace PHP.Library
 		}
 
 		[ImplementsFunctionAttribute("msql_dbname")]
-		public static int msql_dbname(int query, int row, object field) {
+		public static string msql_dbname(int query, int row, object field) {
 			string __ext_name = "php_msql";
 			string __func_name = "msql_dbname";
 			object[] __arguments = new object[]{ query, row, field };
-			return Convert.ObjectToInteger(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
+			return Convert.ObjectToString(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
 		}
 		[ImplementsFunctionAttribute("msql_dbname")]
-		public static int msql_dbname(int query, int row) {
+		public static string msql_dbname(int query, int row) {
 			string __ext_name = "php_msql";
 			string __func_name = "msql_dbname";
 			object[] __arguments = new object[]{ query, row };
-			return Convert.ObjectToInteger(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
+			return Convert.ObjectToString(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
 		}
 
 		[ImplementsFunctionAttribute("msql_tablename")]
-		public static int msql_tablename(int query, int row, object field) {
+		public static string msql_tablename(int query, int row, object field) {
 			string __ext_name = "php_msql";
 			string __func_name = "msql_tablename";
 			object[] __arguments = new object[]{ query, row, field };
-			return Convert.ObjectToInteger(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
+			return Convert.ObjectToString(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
 		}
 		[ImplementsFunctionAttribute("msql_tablename")]
-		public static int msql_tablename(int query, int row) {
+		public static string msql_tablename(int query, int row) {
 			string __ext_name = "php_msql";
 			string __func_name = "msql_tablename";
 			object[] __arguments = new object[]{ query, row };
-			return Convert.ObjectToInteger(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
+			return Convert.ObjectToString(Externals.InvokeFunction(__ext_name, __func_name, ref __arguments, null));
 		}
 
 		[ImplementsFunctionAttribute("msql_fieldtable")]

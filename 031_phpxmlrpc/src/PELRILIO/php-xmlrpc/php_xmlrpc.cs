@@ -13,18 +13,22 @@ namespace PHP.Library
 		private Xmlrpc() { }
 
 		[ImplementsFunction("xmlrpc_decode_request")]
-		public static PhpArray xmlrpc_decode_request(string xml, string method, string encoding)
+		public static PhpArray xmlrpc_decode_request(string xml, out string method, string encoding)
 		{
 			const string phpName = "php_xmlrpc";
-			object[] args = new object[] {xml, method, encoding};
-			return Externals.InvokeFunction(phpName, "xmlrpc_decode_request", ref args) as PhpArray;
+			object[] args = new object[] {xml, null, encoding};
+			PhpArray result = Externals.InvokeFunction(phpName, "xmlrpc_decode_request", ref args, new int[] { 1 }) as PhpArray;
+			method = Convert.ObjectToString(args[1]);
+			return result;
 		}
 		[ImplementsFunction("xmlrpc_decode_request")]
-		public static PhpArray xmlrpc_decode_request(string xml, string method)
+		public static PhpArray xmlrpc_decode_request(string xml, out string method)
 		{
 			const string phpName = "php_xmlrpc";
-			object[] args = new object[] {xml, method};
-			return Externals.InvokeFunction(phpName, "xmlrpc_decode_request", ref args) as PhpArray;
+			object[] args = new object[] {xml, null};
+			PhpArray result = Externals.InvokeFunction(phpName, "xmlrpc_decode_request", ref args, new int[] { 1 }) as PhpArray;
+			method = Convert.ObjectToString(args[1]);
+			return result;
 		}
 		[ImplementsFunction("xmlrpc_decode")]
 		public static PhpArray xmlrpc_decode(string xml, string encoding)

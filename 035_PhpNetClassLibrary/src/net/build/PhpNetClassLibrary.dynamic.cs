@@ -842,13 +842,13 @@ namespace PHP.Dynamic
 				{
 					var __t = (stack.PeekValueUnchecked(1));
 					var __c = __t as PHP.Core.PhpArray;
-					if (__c == null) { PHP.Core.PhpException.InvalidImplicitCast(__t, "array", "stream_select"); return false; }
+					if (__c == null && __t != null) { PHP.Core.PhpException.InvalidImplicitCast(__t, "array", "stream_select"); return false; }
 					var __u = (stack.PeekValueUnchecked(2));
 					var __d = __u as PHP.Core.PhpArray;
-					if (__d == null) { PHP.Core.PhpException.InvalidImplicitCast(__u, "array", "stream_select"); return false; }
+					if (__d == null && __u != null) { PHP.Core.PhpException.InvalidImplicitCast(__u, "array", "stream_select"); return false; }
 					var __v = (stack.PeekValueUnchecked(3));
 					var __e = __v as PHP.Core.PhpArray;
-					if (__e == null) { PHP.Core.PhpException.InvalidImplicitCast(__v, "array", "stream_select"); return false; }
+					if (__e == null && __v != null) { PHP.Core.PhpException.InvalidImplicitCast(__v, "array", "stream_select"); return false; }
 					var __f = Convert.ObjectToInteger(stack.PeekValueUnchecked(4));
 					stack.RemoveFrame();
 					
@@ -859,13 +859,13 @@ namespace PHP.Dynamic
 				{
 					var __t = (stack.PeekValueUnchecked(1));
 					var __c = __t as PHP.Core.PhpArray;
-					if (__c == null) { PHP.Core.PhpException.InvalidImplicitCast(__t, "array", "stream_select"); return false; }
+					if (__c == null && __t != null) { PHP.Core.PhpException.InvalidImplicitCast(__t, "array", "stream_select"); return false; }
 					var __u = (stack.PeekValueUnchecked(2));
 					var __d = __u as PHP.Core.PhpArray;
-					if (__d == null) { PHP.Core.PhpException.InvalidImplicitCast(__u, "array", "stream_select"); return false; }
+					if (__d == null && __u != null) { PHP.Core.PhpException.InvalidImplicitCast(__u, "array", "stream_select"); return false; }
 					var __v = (stack.PeekValueUnchecked(3));
 					var __e = __v as PHP.Core.PhpArray;
-					if (__e == null) { PHP.Core.PhpException.InvalidImplicitCast(__v, "array", "stream_select"); return false; }
+					if (__e == null && __v != null) { PHP.Core.PhpException.InvalidImplicitCast(__v, "array", "stream_select"); return false; }
 					var __f = Convert.ObjectToInteger(stack.PeekValueUnchecked(4));
 					var __g = Convert.ObjectToInteger(stack.PeekValueUnchecked(5));
 					stack.RemoveFrame();

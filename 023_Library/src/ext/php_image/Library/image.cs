@@ -146,7 +146,7 @@ namespace PHP.Library
 			object[] args = new object[] { filename, imageinfo };
 			PhpArray result = Externals.InvokeFunction("php_image", "getimagesize", ref args, new int[] { 1 }) as PhpArray;
 			PhpArray info = args[1] as PhpArray;
-			if (info != null && info != imageinfo) foreach (System.Collections.Generic.KeyValuePair<object, object> item in info) imageinfo[item.Key] = item.Value;
+			if (info != null && imageinfo != null && info != imageinfo) foreach (System.Collections.Generic.KeyValuePair<object, object> item in info) imageinfo[item.Key] = item.Value;
 			return result;
 		}
 

@@ -380,20 +380,27 @@ namespace PHP.Library
 			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_parse_reference")]
-		public static bool ldap_parse_reference(PhpResource @link, PhpResource @entry, PhpArray @referrals)
+		public static bool ldap_parse_reference(PhpResource @link, PhpResource @entry, out PhpArray @referrals)
 		{
 			String f = "php_ldap";
 			String g = "ldap_parse_reference";
-			object[] e = new object[]{ @link, @entry, @referrals };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] e = new object[]{ @link, @entry, null };
+			object result = Externals.InvokeFunction(f, g, ref e, new int[] { 2 });
+			@referrals = e[2] as PhpArray;
+			return PHP.Core.Convert.ObjectToBoolean(result);
 		}
 		[ImplementsFunction("ldap_parse_result")]
-		public static bool ldap_parse_result(PhpResource @link, PhpResource @result, int @errcode, string @matcheddn, string @errmsg, PhpArray @referrals)
+		public static bool ldap_parse_result(PhpResource @link, PhpResource @result, out int @errcode, out string @matcheddn, out string @errmsg, out PhpArray @referrals)
 		{
 			String f = "php_ldap";
 			String g = "ldap_parse_result";
-			object[] e = new object[]{ @link, @result, @errcode, @matcheddn, @errmsg, @referrals };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] e = new object[]{ @link, @result, null, null, null, null };
+			object parsed = Externals.InvokeFunction(f, g, ref e, new int[] { 2, 3, 4, 5 });
+			@errcode = PHP.Core.Convert.ObjectToInteger(e[2]);
+			@matcheddn = PHP.Core.Convert.ObjectToString(e[3]);
+			@errmsg = PHP.Core.Convert.ObjectToString(e[4]);
+			@referrals = e[5] as PhpArray;
+			return PHP.Core.Convert.ObjectToBoolean(parsed);
 		}
 		[ImplementsFunction("ldap_read")]
 		[return: CastToFalse]

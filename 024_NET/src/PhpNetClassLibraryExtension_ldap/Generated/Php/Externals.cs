@@ -41,8 +41,8 @@ namespace PHP.Dynamic
 		public static object ldap_next_attribute(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_next_attribute",stack,null); }
 		public static object ldap_next_entry(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_next_entry",stack,null) ?? false; }
 		public static object ldap_next_reference(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_next_reference",stack,null) ?? false; }
-		public static object ldap_parse_reference(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_parse_reference",stack,null); }
-		public static object ldap_parse_result(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_parse_result",stack,null); }
+		public static object ldap_parse_reference(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_parse_reference",stack,new int[] { 0, 0, 1 }); }
+		public static object ldap_parse_result(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_parse_result",stack,new int[] { 0, 0, 1, 1, 1, 1 }); }
 		public static object ldap_read(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_read",stack,null) ?? false; }
 		public static object ldap_rename(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_rename",stack,null); }
 		public static object ldap_search(object instance,PhpStack stack) { return Externals.InvokeFunctionDynamic("php_ldap","ldap_search",stack,null) ?? false; }

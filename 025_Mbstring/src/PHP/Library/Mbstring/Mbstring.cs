@@ -168,7 +168,10 @@ namespace PHP.Dynamic {
 		}
 
 		public static object mb_parse_str(object instance, PhpStack stack) {
-			return Externals.InvokeFunctionDynamic("php_mbstring", "mb_parse_str", stack, null);
+			return Externals.InvokeFunctionDynamic("php_mbstring", "mb_parse_str", stack, new int[] {
+				0,
+				1
+			});
 		}
 
 		public static object mb_preferred_mime_name(object instance, PhpStack stack) {
