@@ -195,8 +195,9 @@ namespace PHP.Library
 			byte[] bytes = new byte[(digits.Length + 1) / 2];
 			for (int i = 0; i < digits.Length; i++)
 			{
-				int nibble = Uri.IsHexDigit(digits[i]) ? System.Convert.ToInt32(digits[i].ToString(), 16) : 0;
-				if (!Uri.IsHexDigit(digits[i])) PhpException.Throw(PhpError.Warning, "pack(): Type " + (lowFirst ? 'h' : 'H') + ": illegal hex digit " + digits[i]);
+				int nibble = 0;
+				if (Uri.IsHexDigit(digits[i])) nibble = Uri.FromHex(digits[i]);
+				else PhpException.Throw(PhpError.Warning, "pack(): Type " + (lowFirst ? 'h' : 'H') + ": illegal hex digit " + digits[i]);
 				bytes[i / 2] |= (byte)(((i % 2 == 0) != lowFirst) ? nibble << 4 : nibble);
 			}
 			return bytes;

@@ -131,10 +131,10 @@ namespace PHP.Tests
 
 			StringWriter output = Php.CaptureOutput();
 			object limited = Php.Call(LdapStubs.ldap_search, link, "ou=" + unit + ",dc=phalanger,dc=test", "(objectClass=person)", new PhpArray(), 0, 1);
-			PhpReference errcode = new PhpReference(), errmsg = new PhpReference(), referrals = new PhpReference();
-			Assert.Equal(true, Php.Call(LdapStubs.ldap_parse_result, link, limited, errcode, new PhpReference(), errmsg, new PhpReference()));
+			PhpReference errcode = new PhpReference(), referrals = new PhpReference();
+			Assert.Equal(true, Php.Call(LdapStubs.ldap_parse_result, link, limited, errcode, new PhpReference(), new PhpReference(), new PhpReference()));
 			Assert.Equal(4, errcode.value);
-			Assert.True(Ldap.ldap_parse_result(link, (PhpResource)limited, out int code, out string matched, out string message, out PhpArray none));
+			Assert.True(Ldap.ldap_parse_result(link, (PhpResource)limited, out int code, out _, out _, out _));
 			Assert.Equal(4, code);
 			Assert.Equal(true, Php.Call(LdapStubs.ldap_add, link, "ou=far,ou=" + unit + ",dc=phalanger,dc=test",
 				Php.Map("objectClass", new PhpArray("referral", "extensibleObject"), "ou", "far", "ref", "ldap://other.phalanger.test/ou=far")));
