@@ -57,7 +57,7 @@ namespace PHP.Library
     public static int cal_days_in_month(int calendar, int month, int year)
     {
       object[] args = new object[] { calendar, month, year };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "cal_days_in_month", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "cal_days_in_month", ref args, null));
     }
 
     [ImplementsFunction("cal_from_jd")]
@@ -84,147 +84,147 @@ namespace PHP.Library
     public static int cal_to_jd(int calendar, int month, int day, int year)
     {
       object[] args = new object[] { calendar, month, day, year };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "cal_to_jd", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "cal_to_jd", ref args, null));
     }
 
     [ImplementsFunction("easter_date")]
     public static int easter_date(int year)
     {
       object[] args = new object[] { year };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "easter_date", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "easter_date", ref args, null));
     }
     [ImplementsFunction("easter_date")]
     public static int easter_date()
     {
       object[] args = null;
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "easter_date", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "easter_date", ref args, null));
     }
 
     [ImplementsFunction("easter_days")]
     public static int easter_days(int year, int method)
     {
       object[] args = new object[] { year, method };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "easter_days", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "easter_days", ref args, null));
     }
     [ImplementsFunction("easter_days")]
     public static int easter_days(int year)
     {
       object[] args = new object[] { year };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "easter_days", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "easter_days", ref args, null));
     }
     [ImplementsFunction("easter_days")]
     public static int easter_days()
     {
       object[] args = null;
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "easter_days", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "easter_days", ref args, null));
     }
 
     [ImplementsFunction("frenchtojd")]
     public static int FrenchToJD(int month, int day, int year)
     {
       object[] args = new object[] { month, day, year };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "frenchtojd", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "frenchtojd", ref args, null));
     }
 
     [ImplementsFunction("gregoriantojd")]
     public static int GregorianToJD(int month, int day, int year)
     {
       object[] args = new object[] { month, day, year };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "gregoriantojd", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "gregoriantojd", ref args, null));
     }
 
     [ImplementsFunction("jddayofweek")]
     public static object JDDayOfWeek(int julianday, int mode)
     {
       object[] args = new object[] { julianday, mode };
-      return (Externals.InvokeFunction("php_calendar", "jddayofweek", ref args, null));
+      return Externals.InvokeFunction("php_calendar", "jddayofweek", ref args, null);
     }
     [ImplementsFunction("jddayofweek")]
     public static object JDDayOfWeek(int julianday)
     {
       object[] args = new object[] { julianday };
-      return (Externals.InvokeFunction("php_calendar", "jddayofweek", ref args, null));
+      return Externals.InvokeFunction("php_calendar", "jddayofweek", ref args, null);
     }
 
     [ImplementsFunction("jdmonthname")]
     public static string JDMonthName(int julianday, int mode)
     {
       object[] args = new object[] { julianday, mode };
-      return Convert.ObjectToString((Externals.InvokeFunction("php_calendar", "jdmonthname", ref args, null)));
+      return Convert.ObjectToString(Externals.InvokeFunction("php_calendar", "jdmonthname", ref args, null));
     }
 
     [ImplementsFunction("jdtofrench")]
     public static string JDToFrench(int juliandaycount)
     {
       object[] args = new object[] { juliandaycount };
-      return Convert.ObjectToString((Externals.InvokeFunction("php_calendar", "jdtofrench", ref args, null)));
+      return Convert.ObjectToString(Externals.InvokeFunction("php_calendar", "jdtofrench", ref args, null));
     }
 
     [ImplementsFunction("jdtogregorian")]
     public static string JDToGregorian(int julianday)
     {
       object[] args = new object[] { julianday };
-      return Convert.ObjectToString((Externals.InvokeFunction("php_calendar", "jdtogregorian", ref args, null)));
+      return Convert.ObjectToString(Externals.InvokeFunction("php_calendar", "jdtogregorian", ref args, null));
     }
 
     [ImplementsFunction("jdtojewish")]
     public static string jdtojewish(int juliandaycount, bool hebrew, int fl)
     {
       object[] args = new object[] { juliandaycount, hebrew, fl };
-      return Convert.ObjectToString((Externals.InvokeFunction("php_calendar", "jdtojewish", ref args, null)));
+      return Convert.ObjectToString(Externals.InvokeFunction("php_calendar", "jdtojewish", ref args, null));
     }
     [ImplementsFunction("jdtojewish")]
     public static string jdtojewish(int juliandaycount, bool hebrew)
     {
       object[] args = new object[] { juliandaycount, hebrew };
-      return Convert.ObjectToString((Externals.InvokeFunction("php_calendar", "jdtojewish", ref args, null)));
+      return Convert.ObjectToString(Externals.InvokeFunction("php_calendar", "jdtojewish", ref args, null));
     }
     [ImplementsFunction("jdtojewish")]
     public static string jdtojewish(int juliandaycount)
     {
       object[] args = new object[] { juliandaycount };
-      return Convert.ObjectToString((Externals.InvokeFunction("php_calendar", "jdtojewish", ref args, null)));
+      return Convert.ObjectToString(Externals.InvokeFunction("php_calendar", "jdtojewish", ref args, null));
     }
 
     [ImplementsFunction("jdtojulian")]
     public static string JDToJulian(int julianday)
     {
       object[] args = new object[] { julianday };
-      return Convert.ObjectToString((Externals.InvokeFunction("php_calendar", "jdtojulian", ref args, null)));
+      return Convert.ObjectToString(Externals.InvokeFunction("php_calendar", "jdtojulian", ref args, null));
     }
 
     [ImplementsFunction("jdtounix")]
     public static int jdtounix(int jday)
     {
       object[] args = new object[] { jday };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "jdtounix", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "jdtounix", ref args, null));
     }
 
     [ImplementsFunction("jewishtojd")]
     public static int JewishToJD(int month, int day, int year)
     {
       object[] args = new object[] { month, day, year };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "jewishtojd", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "jewishtojd", ref args, null));
     }
 
     [ImplementsFunction("juliantojd")]
     public static int JulianToJD(int month, int day, int year)
     {
       object[] args = new object[] { month, day, year };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "juliantojd", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "juliantojd", ref args, null));
     }
 
     [ImplementsFunction("unixtojd")]
     public static int unixtojd(int timestamp)
     {
       object[] args = new object[] { timestamp };
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "unixtojd", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "unixtojd", ref args, null));
     }
     [ImplementsFunction("unixtojd")]
     public static int unixtojd()
     {
       object[] args = null;
-      return Convert.ObjectToInteger((Externals.InvokeFunction("php_calendar", "unixtojd", ref args, null)));
+      return Convert.ObjectToInteger(Externals.InvokeFunction("php_calendar", "unixtojd", ref args, null));
     }
   }
 
