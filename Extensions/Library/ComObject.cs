@@ -78,7 +78,7 @@ namespace PHP.Library
 			return Externals.InvokeMethodDynamic("php_com", "VARIANT", "variant", (PhpObject)instance, stack, null);
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public virtual object/*!*/ VARIANT(ScriptContext/* !*/ context, [Optional] object value, [Optional] object type, [Optional] object codepage)
+		public virtual object/*!*/ VARIANT(ScriptContext/*!*/ context, [Optional] object value, [Optional] object type, [Optional] object codepage)
 		{
 			object[] args = new object[] { value, type, codepage };
 			return Externals.InvokeMethod("php_com", "VARIANT", "variant", this, context, ref args, null);
