@@ -35,7 +35,7 @@ namespace PHP.Dynamic
 		}
 		public static object dba_popen(object instance, Core.PhpStack stack)
 		{
-			return (Core.Externals.InvokeFunctionDynamic("php_dba", "dba_popen", stack, null)) ?? false;
+			return Core.Externals.InvokeFunctionDynamic("php_dba", "dba_popen", stack, null) ?? false;
 		}
 		public static object dba_replace(object instance, Core.PhpStack stack)
 		{
@@ -43,7 +43,7 @@ namespace PHP.Dynamic
 		}
 		public static object dba_open(object instance, Core.PhpStack stack)
 		{
-			return (Core.Externals.InvokeFunctionDynamic("php_dba", "dba_open", stack, null)) ?? false;
+			return Core.Externals.InvokeFunctionDynamic("php_dba", "dba_open", stack, null) ?? false;
 		}
 		public static object dba_delete(object instance, Core.PhpStack stack)
 		{

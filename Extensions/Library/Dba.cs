@@ -52,13 +52,13 @@ namespace PHP.Library
 		}
 		[PHP.Core.ImplementsFunction("dba_popen")]
 		[return: PHP.Core.CastToFalse]
-		public static PHP.Core.PhpResource dba_popen(string path,string mode,string handlername,params string[]a)
+		public static PHP.Core.PhpResource dba_popen(string path,string mode,string handlername,params string[] handler_params)
 		{
-			object[] args=new object[3 + a.Length];
+			object[] args=new object[3 + handler_params.Length];
 			args[0]=path;
 			args[1]=mode;
 			args[2]=handlername;
-			a.CopyTo(args,3);
+			handler_params.CopyTo(args,3);
 			return Core.Externals.InvokeFunction("php_dba", "dba_popen", ref args, null) as PHP.Core.PhpResource;
 		}
 		[PHP.Core.ImplementsFunction("dba_replace")]
@@ -69,13 +69,13 @@ namespace PHP.Library
 		}
 		[PHP.Core.ImplementsFunction("dba_open")]
 		[return: PHP.Core.CastToFalse]
-		public static PHP.Core.PhpResource dba_open(string path,string mode,string handlername,params string[]a)
+		public static PHP.Core.PhpResource dba_open(string path,string mode,string handlername,params string[] handler_params)
 		{
-			object[] args=new object[3 + a.Length];
+			object[] args=new object[3 + handler_params.Length];
 			args[0]=path;
 			args[1]=mode;
 			args[2]=handlername;
-			a.CopyTo(args,3);
+			handler_params.CopyTo(args,3);
 			return Core.Externals.InvokeFunction("php_dba", "dba_open", ref args, null) as PHP.Core.PhpResource;
 		}
 		[PHP.Core.ImplementsFunction("dba_delete")]
