@@ -40,45 +40,45 @@ namespace PHP.Library
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object target(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domprocessinginstruction", "target", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domprocessinginstruction", "target", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>target</c> of class <c>domProcessingInstruction</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ target(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "target", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "target", this, context, ref args, null); }
 
 		public virtual object/*!*/ target(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "target", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "target", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object domprocessinginstruction(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domprocessinginstruction", "domprocessinginstruction", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domprocessinginstruction", "domprocessinginstruction", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>domprocessinginstruction</c> of class <c>domProcessingInstruction</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ domprocessinginstruction(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "domprocessinginstruction", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "domprocessinginstruction", this, context, ref args, null); }
 
 		public virtual void domprocessinginstruction(params object[]/*!*/ args)
-		{ Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "domprocessinginstruction", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null); }
+		{ Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "domprocessinginstruction", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object data(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domprocessinginstruction", "data", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domprocessinginstruction", "data", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>data</c> of class <c>domProcessingInstruction</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ data(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "data", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "data", this, context, ref args, null); }
 
 		public virtual object/*!*/ data(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "data", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domprocessinginstruction", "data", this, ScriptContext.CurrentContext, ref args, null); }
 
 		private static void __PopulateTypeDesc(PhpTypeDesc desc)
 		{
@@ -130,31 +130,31 @@ namespace PHP.Library
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object public_id(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domnotation", "public_id", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domnotation", "public_id", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>public_id</c> of class <c>domNotation</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ public_id(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnotation", "public_id", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domnotation", "public_id", this, context, ref args, null); }
 
 		public virtual object/*!*/ public_id(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domnotation", "public_id", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domnotation", "public_id", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object system_id(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domnotation", "system_id", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domnotation", "system_id", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>system_id</c> of class <c>domNotation</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ system_id(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnotation", "system_id", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domnotation", "system_id", this, context, ref args, null); }
 
 		public virtual object/*!*/ system_id(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domnotation", "system_id", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domnotation", "system_id", this, ScriptContext.CurrentContext, ref args, null); }
 
 		private static void __PopulateTypeDesc(PhpTypeDesc desc)
 		{
@@ -246,17 +246,17 @@ namespace PHP.Library
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object domentityreference(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domentityreference", "domentityreference", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domentityreference", "domentityreference", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>domentityreference</c> of class <c>domEntityReference</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ domentityreference(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domentityreference", "domentityreference", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domentityreference", "domentityreference", this, context, ref args, null); }
 
 		public virtual void/*!*/ domentityreference(params object[]/*!*/ args)
-		{ Externals.InvokeMethod("php_domxml", "domentityreference", "domentityreference", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null); }
+		{ Externals.InvokeMethod("php_domxml", "domentityreference", "domentityreference", this, ScriptContext.CurrentContext, ref args, null); }
 
 		private static void __PopulateTypeDesc(PhpTypeDesc desc)
 		{
@@ -304,101 +304,101 @@ namespace PHP.Library
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object owner_document(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "owner_document", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "owner_document", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>owner_document</c> of class <c>domNamespaceNode</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ owner_document(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnamespace", "owner_document", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domnamespace", "owner_document", this, context, ref args, null); }
 
 		public virtual object/*!*/ owner_document(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domnamespace", "owner_document", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domnamespace", "owner_document", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object namespace_uri(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "namespace_uri", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "namespace_uri", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>namespace_uri</c> of class <c>domNamespaceNode</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ namespace_uri(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnamespace", "namespace_uri", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domnamespace", "namespace_uri", this, context, ref args, null); }
 
 		public virtual object/*!*/ namespace_uri(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domnamespace", "namespace_uri", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domnamespace", "namespace_uri", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object prefix(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "prefix", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "prefix", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>prefix</c> of class <c>domNamespaceNode</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ prefix(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnamespace", "prefix", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domnamespace", "prefix", this, context, ref args, null); }
 
 		public virtual object/*!*/ prefix(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domnamespace", "prefix", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domnamespace", "prefix", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object node_name(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "node_name", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "node_name", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>node_name</c> of class <c>domNamespaceNode</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ node_name(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnamespace", "node_name", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domnamespace", "node_name", this, context, ref args, null); }
 
 		public virtual object/*!*/ node_name(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domnamespace", "node_name", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domnamespace", "node_name", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object parent_node(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "parent_node", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "parent_node", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>parent_node</c> of class <c>domNamespaceNode</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ parent_node(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnamespace", "parent_node", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domnamespace", "parent_node", this, context, ref args, null); }
 
 		public virtual object/*!*/ parent_node(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domnamespace", "parent_node", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domnamespace", "parent_node", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object node_value(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "node_value", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "node_value", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>node_value</c> of class <c>domNamespaceNode</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ node_value(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnamespace", "node_value", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domnamespace", "node_value", this, context, ref args, null); }
 
 		public virtual object/*!*/ node_value(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domnamespace", "node_value", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domnamespace", "node_value", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object node_type(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "node_type", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "domnamespace", "node_type", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>node_type</c> of class <c>domNamespaceNode</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ node_type(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "domnamespace", "node_type", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "domnamespace", "node_type", this, context, ref args, null); }
 
 		public virtual object/*!*/ node_type(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "domnamespace", "node_type", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "domnamespace", "node_type", this, ScriptContext.CurrentContext, ref args, null); }
 
 		private static void __PopulateTypeDesc(PhpTypeDesc desc)
 		{
@@ -453,45 +453,45 @@ namespace PHP.Library
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object xpath_eval(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "XPathContext", "xpath_eval", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "XPathContext", "xpath_eval", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>xpath_eval</c> of class <c>XPathContext</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ xpath_eval(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_eval", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_eval", this, context, ref args, null); }
 
 		public virtual object/*!*/ xpath_eval(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_eval", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_eval", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object xpath_eval_expression(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "XPathContext", "xpath_eval_expression", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "XPathContext", "xpath_eval_expression", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>xpath_eval_expression</c> of class <c>XPathContext</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ xpath_eval_expression(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_eval_expression", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_eval_expression", this, context, ref args, null); }
 
 		public virtual object/*!*/ xpath_eval_expression(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_eval_expression", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_eval_expression", this, ScriptContext.CurrentContext, ref args, null); }
 
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public static object xpath_register_ns(object/*!*/instance, PhpStack/*!*/ stack)
-		{ return (object)((object)(Externals.InvokeMethodDynamic("php_domxml", "XPathContext", "xpath_register_ns", ((PhpObject)(((PhpObject)(instance)))), stack, null)) ); }
+		{ return Externals.InvokeMethodDynamic("php_domxml", "XPathContext", "xpath_register_ns", (PhpObject)instance, stack, null); }
 
 		/// <summary>
 		/// Implements DOM method <c>xpath_register_ns</c> of class <c>XPathContext</c>.
 		/// </summary>
 		[System.ComponentModel.EditorBrowsable( System.ComponentModel.EditorBrowsableState.Never )]
 		public virtual object/*!*/ xpath_register_ns(ScriptContext/*!*/ context)
-		{ object[] args = new object[0]; return (object)((object)(Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_register_ns", (PhpObject)(this), context, ref args, null)) ); }
+		{ object[] args = new object[0]; return Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_register_ns", this, context, ref args, null); }
 
 		public virtual object/*!*/ xpath_register_ns(params object[]/*!*/ args)
-		{ return (object)((Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_register_ns", ((PhpObject)(this)), ScriptContext.CurrentContext, ref args, null)) ); }
+		{ return Externals.InvokeMethod("php_domxml", "XPathContext", "xpath_register_ns", this, ScriptContext.CurrentContext, ref args, null); }
 
 		private static void __PopulateTypeDesc(PhpTypeDesc desc)
 		{
