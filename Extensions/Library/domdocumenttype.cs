@@ -59,7 +59,7 @@ namespace PHP.Library
         public virtual object name(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "name", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "name", this, context, ref args);
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object name(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "name", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "name", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace PHP.Library
         public virtual object system_id(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "system_id", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "system_id", this, context, ref args);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object system_id(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "system_id", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "system_id", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace PHP.Library
         public virtual object entities(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "entities", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "entities", this, context, ref args);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object entities(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "entities", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "entities", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace PHP.Library
         public virtual object public_id(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "public_id", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "public_id", this, context, ref args);
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object public_id(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "public_id", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "public_id", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace PHP.Library
         public virtual object notations(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "notations", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "notations", this, context, ref args);
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object notations(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "notations", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domdocumenttype", "notations", this, ScriptContext.CurrentContext, ref args);
         }
 
         private static void __PopulateTypeDesc(PhpTypeDesc desc)

@@ -59,7 +59,7 @@ namespace PHP.Library
         public virtual object namespace_decl(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "namespace_decl", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "namespace_decl", this, context, ref args);
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object namespace_decl(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "namespace_decl", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "namespace_decl", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace PHP.Library
         public virtual object characters(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "characters", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "characters", this, context, ref args);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object characters(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "characters", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "characters", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace PHP.Library
         public virtual object set_keep_blanks(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "set_keep_blanks", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "set_keep_blanks", this, context, ref args);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object set_keep_blanks(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "set_keep_blanks", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "set_keep_blanks", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace PHP.Library
         public virtual object entity_reference(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "entity_reference", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "entity_reference", this, context, ref args);
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object entity_reference(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "entity_reference", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "entity_reference", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace PHP.Library
         public virtual object end(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "end", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "end", this, context, ref args);
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object end(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "end", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "end", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace PHP.Library
         public virtual object get_document(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "get_document", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "get_document", this, context, ref args);
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object get_document(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "get_document", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "get_document", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace PHP.Library
         public virtual object processing_instruction(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "processing_instruction", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "processing_instruction", this, context, ref args);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object processing_instruction(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "processing_instruction", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "processing_instruction", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace PHP.Library
         public virtual object add_chunk(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "add_chunk", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "add_chunk", this, context, ref args);
         }
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object add_chunk(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "add_chunk", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "add_chunk", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace PHP.Library
         public virtual object end_element(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "end_element", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "end_element", this, context, ref args);
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object end_element(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "end_element", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "end_element", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace PHP.Library
         public virtual object start_document(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "start_document", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "start_document", this, context, ref args);
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object start_document(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "start_document", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "start_document", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace PHP.Library
         public virtual object end_document(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "end_document", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "end_document", this, context, ref args);
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object end_document(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "end_document", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "end_document", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace PHP.Library
         public virtual object start_element(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "start_element", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "start_element", this, context, ref args);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object start_element(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "start_element", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "start_element", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace PHP.Library
         public virtual object cdata_section(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "cdata_section", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "cdata_section", this, context, ref args);
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object cdata_section(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "cdata_section", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "cdata_section", this, ScriptContext.CurrentContext, ref args);
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace PHP.Library
         public virtual object comment(ScriptContext/*!*/ context)
         {
             object[] args = new object[0];
-            return Externals.InvokeMethod("php_domxml", "domparser", "comment", (PhpObject)this, context, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "comment", this, context, ref args);
         }
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace PHP.Library
         /// </summary>
         public virtual object comment(params object[] args)
         {
-            return Externals.InvokeMethod("php_domxml", "domparser", "comment", (PhpObject)this, ScriptContext.CurrentContext, ref args);
+            return Externals.InvokeMethod("php_domxml", "domparser", "comment", this, ScriptContext.CurrentContext, ref args);
         }
 
         private static void __PopulateTypeDesc(PhpTypeDesc desc)
