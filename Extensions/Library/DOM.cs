@@ -51,18 +51,18 @@ namespace PHP.Library
         #region name
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public static object @name(object instance, PhpStack stack)
+        public static object name(object instance, PhpStack stack)
         {
             return Externals.InvokeMethodDynamic("php_domxml", "domelement","name", (PhpObject)instance, stack, null);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public virtual object @name(ScriptContext context) {
+        public virtual object name(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domelement","name",this, context, ref args, null);
         }
 
-        public virtual object @name(params object[] args) {
+        public virtual object name(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domelement","name",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -241,7 +241,7 @@ namespace PHP.Library
 
         private static void __PopulateTypeDesc(PhpTypeDesc/*!*/ phpTypeDesc) {
             phpTypeDesc.AddMethod("get_attribute_node", PhpMemberAttributes.Public, new RoutineDelegate(get_attribute_node));
-            phpTypeDesc.AddMethod("name", PhpMemberAttributes.Public, new RoutineDelegate(@name));
+            phpTypeDesc.AddMethod("name", PhpMemberAttributes.Public, new RoutineDelegate(name));
             phpTypeDesc.AddMethod("get_elements_by_tagname", PhpMemberAttributes.Public, new RoutineDelegate(get_elements_by_tagname));
             phpTypeDesc.AddMethod("domelement", PhpMemberAttributes.Public, new RoutineDelegate(domelement));
             phpTypeDesc.AddMethod("get_attribute", PhpMemberAttributes.Public, new RoutineDelegate(get_attribute));
@@ -296,18 +296,18 @@ namespace PHP.Library
         #region name
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public static object @name(object instance, PhpStack stack)
+        public static object name(object instance, PhpStack stack)
         {
             return Externals.InvokeMethodDynamic("php_domxml", "domattribute","name", (PhpObject)instance, stack, null);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public virtual object @name(ScriptContext context) {
+        public virtual object name(ScriptContext context) {
             object[] args = new object[] { };
             return Externals.InvokeMethod("php_domxml", "domattribute","name",this, context, ref args, null);
         }
 
-        public virtual object @name(params object[] args) {
+        public virtual object name(params object[] args) {
             return Externals.InvokeMethod("php_domxml", "domattribute","name",this, ScriptContext.CurrentContext, ref args, null);
         }
 
@@ -438,7 +438,7 @@ namespace PHP.Library
 
         private static void __PopulateTypeDesc(PhpTypeDesc/*!*/ phpTypeDesc) {
             phpTypeDesc.AddMethod("specified", PhpMemberAttributes.Public, new RoutineDelegate(specified));
-            phpTypeDesc.AddMethod("name", PhpMemberAttributes.Public, new RoutineDelegate(@name));
+            phpTypeDesc.AddMethod("name", PhpMemberAttributes.Public, new RoutineDelegate(name));
             phpTypeDesc.AddMethod("node_specified", PhpMemberAttributes.Public, new RoutineDelegate(node_specified));
             phpTypeDesc.AddMethod("node_name", PhpMemberAttributes.Public, new RoutineDelegate(node_name));
             phpTypeDesc.AddMethod("domattribute", PhpMemberAttributes.Public, new RoutineDelegate(domattribute));

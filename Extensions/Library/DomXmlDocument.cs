@@ -23,7 +23,7 @@ namespace PHP.Library {
 
 		protected DomXmlDocument(System.Runtime.Serialization.SerializationInfo _info,System.Runtime.Serialization.StreamingContext _context) : base(_info,_context) {}
 
-		public new readonly static PhpTypeDesc TypeDesc2 = PhpTypeDesc.Create(typeof(DomXmlDocument).TypeHandle);
+		public readonly static PhpTypeDesc DocumentTypeDesc = PhpTypeDesc.Create(typeof(DomXmlDocument).TypeHandle);
         
 		[EditorBrowsable(EditorBrowsableState.Never)]
         new public static object dtd(object instance, PhpStack stack) {

@@ -41,7 +41,7 @@ namespace PHP.Library
 
 		#endregion
 
-        public static readonly new PhpTypeDesc/*!*/ TypeDesc3 = PhpTypeDesc.Create(typeof(domdocumenttype).TypeHandle);
+        public static readonly PhpTypeDesc/*!*/ DocumentTypeTypeDesc = PhpTypeDesc.Create(typeof(domdocumenttype).TypeHandle);
 
         /// <summary>
         /// Calls the <c>name</c> method.

@@ -41,7 +41,7 @@ namespace PHP.Library
 
 		#endregion
 
-		public static readonly new PhpTypeDesc/*!*/ TypeDesc4 = PhpTypeDesc.Create(typeof(dtd).TypeHandle);
+		public static readonly PhpTypeDesc/*!*/ DtdTypeDesc = PhpTypeDesc.Create(typeof(dtd).TypeHandle);
 
 		private static void __PopulateTypeDesc(PhpTypeDesc desc)
 		{
