@@ -29,7 +29,7 @@ namespace PHP.Dynamic
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_blob_close", stack, null); }
 
 			public static object ibase_blob_create(object instance, PhpStack stack)
-			{ return (object)PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_blob_create", stack, null) ?? (object)false; }
+			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_blob_create", stack, null) ?? false; }
 
 			public static object ibase_blob_echo(object instance, PhpStack stack)
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_blob_echo", stack, null); }
@@ -44,7 +44,7 @@ namespace PHP.Dynamic
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_blob_info", stack, null); }
 
 			public static object ibase_blob_open(object instance, PhpStack stack)
-			{ return (object)PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_blob_open", stack, null) ?? (object)false; }
+			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_blob_open", stack, null) ?? false; }
 
 			public static object ibase_close(object instance, PhpStack stack)
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_close", stack, null); }
@@ -56,7 +56,7 @@ namespace PHP.Dynamic
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_commit", stack, null); }
 
 			public static object ibase_connect(object instance, PhpStack stack)
-			{ return (object)PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_connect", stack, null) ?? (object)false; }
+			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_connect", stack, null) ?? false; }
 
 			public static object ibase_delete_user(object instance, PhpStack stack)
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_delete_user", stack, null); }
@@ -71,7 +71,7 @@ namespace PHP.Dynamic
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_errmsg", stack, null); }
 
 			public static object ibase_execute(object instance, PhpStack stack)
-			{ return (object)PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_execute", stack, null) ?? (object)false; }
+			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_execute", stack, null) ?? false; }
 
 			public static object ibase_fetch_assoc(object instance, PhpStack stack)
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_fetch_assoc", stack, null); }
@@ -107,13 +107,13 @@ namespace PHP.Dynamic
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_param_info", stack, null); }
 
 			public static object ibase_pconnect(object instance, PhpStack stack)
-			{ return (object)PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_pconnect", stack, null) ?? (object)false; }
+			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_pconnect", stack, null) ?? false; }
 
 			public static object ibase_prepare(object instance, PhpStack stack)
-			{ return (object)PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_prepare", stack, null) ?? (object)false; }
+			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_prepare", stack, null) ?? false; }
 
 			public static object ibase_query(object instance, PhpStack stack)
-			{ return (object)PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_query", stack, null) ?? (object)false; }
+			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_query", stack, null) ?? false; }
 
 			public static object ibase_rollback_ret(object instance, PhpStack stack)
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_rollback_ret", stack, null); }
@@ -122,13 +122,13 @@ namespace PHP.Dynamic
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_rollback", stack, null); }
 
 			public static object ibase_set_event_handler(object instance, PhpStack stack)
-			{ return (object)PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_set_event_handler", stack, null) ?? (object)false; }
+			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_set_event_handler", stack, null) ?? false; }
 
 			public static object ibase_timefmt(object instance, PhpStack stack)
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_timefmt", stack, null); }
 
 			public static object ibase_trans(object instance, PhpStack stack)
-			{ return (object)PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_trans", stack, null) ?? (object)false; }
+			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_trans", stack, null) ?? false; }
 
 			public static object ibase_wait_event(object instance, PhpStack stack)
 			{ return PHP.Core.Externals.InvokeFunctionDynamic("php_interbase", "ibase_wait_event", stack, null); }
