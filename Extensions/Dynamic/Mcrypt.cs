@@ -1,7 +1,7 @@
 namespace PHP.Dynamic
 {
 	/// <summary>
-	/// Class definition for maps with declared methods.
+	/// Calls the mcrypt functions dynamically.
 	/// </summary>
 	public sealed class Mcrypt
 	{
