@@ -40,11 +40,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzclose")]
 		public static int gzclose(PhpResource zp)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzclose";
 			object[] args = new object[] { zp };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gzclose", ref args, null));
 		}
 
 		/// <summary>
@@ -55,11 +52,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzcompress")]
 		public static string gzcompress(string data, int level)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzcompress";
 			object[] args = new object[] { data, level };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzcompress", ref args, null));
 		}
 
 		/// <summary>
@@ -69,11 +63,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzcompress")]
 		public static string gzcompress(string data)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzcompress";
 			object[] args = new object[] { data };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzcompress", ref args, null));
 		}
 
 		/// <summary>
@@ -84,11 +75,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzdeflate")]
 		public static string gzdeflate(string data, int level)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzdeflate";
 			object[] args = new object[] { data, level };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzdeflate", ref args, null));
 		}
 
 		/// <summary>
@@ -98,11 +86,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzdeflate")]
 		public static string gzdeflate(string data)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzdeflate";
 			object[] args = new object[] { data };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzdeflate", ref args, null));
 		}
 
 		/// <summary>
@@ -114,11 +99,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzencode")]
 		public static string gzencode(string data, int level, int encoding_mode)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzencode";
 			object[] args = new object[] { data, level, encoding_mode };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzencode", ref args, null));
 		}
 
 		/// <summary>
@@ -129,11 +111,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzencode")]
 		public static string gzencode(string data, int level)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzencode";
 			object[] args = new object[] { data, level };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzencode", ref args, null));
 		}
 
 		/// <summary>
@@ -143,11 +122,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzencode")]
 		public static string gzencode(string data)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzencode";
 			object[] args = new object[] { data };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzencode", ref args, null));
 		}
 
 		/// <summary>
@@ -157,11 +133,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzeof")]
 		public static int gzeof(PhpResource zp)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzeof";
 			object[] args = new object[] { zp };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gzeof", ref args, null));
 		}
 
 		/// <summary>
@@ -172,11 +145,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzfile")]
 		public static Core.PhpArray gzfile(string filename, int use_include_path)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzfile";
 			object[] args = new object[] { filename, use_include_path };
-			
-						return Externals.InvokeFunction(extension_name, func_name, ref args, null) as Core.PhpArray;
+			return Externals.InvokeFunction("php_zlib", "gzfile", ref args, null) as Core.PhpArray;
 		}
 
 		/// <summary>
@@ -186,11 +156,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzfile")]
 		public static Core.PhpArray gzfile(string filename)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzfile";
 			object[] args = new object[] { filename };
-			
-						return Externals.InvokeFunction(extension_name, func_name, ref args, null) as Core.PhpArray;
+			return Externals.InvokeFunction("php_zlib", "gzfile", ref args, null) as Core.PhpArray;
 		}
 
 		/// <summary>
@@ -200,11 +167,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzgetc")]
 		public static string gzgetc(PhpResource zp)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzgetc";
 			object[] args = new object[] { zp };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzgetc", ref args, null));
 		}
 
 		/// <summary>
@@ -215,11 +179,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzgets")]
 		public static string gzgets(PhpResource zp, int length)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzgets";
 			object[] args = new object[] { zp, length };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzgets", ref args, null));
 		}
 
 		/// <summary>
@@ -231,11 +192,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzgetss")]
 		public static string gzgetss(PhpResource zp, int length, string allowable_tags)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzgetss";
 			object[] args = new object[] { zp, length, allowable_tags };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzgetss", ref args, null));
 		}
 
 		/// <summary>
@@ -246,11 +204,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzgetss")]
 		public static string gzgetss(PhpResource zp, int length)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzgetss";
 			object[] args = new object[] { zp, length };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzgetss", ref args, null));
 		}
 
 		/// <summary>
@@ -261,11 +216,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzinflate")]
 		public static string gzinflate(string data, int length)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzinflate";
 			object[] args = new object[] { data, length };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzinflate", ref args, null));
 		}
 
 		/// <summary>
@@ -275,11 +227,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzinflate")]
 		public static string gzinflate(string data)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzinflate";
 			object[] args = new object[] { data };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzinflate", ref args, null));
 		}
 
 		/// <summary>
@@ -292,11 +241,8 @@ namespace PHP.Library
         [return: CastToFalse]
 		public static PhpResource gzopen(string filename, string mode, int use_include_path)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzopen";
 			object[] args = new object[] { filename, mode, use_include_path };
-			
-						return Externals.InvokeFunction(extension_name, func_name, ref args, null) as PhpResource;
+			return Externals.InvokeFunction("php_zlib", "gzopen", ref args, null) as PhpResource;
 		}
 
 		/// <summary>
@@ -308,11 +254,8 @@ namespace PHP.Library
         [return: CastToFalse]
 		public static PhpResource gzopen(string filename, string mode)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzopen";
 			object[] args = new object[] { filename, mode };
-			
-						return Externals.InvokeFunction(extension_name, func_name, ref args, null) as PhpResource;
+			return Externals.InvokeFunction("php_zlib", "gzopen", ref args, null) as PhpResource;
 		}
 
 		/// <summary>
@@ -322,11 +265,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzpassthru")]
 		public static int gzpassthru(PhpResource zp)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzpassthru";
 			object[] args = new object[] { zp };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gzpassthru", ref args, null));
 		}
 
 		/// <summary>
@@ -338,11 +278,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzputs")]
 		public static int gzputs(PhpResource zp, string @string, int length)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzputs";
 			object[] args = new object[] { zp, @string, length };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gzputs", ref args, null));
 		}
 
 		/// <summary>
@@ -353,11 +290,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzputs")]
 		public static int gzputs(PhpResource zp, string @string)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzputs";
 			object[] args = new object[] { zp, @string };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gzputs", ref args, null));
 		}
 
 		/// <summary>
@@ -368,11 +302,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzread")]
 		public static string gzread(PhpResource zp, int length)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzread";
 			object[] args = new object[] { zp, length };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzread", ref args, null));
 		}
 
 		/// <summary>
@@ -382,11 +313,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzrewind")]
 		public static int gzrewind(PhpResource zp)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzrewind";
 			object[] args = new object[] { zp };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gzrewind", ref args, null));
 		}
 
 		/// <summary>
@@ -397,11 +325,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzseek")]
 		public static int gzseek(PhpResource zp, int offset)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzseek";
 			object[] args = new object[] { zp, offset };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gzseek", ref args, null));
 		}
 
 		/// <summary>
@@ -411,11 +336,8 @@ namespace PHP.Library
 		[ImplementsFunction("gztell")]
 		public static int gztell(PhpResource zp)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gztell";
 			object[] args = new object[] { zp };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gztell", ref args, null));
 		}
 
 		/// <summary>
@@ -426,11 +348,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzuncompress")]
 		public static string gzuncompress(string data, int length)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzuncompress";
 			object[] args = new object[] { data, length };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzuncompress", ref args, null));
 		}
 
 		/// <summary>
@@ -440,11 +359,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzuncompress")]
 		public static string gzuncompress(string data)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzuncompress";
 			object[] args = new object[] { data };
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "gzuncompress", ref args, null));
 		}
 
 		/// <summary>
@@ -456,11 +372,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzwrite")]
 		public static int gzwrite(PhpResource zp, string @string, int length)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzwrite";
 			object[] args = new object[] { zp, @string, length };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gzwrite", ref args, null));
 		}
 
 		/// <summary>
@@ -471,11 +384,8 @@ namespace PHP.Library
 		[ImplementsFunction("gzwrite")]
 		public static int gzwrite(PhpResource zp, string @string)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "gzwrite";
 			object[] args = new object[] { zp, @string };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "gzwrite", ref args, null));
 		}
 
 		/// <summary>
@@ -486,11 +396,8 @@ namespace PHP.Library
 		[ImplementsFunction("readgzfile")]
 		public static int readgzfile(string filename, int use_include_path)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "readgzfile";
 			object[] args = new object[] { filename, use_include_path };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "readgzfile", ref args, null));
 		}
 
 		/// <summary>
@@ -500,11 +407,8 @@ namespace PHP.Library
 		[ImplementsFunction("readgzfile")]
 		public static int readgzfile(string filename)
 		{
-			string extension_name = "php_zlib";
-			string func_name = "readgzfile";
 			object[] args = new object[] { filename };
-			
-						return Core.Convert.ObjectToInteger(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_zlib", "readgzfile", ref args, null));
 		}
 
 		/// <summary>
@@ -513,11 +417,8 @@ namespace PHP.Library
 		[ImplementsFunction("zlib_get_coding_type")]
 		public static string zlib_get_coding_type()
 		{
-			string extension_name = "php_zlib";
-			string func_name = "zlib_get_coding_type";
 			object[] args = null;
-			
-						return Core.Convert.ObjectToString(Externals.InvokeFunction(extension_name, func_name, ref args, null));
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_zlib", "zlib_get_coding_type", ref args, null));
 		}
 	}
 
