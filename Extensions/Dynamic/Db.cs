@@ -6,7 +6,7 @@ using PHP.Core.Reflection;
 namespace PHP.Dynamic
 {
   /// <summary>
-  /// Dynamic_wrapper for library "php_db".
+  /// Dynamic wrappers for library "php_db".
   /// </summary>
   public sealed class Db
   {
