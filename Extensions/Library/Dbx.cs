@@ -16,97 +16,97 @@ namespace PHP.Library
 
 		/// <summary>Invokes DBX_CMP_NATIVE constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_CMP_NATIVE")]
-		public const int DBX_CMP_NATIVE = (int)1;
+		public const int DBX_CMP_NATIVE = 1;
 
 
 		/// <summary>Invokes DBX_RESULT_ASSOC constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_RESULT_ASSOC")]
-		public const int DBX_RESULT_ASSOC = (int)4;
+		public const int DBX_RESULT_ASSOC = 4;
 
 
 		/// <summary>Invokes DBX_MYSQL constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_MYSQL")]
-		public const int DBX_MYSQL = (int)1;
+		public const int DBX_MYSQL = 1;
 
 
 		/// <summary>Invokes DBX_PERSISTENT constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_PERSISTENT")]
-		public const int DBX_PERSISTENT = (int)1;
+		public const int DBX_PERSISTENT = 1;
 
 
 		/// <summary>Invokes DBX_CMP_NUMBER constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_CMP_NUMBER")]
-		public const int DBX_CMP_NUMBER = (int)4;
+		public const int DBX_CMP_NUMBER = 4;
 
 
 		/// <summary>Invokes DBX_CMP_ASC constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_CMP_ASC")]
-		public const int DBX_CMP_ASC = (int)8;
+		public const int DBX_CMP_ASC = 8;
 
 
 		/// <summary>Invokes DBX_CMP_TEXT constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_CMP_TEXT")]
-		public const int DBX_CMP_TEXT = (int)2;
+		public const int DBX_CMP_TEXT = 2;
 
 
 		/// <summary>Invokes DBX_COLNAMES_UPPERCASE constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_COLNAMES_UPPERCASE")]
-		public const int DBX_COLNAMES_UPPERCASE = (int)16;
+		public const int DBX_COLNAMES_UPPERCASE = 16;
 
 
 		/// <summary>Invokes DBX_ODBC constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_ODBC")]
-		public const int DBX_ODBC = (int)2;
+		public const int DBX_ODBC = 2;
 
 
 		/// <summary>Invokes DBX_CMP_DESC constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_CMP_DESC")]
-		public const int DBX_CMP_DESC = (int)16;
+		public const int DBX_CMP_DESC = 16;
 
 
 		/// <summary>Invokes DBX_RESULT_INDEX constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_RESULT_INDEX")]
-		public const int DBX_RESULT_INDEX = (int)2;
+		public const int DBX_RESULT_INDEX = 2;
 
 
 		/// <summary>Invokes DBX_SYBASECT constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_SYBASECT")]
-		public const int DBX_SYBASECT = (int)7;
+		public const int DBX_SYBASECT = 7;
 
 
 		/// <summary>Invokes DBX_PGSQL constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_PGSQL")]
-		public const int DBX_PGSQL = (int)3;
+		public const int DBX_PGSQL = 3;
 
 
 		/// <summary>Invokes DBX_OCI8 constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_OCI8")]
-		public const int DBX_OCI8 = (int)6;
+		public const int DBX_OCI8 = 6;
 
 
 		/// <summary>Invokes DBX_COLNAMES_UNCHANGED constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_COLNAMES_UNCHANGED")]
-		public const int DBX_COLNAMES_UNCHANGED = (int)8;
+		public const int DBX_COLNAMES_UNCHANGED = 8;
 
 
 		/// <summary>Invokes DBX_MSSQL constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_MSSQL")]
-		public const int DBX_MSSQL = (int)4;
+		public const int DBX_MSSQL = 4;
 
 
 		/// <summary>Invokes DBX_COLNAMES_LOWERCASE constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_COLNAMES_LOWERCASE")]
-		public const int DBX_COLNAMES_LOWERCASE = (int)32;
+		public const int DBX_COLNAMES_LOWERCASE = 32;
 
 
 		/// <summary>Invokes DBX_RESULT_INFO constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_RESULT_INFO")]
-		public const int DBX_RESULT_INFO = (int)1;
+		public const int DBX_RESULT_INFO = 1;
 
 
 		/// <summary>Invokes DBX_FBSQL constant of php_dbx.mng.</summary>
 		[ImplementsConstant("DBX_FBSQL")]
-		public const int DBX_FBSQL = (int)5;
+		public const int DBX_FBSQL = 5;
 
 
 		[ImplementsFunction("dbx_close")]
