@@ -8,58 +8,37 @@ namespace PHP.Dynamic
 
 		public static object filepro_fieldcount(object instance, PhpStack stack)
 		{
-			string functionName = "php_filepro";
-			string name = "filepro_fieldcount";
-
-return (Externals.InvokeFunctionDynamic(functionName, name, stack, null));
+			return Externals.InvokeFunctionDynamic("php_filepro", "filepro_fieldcount", stack, null);
 		}
 
 		public static object filepro_fieldwidth(object instance, PhpStack stack)
 		{
-			string functionName = "php_filepro";
-			string name = "filepro_fieldwidth";
-
-return (Externals.InvokeFunctionDynamic(functionName, name, stack, null));
+			return Externals.InvokeFunctionDynamic("php_filepro", "filepro_fieldwidth", stack, null);
 		}
 
 		public static object filepro_rowcount(object instance, PhpStack stack)
 		{
-			string functionName = "php_filepro";
-			string name = "filepro_rowcount";
-
-return (Externals.InvokeFunctionDynamic(functionName, name, stack, null));
+			return Externals.InvokeFunctionDynamic("php_filepro", "filepro_rowcount", stack, null);
 		}
 
 		public static object filepro_fieldname(object instance, PhpStack stack)
 		{
-			string functionName = "php_filepro";
-			string name = "filepro_fieldname";
-
-return (Externals.InvokeFunctionDynamic(functionName, name, stack, null));
+			return Externals.InvokeFunctionDynamic("php_filepro", "filepro_fieldname", stack, null);
 		}
 
 		public static object filepro(object instance, PhpStack stack)
 		{
-			string functionName = "php_filepro";
-			string name = "filepro";
-
-return (Externals.InvokeFunctionDynamic(functionName, name, stack, null));
+			return Externals.InvokeFunctionDynamic("php_filepro", "filepro", stack, null);
 		}
 
 		public static object filepro_retrieve(object instance, PhpStack stack)
 		{
-			string functionName = "php_filepro";
-			string name = "filepro_retrieve";
-
-return (Externals.InvokeFunctionDynamic(functionName, name, stack, null));
+			return Externals.InvokeFunctionDynamic("php_filepro", "filepro_retrieve", stack, null);
 		}
 
 		public static object filepro_fieldtype(object instance, PhpStack stack)
 		{
-			string functionName = "php_filepro";
-			string name = "filepro_fieldtype";
-
-return (Externals.InvokeFunctionDynamic(functionName, name, stack, null));
+			return Externals.InvokeFunctionDynamic("php_filepro", "filepro_fieldtype", stack, null);
 		}
 
 	}
