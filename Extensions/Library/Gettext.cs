@@ -67,9 +67,9 @@ namespace PHP.Library
 		}
 
 		[ImplementsFunction("ngettext")]
-		public static string ngettext(string MSGID1, string MSGID2, int N)
+		public static string ngettext(string msgid1, string msgid2, int count)
 		{
-			object[] args = new object[]{MSGID1,MSGID2,N};
+			object[] args = new object[]{msgid1,msgid2,count};
 			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_gettext", "ngettext", ref args, null));
 		}
 
