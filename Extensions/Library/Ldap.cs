@@ -47,524 +47,402 @@ namespace PHP.Library
 		[ImplementsFunction("ldap_8859_to_t61")]
 		public static string ldap_8859_to_t61(string value)
 		{
-			String f = "php_ldap";
-			String g = "ldap_8859_to_t61";
-			object[] e = new object[]{ value };
-			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ value };
+			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction("php_ldap", "ldap_8859_to_t61", ref args, null));
 		}
 		[ImplementsFunction("ldap_add")]
-		public static bool ldap_add(PhpResource @link_identifier, string @dn, PhpArray @entry)
+		public static bool ldap_add(PhpResource link_identifier, string dn, PhpArray entry)
 		{
-			String f = "php_ldap";
-			String g = "ldap_add";
-			object[] e = new object[]{ @link_identifier, @dn, @entry };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, dn, entry };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_add", ref args, null));
 		}
 		[ImplementsFunction("ldap_bind")]
-		public static bool ldap_bind(PhpResource @link_identifier, string @bind_rdn, string @bind_password)
+		public static bool ldap_bind(PhpResource link_identifier, string bind_rdn, string bind_password)
 		{
-			String f = "php_ldap";
-			String g = "ldap_bind";
-			object[] e = new object[]{ @link_identifier, @bind_rdn, @bind_password };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, bind_rdn, bind_password };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_bind", ref args, null));
 		}
 		[ImplementsFunction("ldap_bind")]
-		public static bool ldap_bind(PhpResource @link_identifier, string @bind_rdn)
+		public static bool ldap_bind(PhpResource link_identifier, string bind_rdn)
 		{
-			String f = "php_ldap";
-			String g = "ldap_bind";
-			object[] e = new object[]{ @link_identifier, @bind_rdn };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, bind_rdn };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_bind", ref args, null));
 		}
 		[ImplementsFunction("ldap_bind")]
-		public static bool ldap_bind(PhpResource @link_identifier)
+		public static bool ldap_bind(PhpResource link_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_bind";
-			object[] e = new object[]{ @link_identifier };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_bind", ref args, null));
 		}
 		[ImplementsFunction("ldap_close")]
-		public static bool ldap_close(PhpResource @link_identifier)
+		public static bool ldap_close(PhpResource link_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_close";
-			object[] e = new object[]{ @link_identifier };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_close", ref args, null));
 		}
 		[ImplementsFunction("ldap_compare")]
-		public static bool ldap_compare(PhpResource @link_identifier, string @dn, string @attribute, string @value)
+		public static bool ldap_compare(PhpResource link_identifier, string dn, string attribute, string value)
 		{
-			String f = "php_ldap";
-			String g = "ldap_compare";
-			object[] e = new object[]{ @link_identifier, @dn, @attribute, @value };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, dn, attribute, value };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_compare", ref args, null));
 		}
 		[ImplementsFunction("ldap_connect")]
 		[return: CastToFalse]
-		public static PhpResource ldap_connect(string @hostname, int @port)
+		public static PhpResource ldap_connect(string hostname, int port)
 		{
-			String f = "php_ldap";
-			String g = "ldap_connect";
-			object[] e = new object[]{ @hostname, @port };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ hostname, port };
+			return Externals.InvokeFunction("php_ldap", "ldap_connect", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_connect")]
 		[return: CastToFalse]
-		public static PhpResource ldap_connect(string @hostname)
+		public static PhpResource ldap_connect(string hostname)
 		{
-			String f = "php_ldap";
-			String g = "ldap_connect";
-			object[] e = new object[]{ @hostname };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ hostname };
+			return Externals.InvokeFunction("php_ldap", "ldap_connect", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_connect")]
 		[return: CastToFalse]
 		public static PhpResource ldap_connect()
 		{
-			String f = "php_ldap";
-			String g = "ldap_connect";
-			object[] e = null;
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = null;
+			return Externals.InvokeFunction("php_ldap", "ldap_connect", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_count_entries")]
-		public static int ldap_count_entries(PhpResource @link_identifier, PhpResource @result_identifier)
+		public static int ldap_count_entries(PhpResource link_identifier, PhpResource result_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_count_entries";
-			object[] e = new object[]{ @link_identifier, @result_identifier };
-			return PHP.Core.Convert.ObjectToInteger(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, result_identifier };
+			return PHP.Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_ldap", "ldap_count_entries", ref args, null));
 		}
 		[ImplementsFunction("ldap_delete")]
-		public static bool ldap_delete(PhpResource @link_identifier, string @dn)
+		public static bool ldap_delete(PhpResource link_identifier, string dn)
 		{
-			String f = "php_ldap";
-			String g = "ldap_delete";
-			object[] e = new object[]{ @link_identifier, @dn };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, dn };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_delete", ref args, null));
 		}
 		[ImplementsFunction("ldap_dn2ufn")]
-		public static string ldap_dn2ufn(string @dn)
+		public static string ldap_dn2ufn(string dn)
 		{
-			String f = "php_ldap";
-			String g = "ldap_dn2ufn";
-			object[] e = new object[]{ @dn };
-			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ dn };
+			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction("php_ldap", "ldap_dn2ufn", ref args, null));
 		}
 		[ImplementsFunction("ldap_err2str")]
-		public static string ldap_err2str(int @errno)
+		public static string ldap_err2str(int errno)
 		{
-			String f = "php_ldap";
-			String g = "ldap_err2str";
-			object[] e = new object[]{ @errno };
-			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ errno };
+			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction("php_ldap", "ldap_err2str", ref args, null));
 		}
 		[ImplementsFunction("ldap_errno")]
-		public static int ldap_errno(PhpResource @link_identifier)
+		public static int ldap_errno(PhpResource link_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_errno";
-			object[] e = new object[]{ @link_identifier };
-			return PHP.Core.Convert.ObjectToInteger(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier };
+			return PHP.Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_ldap", "ldap_errno", ref args, null));
 		}
 		[ImplementsFunction("ldap_error")]
-		public static string ldap_error(PhpResource @link_identifier)
+		public static string ldap_error(PhpResource link_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_error";
-			object[] e = new object[]{ @link_identifier };
-			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier };
+			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction("php_ldap", "ldap_error", ref args, null));
 		}
 		[ImplementsFunction("ldap_explode_dn")]
-		public static PhpArray ldap_explode_dn(string @dn, int @with_attrib)
+		public static PhpArray ldap_explode_dn(string dn, int with_attrib)
 		{
-			String f = "php_ldap";
-			String g = "ldap_explode_dn";
-			object[] e = new object[]{ @dn, @with_attrib };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpArray;
+			object[] args = new object[]{ dn, with_attrib };
+			return Externals.InvokeFunction("php_ldap", "ldap_explode_dn", ref args, null) as PhpArray;
 		}
 		[ImplementsFunction("ldap_first_attribute")]
-		public static string ldap_first_attribute(PhpResource @link_identifier, PhpResource @result_entry_identifier, int @ber_identifier)
+		public static string ldap_first_attribute(PhpResource link_identifier, PhpResource result_entry_identifier, int ber_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_first_attribute";
-			object[] e = new object[]{ @link_identifier, @result_entry_identifier, @ber_identifier };
-			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, result_entry_identifier, ber_identifier };
+			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction("php_ldap", "ldap_first_attribute", ref args, null));
 		}
 		[ImplementsFunction("ldap_first_entry")]
 		[return: CastToFalse]
-		public static PhpResource ldap_first_entry(PhpResource @link_identifier, PhpResource @result_identifier)
+		public static PhpResource ldap_first_entry(PhpResource link_identifier, PhpResource result_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_first_entry";
-			object[] e = new object[]{ @link_identifier, @result_identifier };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, result_identifier };
+			return Externals.InvokeFunction("php_ldap", "ldap_first_entry", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_first_reference")]
 		[return: CastToFalse]
-		public static PhpResource ldap_first_reference(PhpResource @link, PhpResource @result)
+		public static PhpResource ldap_first_reference(PhpResource link, PhpResource result)
 		{
-			String f = "php_ldap";
-			String g = "ldap_first_reference";
-			object[] e = new object[]{ @link, @result };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link, result };
+			return Externals.InvokeFunction("php_ldap", "ldap_first_reference", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_free_result")]
-		public static bool ldap_free_result(PhpResource @result_identifier)
+		public static bool ldap_free_result(PhpResource result_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_free_result";
-			object[] e = new object[]{ @result_identifier };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ result_identifier };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_free_result", ref args, null));
 		}
 		[ImplementsFunction("ldap_get_attributes")]
-		public static PhpArray ldap_get_attributes(PhpResource @link_identifier, PhpResource @result_entry_identifier)
+		public static PhpArray ldap_get_attributes(PhpResource link_identifier, PhpResource result_entry_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_get_attributes";
-			object[] e = new object[]{ @link_identifier, @result_entry_identifier };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpArray;
+			object[] args = new object[]{ link_identifier, result_entry_identifier };
+			return Externals.InvokeFunction("php_ldap", "ldap_get_attributes", ref args, null) as PhpArray;
 		}
 		[ImplementsFunction("ldap_get_dn")]
-		public static string ldap_get_dn(PhpResource @link_identifier, PhpResource @result_entry_identifier)
+		public static string ldap_get_dn(PhpResource link_identifier, PhpResource result_entry_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_get_dn";
-			object[] e = new object[]{ @link_identifier, @result_entry_identifier };
-			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, result_entry_identifier };
+			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction("php_ldap", "ldap_get_dn", ref args, null));
 		}
 		[ImplementsFunction("ldap_get_entries")]
-		public static PhpArray ldap_get_entries(PhpResource @link_identifier, PhpResource @result_identifier)
+		public static PhpArray ldap_get_entries(PhpResource link_identifier, PhpResource result_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_get_entries";
-			object[] e = new object[]{ @link_identifier, @result_identifier };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpArray;
+			object[] args = new object[]{ link_identifier, result_identifier };
+			return Externals.InvokeFunction("php_ldap", "ldap_get_entries", ref args, null) as PhpArray;
 		}
 		[ImplementsFunction("ldap_get_option")]
-		public static bool ldap_get_option(PhpResource @link_identifier, int @option, out object retval)
+		public static bool ldap_get_option(PhpResource link_identifier, int option, out object retval)
 		{
-			String f = "php_ldap";
-			String g = "ldap_get_option";
-			object[] e = new object[]{ @link_identifier, @option, null };
-			object result = Externals.InvokeFunction(f, g, ref e, new int[] { 2 });
-			retval = e[2];
+			object[] args = new object[]{ link_identifier, option, null };
+			object result = Externals.InvokeFunction("php_ldap", "ldap_get_option", ref args, new int[] { 2 });
+			retval = args[2];
 			return PHP.Core.Convert.ObjectToBoolean(result);
 		}
 		[ImplementsFunction("ldap_get_values_len")]
-		public static PhpArray ldap_get_values_len(PhpResource @link_identifier, PhpResource @result_entry_identifier, string @attribute)
+		public static PhpArray ldap_get_values_len(PhpResource link_identifier, PhpResource result_entry_identifier, string attribute)
 		{
-			String f = "php_ldap";
-			String g = "ldap_get_values_len";
-			object[] e = new object[]{ @link_identifier, @result_entry_identifier, @attribute };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpArray;
+			object[] args = new object[]{ link_identifier, result_entry_identifier, attribute };
+			return Externals.InvokeFunction("php_ldap", "ldap_get_values_len", ref args, null) as PhpArray;
 		}
 		[ImplementsFunction("ldap_get_values")]
-		public static PhpArray ldap_get_values(PhpResource @link_identifier, PhpResource @result_entry_identifier, string @attribute)
+		public static PhpArray ldap_get_values(PhpResource link_identifier, PhpResource result_entry_identifier, string attribute)
 		{
-			String f = "php_ldap";
-			String g = "ldap_get_values";
-			object[] e = new object[]{ @link_identifier, @result_entry_identifier, @attribute };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpArray;
+			object[] args = new object[]{ link_identifier, result_entry_identifier, attribute };
+			return Externals.InvokeFunction("php_ldap", "ldap_get_values", ref args, null) as PhpArray;
 		}
 		[ImplementsFunction("ldap_list")]
 		[return: CastToFalse]
-		public static PhpResource ldap_list(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly, int @sizelimit, int @timelimit, int @deref)
+		public static PhpResource ldap_list(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly, int sizelimit, int timelimit, int deref)
 		{
-			String f = "php_ldap";
-			String g = "ldap_list";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly, @sizelimit, @timelimit, @deref };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly, sizelimit, timelimit, deref };
+			return Externals.InvokeFunction("php_ldap", "ldap_list", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_list")]
 		[return: CastToFalse]
-		public static PhpResource ldap_list(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly, int @sizelimit, int @timelimit)
+		public static PhpResource ldap_list(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly, int sizelimit, int timelimit)
 		{
-			String f = "php_ldap";
-			String g = "ldap_list";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly, @sizelimit, @timelimit };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly, sizelimit, timelimit };
+			return Externals.InvokeFunction("php_ldap", "ldap_list", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_list")]
 		[return: CastToFalse]
-		public static PhpResource ldap_list(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly, int @sizelimit)
+		public static PhpResource ldap_list(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly, int sizelimit)
 		{
-			String f = "php_ldap";
-			String g = "ldap_list";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly, @sizelimit };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly, sizelimit };
+			return Externals.InvokeFunction("php_ldap", "ldap_list", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_list")]
 		[return: CastToFalse]
-		public static PhpResource ldap_list(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly)
+		public static PhpResource ldap_list(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly)
 		{
-			String f = "php_ldap";
-			String g = "ldap_list";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly };
+			return Externals.InvokeFunction("php_ldap", "ldap_list", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_list")]
 		[return: CastToFalse]
-		public static PhpResource ldap_list(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes)
+		public static PhpResource ldap_list(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes)
 		{
-			String f = "php_ldap";
-			String g = "ldap_list";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes };
+			return Externals.InvokeFunction("php_ldap", "ldap_list", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_list")]
 		[return: CastToFalse]
-		public static PhpResource ldap_list(PhpResource @link_identifier, string @base_dn, string @filter)
+		public static PhpResource ldap_list(PhpResource link_identifier, string base_dn, string filter)
 		{
-			String f = "php_ldap";
-			String g = "ldap_list";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter };
+			return Externals.InvokeFunction("php_ldap", "ldap_list", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_mod_add")]
-		public static bool ldap_mod_add(PhpResource @link_identifier, string @dn, PhpArray @entry)
+		public static bool ldap_mod_add(PhpResource link_identifier, string dn, PhpArray entry)
 		{
-			String f = "php_ldap";
-			String g = "ldap_mod_add";
-			object[] e = new object[]{ @link_identifier, @dn, @entry };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, dn, entry };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_mod_add", ref args, null));
 		}
 		[ImplementsFunction("ldap_mod_del")]
-		public static bool ldap_mod_del(PhpResource @link_identifier, string @dn, PhpArray @entry)
+		public static bool ldap_mod_del(PhpResource link_identifier, string dn, PhpArray entry)
 		{
-			String f = "php_ldap";
-			String g = "ldap_mod_del";
-			object[] e = new object[]{ @link_identifier, @dn, @entry };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, dn, entry };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_mod_del", ref args, null));
 		}
 		[ImplementsFunction("ldap_mod_replace")]
-		public static bool ldap_mod_replace(PhpResource @link_identifier, string @dn, PhpArray @entry)
+		public static bool ldap_mod_replace(PhpResource link_identifier, string dn, PhpArray entry)
 		{
-			String f = "php_ldap";
-			String g = "ldap_mod_replace";
-			object[] e = new object[]{ @link_identifier, @dn, @entry };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, dn, entry };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_mod_replace", ref args, null));
 		}
 		[ImplementsFunction("ldap_modify")]
-		public static bool ldap_modify(PhpResource @link_identifier, string @dn, PhpArray @entry)
+		public static bool ldap_modify(PhpResource link_identifier, string dn, PhpArray entry)
 		{
-			String f = "php_ldap";
-			String g = "ldap_modify";
-			object[] e = new object[]{ @link_identifier, @dn, @entry };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, dn, entry };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_modify", ref args, null));
 		}
 		[ImplementsFunction("ldap_next_attribute")]
-		public static string ldap_next_attribute(PhpResource @link_identifier, PhpResource @result_entry_identifier, PhpResource @ber_identifier)
+		public static string ldap_next_attribute(PhpResource link_identifier, PhpResource result_entry_identifier, PhpResource ber_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_next_attribute";
-			object[] e = new object[]{ @link_identifier, @result_entry_identifier, @ber_identifier };
-			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, result_entry_identifier, ber_identifier };
+			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction("php_ldap", "ldap_next_attribute", ref args, null));
 		}
 		[ImplementsFunction("ldap_next_entry")]
 		[return: CastToFalse]
-		public static PhpResource ldap_next_entry(PhpResource @link_identifier, PhpResource @result_entry_identifier)
+		public static PhpResource ldap_next_entry(PhpResource link_identifier, PhpResource result_entry_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_next_entry";
-			object[] e = new object[]{ @link_identifier, @result_entry_identifier };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, result_entry_identifier };
+			return Externals.InvokeFunction("php_ldap", "ldap_next_entry", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_next_reference")]
 		[return: CastToFalse]
-		public static PhpResource ldap_next_reference(PhpResource @link, PhpResource @entry)
+		public static PhpResource ldap_next_reference(PhpResource link, PhpResource entry)
 		{
-			String f = "php_ldap";
-			String g = "ldap_next_reference";
-			object[] e = new object[]{ @link, @entry };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link, entry };
+			return Externals.InvokeFunction("php_ldap", "ldap_next_reference", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_parse_reference")]
-		public static bool ldap_parse_reference(PhpResource @link, PhpResource @entry, out PhpArray @referrals)
+		public static bool ldap_parse_reference(PhpResource link, PhpResource entry, out PhpArray referrals)
 		{
-			String f = "php_ldap";
-			String g = "ldap_parse_reference";
-			object[] e = new object[]{ @link, @entry, null };
-			object result = Externals.InvokeFunction(f, g, ref e, new int[] { 2 });
-			@referrals = e[2] as PhpArray;
+			object[] args = new object[]{ link, entry, null };
+			object result = Externals.InvokeFunction("php_ldap", "ldap_parse_reference", ref args, new int[] { 2 });
+			referrals = args[2] as PhpArray;
 			return PHP.Core.Convert.ObjectToBoolean(result);
 		}
 		[ImplementsFunction("ldap_parse_result")]
-		public static bool ldap_parse_result(PhpResource @link, PhpResource @result, out int @errcode, out string @matcheddn, out string @errmsg, out PhpArray @referrals)
+		public static bool ldap_parse_result(PhpResource link, PhpResource result, out int errcode, out string matcheddn, out string errmsg, out PhpArray referrals)
 		{
-			String f = "php_ldap";
-			String g = "ldap_parse_result";
-			object[] e = new object[]{ @link, @result, null, null, null, null };
-			object parsed = Externals.InvokeFunction(f, g, ref e, new int[] { 2, 3, 4, 5 });
-			@errcode = PHP.Core.Convert.ObjectToInteger(e[2]);
-			@matcheddn = PHP.Core.Convert.ObjectToString(e[3]);
-			@errmsg = PHP.Core.Convert.ObjectToString(e[4]);
-			@referrals = e[5] as PhpArray;
+			object[] args = new object[]{ link, result, null, null, null, null };
+			object parsed = Externals.InvokeFunction("php_ldap", "ldap_parse_result", ref args, new int[] { 2, 3, 4, 5 });
+			errcode = PHP.Core.Convert.ObjectToInteger(args[2]);
+			matcheddn = PHP.Core.Convert.ObjectToString(args[3]);
+			errmsg = PHP.Core.Convert.ObjectToString(args[4]);
+			referrals = args[5] as PhpArray;
 			return PHP.Core.Convert.ObjectToBoolean(parsed);
 		}
 		[ImplementsFunction("ldap_read")]
 		[return: CastToFalse]
-		public static PhpResource ldap_read(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly, int @sizelimit, int @timelimit, int @deref)
+		public static PhpResource ldap_read(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly, int sizelimit, int timelimit, int deref)
 		{
-			String f = "php_ldap";
-			String g = "ldap_read";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly, @sizelimit, @timelimit, @deref };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly, sizelimit, timelimit, deref };
+			return Externals.InvokeFunction("php_ldap", "ldap_read", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_read")]
 		[return: CastToFalse]
-		public static PhpResource ldap_read(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly, int @sizelimit, int @timelimit)
+		public static PhpResource ldap_read(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly, int sizelimit, int timelimit)
 		{
-			String f = "php_ldap";
-			String g = "ldap_read";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly, @sizelimit, @timelimit };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly, sizelimit, timelimit };
+			return Externals.InvokeFunction("php_ldap", "ldap_read", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_read")]
 		[return: CastToFalse]
-		public static PhpResource ldap_read(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly, int @sizelimit)
+		public static PhpResource ldap_read(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly, int sizelimit)
 		{
-			String f = "php_ldap";
-			String g = "ldap_read";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly, @sizelimit };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly, sizelimit };
+			return Externals.InvokeFunction("php_ldap", "ldap_read", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_read")]
 		[return: CastToFalse]
-		public static PhpResource ldap_read(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly)
+		public static PhpResource ldap_read(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly)
 		{
-			String f = "php_ldap";
-			String g = "ldap_read";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly };
+			return Externals.InvokeFunction("php_ldap", "ldap_read", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_read")]
 		[return: CastToFalse]
-		public static PhpResource ldap_read(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes)
+		public static PhpResource ldap_read(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes)
 		{
-			String f = "php_ldap";
-			String g = "ldap_read";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes };
+			return Externals.InvokeFunction("php_ldap", "ldap_read", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_read")]
 		[return: CastToFalse]
-		public static PhpResource ldap_read(PhpResource @link_identifier, string @base_dn, string @filter)
+		public static PhpResource ldap_read(PhpResource link_identifier, string base_dn, string filter)
 		{
-			String f = "php_ldap";
-			String g = "ldap_read";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter };
+			return Externals.InvokeFunction("php_ldap", "ldap_read", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_rename")]
-		public static bool ldap_rename(PhpResource @link_identifier, string @dn, string @newrdn, string @newparent, bool @deleteoldrdn)
+		public static bool ldap_rename(PhpResource link_identifier, string dn, string newrdn, string newparent, bool deleteoldrdn)
 		{
-			String f = "php_ldap";
-			String g = "ldap_rename";
-			object[] e = new object[]{ @link_identifier, @dn, @newrdn, @newparent, @deleteoldrdn };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, dn, newrdn, newparent, deleteoldrdn };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_rename", ref args, null));
 		}
 		[ImplementsFunction("ldap_search")]
 		[return: CastToFalse]
-		public static PhpResource ldap_search(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly, int @sizelimit, int @timelimit, int @deref)
+		public static PhpResource ldap_search(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly, int sizelimit, int timelimit, int deref)
 		{
-			String f = "php_ldap";
-			String g = "ldap_search";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly, @sizelimit, @timelimit, @deref };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly, sizelimit, timelimit, deref };
+			return Externals.InvokeFunction("php_ldap", "ldap_search", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_search")]
 		[return: CastToFalse]
-		public static PhpResource ldap_search(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly, int @sizelimit, int @timelimit)
+		public static PhpResource ldap_search(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly, int sizelimit, int timelimit)
 		{
-			String f = "php_ldap";
-			String g = "ldap_search";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly, @sizelimit, @timelimit };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly, sizelimit, timelimit };
+			return Externals.InvokeFunction("php_ldap", "ldap_search", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_search")]
 		[return: CastToFalse]
-		public static PhpResource ldap_search(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly, int @sizelimit)
+		public static PhpResource ldap_search(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly, int sizelimit)
 		{
-			String f = "php_ldap";
-			String g = "ldap_search";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly, @sizelimit };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly, sizelimit };
+			return Externals.InvokeFunction("php_ldap", "ldap_search", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_search")]
 		[return: CastToFalse]
-		public static PhpResource ldap_search(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes, int @attrsonly)
+		public static PhpResource ldap_search(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes, int attrsonly)
 		{
-			String f = "php_ldap";
-			String g = "ldap_search";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes, @attrsonly };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes, attrsonly };
+			return Externals.InvokeFunction("php_ldap", "ldap_search", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_search")]
 		[return: CastToFalse]
-		public static PhpResource ldap_search(PhpResource @link_identifier, string @base_dn, string @filter, PhpArray @attributes)
+		public static PhpResource ldap_search(PhpResource link_identifier, string base_dn, string filter, PhpArray attributes)
 		{
-			String f = "php_ldap";
-			String g = "ldap_search";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter, @attributes };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter, attributes };
+			return Externals.InvokeFunction("php_ldap", "ldap_search", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_search")]
 		[return: CastToFalse]
-		public static PhpResource ldap_search(PhpResource @link_identifier, string @base_dn, string @filter)
+		public static PhpResource ldap_search(PhpResource link_identifier, string base_dn, string filter)
 		{
-			String f = "php_ldap";
-			String g = "ldap_search";
-			object[] e = new object[]{ @link_identifier, @base_dn, @filter };
-			return Externals.InvokeFunction(f, g, ref e, null) as PhpResource;
+			object[] args = new object[]{ link_identifier, base_dn, filter };
+			return Externals.InvokeFunction("php_ldap", "ldap_search", ref args, null) as PhpResource;
 		}
 		[ImplementsFunction("ldap_set_option")]
-		public static bool ldap_set_option(PhpResource @link_identifier, int @option, object @newval)
+		public static bool ldap_set_option(PhpResource link_identifier, int option, object newval)
 		{
-			String f = "php_ldap";
-			String g = "ldap_set_option";
-			object[] e = new object[]{ @link_identifier, @option, @newval };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier, option, newval };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_set_option", ref args, null));
 		}
 		[ImplementsFunction("ldap_set_rebind_proc")]
-		public static bool ldap_set_rebind_proc(PhpResource @link, string @callback)
+		public static bool ldap_set_rebind_proc(PhpResource link, string callback)
 		{
-			String f = "php_ldap";
-			String g = "ldap_set_rebind_proc";
-			object[] e = new object[]{ @link, @callback };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link, callback };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_set_rebind_proc", ref args, null));
 		}
 		[ImplementsFunction("ldap_sort")]
-		public static bool ldap_sort(PhpResource @link, PhpResource @result, string @sortfilter)
+		public static bool ldap_sort(PhpResource link, PhpResource result, string sortfilter)
 		{
-			String f = "php_ldap";
-			String g = "ldap_sort";
-			object[] e = new object[]{ @link, @result, @sortfilter };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link, result, sortfilter };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_sort", ref args, null));
 		}
 		[ImplementsFunction("ldap_start_tls")]
-		public static bool ldap_start_tls(PhpResource @link)
+		public static bool ldap_start_tls(PhpResource link)
 		{
-			String f = "php_ldap";
-			String g = "ldap_start_tls";
-			object[] e = new object[]{ @link };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_start_tls", ref args, null));
 		}
 		[ImplementsFunction("ldap_t61_to_8859")]
-		public static string ldap_t61_to_8859(string @value)
+		public static string ldap_t61_to_8859(string value)
 		{
-			String f = "php_ldap";
-			String g = "ldap_t61_to_8859";
-			object[] e = new object[]{ @value };
-			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ value };
+			return PHP.Core.Convert.ObjectToString(Externals.InvokeFunction("php_ldap", "ldap_t61_to_8859", ref args, null));
 		}
 		[ImplementsFunction("ldap_unbind")]
-		public static bool ldap_unbind(PhpResource @link_identifier)
+		public static bool ldap_unbind(PhpResource link_identifier)
 		{
-			String f = "php_ldap";
-			String g = "ldap_unbind";
-			object[] e = new object[]{ @link_identifier };
-			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction(f, g, ref e, null));
+			object[] args = new object[]{ link_identifier };
+			return PHP.Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_ldap", "ldap_unbind", ref args, null));
 		}
 	}
 	#endregion
