@@ -10,14 +10,14 @@ namespace PHP.Dynamic
 		public static object xml_parser_create_ns(object instance, PhpStack/*!*/ stack)
 		{
 			return Externals.InvokeFunctionDynamic("php_xml", "xml_parser_create_ns", stack, null)
-				?? (object)false;
+				?? false;
 		}
 
 
 		public static object xml_parser_create(object instance, PhpStack/*!*/ stack)
 		{
 			return Externals.InvokeFunctionDynamic("php_xml", "xml_parser_create", stack, null)
-				?? (object)false;
+				?? false;
 		}
 
 		public static object xml_parse(object instance, PhpStack/*!*/ stack)

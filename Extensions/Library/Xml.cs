@@ -223,9 +223,9 @@ namespace PHP.Library
 
 
 		[ImplementsFunction("xml_set_start_namespace_decl_handler")]
-		public static bool xml_set_start_namespace_decl_handler(PhpResource/*!*/ pind, object hdl)
+		public static bool xml_set_start_namespace_decl_handler(PhpResource/*!*/ parser, object handler)
 		{
-			object[] args = new object[] { pind, hdl };
+			object[] args = new object[] { parser, handler };
 			return Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_xml", "xml_set_start_namespace_decl_handler", ref args, null));
 		}
 
@@ -263,9 +263,9 @@ namespace PHP.Library
 
 
 		[ImplementsFunction("xml_set_end_namespace_decl_handler")]
-		public static bool xml_set_end_namespace_decl_handler(PhpResource/*!*/ pind, object handler)
+		public static bool xml_set_end_namespace_decl_handler(PhpResource/*!*/ parser, object handler)
 		{
-			object[] args = new object[] { pind, handler };
+			object[] args = new object[] { parser, handler };
 			return Core.Convert.ObjectToBoolean(Externals.InvokeFunction("php_xml", "xml_set_end_namespace_decl_handler", ref args, null));
 		}
 
