@@ -521,7 +521,7 @@ namespace PHP.Library
 namespace PHP.Library.Data
 {
 	/// <summary>
-	/// The namespace of the library's database support, which the stubs of intrinsic_wrappers.cs import; the database
+	/// The namespace of the library's database support, which the stubs of PhpNetClassLibrary.FunctionsProcessesConstants.cs import; the database
 	/// modules themselves are the extensions' (mssql, msql, pgsql, dbx …).
 	/// </summary>
 	internal static class DataNamespace
