@@ -2,7 +2,7 @@ namespace PHP.Dynamic
 {
 	public sealed partial class PhpNetClassLibrary
 	{
-		public static object gmmktime(object err, PHP.Core.PhpStack stack)
+		public static object gmmktime(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount - 0)
 			{
@@ -91,7 +91,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object mktime(object err, PHP.Core.PhpStack stack)
+		public static object mktime(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount - 0)
 			{
@@ -180,7 +180,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object checkdate(object err, PHP.Core.PhpStack stack)
+		public static object checkdate(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount)
 			{
@@ -202,7 +202,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object getdate(object err, PHP.Core.PhpStack stack)
+		public static object getdate(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount - 0)
 			{
@@ -228,7 +228,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object gettimeofday(object err, PHP.Core.PhpStack stack)
+		public static object gettimeofday(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount - 0)
 			{
@@ -254,7 +254,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object localtime(object err, PHP.Core.PhpStack stack)
+		public static object localtime(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount - 0)
 			{
@@ -288,7 +288,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object microtime(object err, PHP.Core.PhpStack stack)
+		public static object microtime(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount - 0)
 			{
@@ -314,7 +314,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object strtotime(object err, PHP.Core.PhpStack stack)
+		public static object strtotime(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount)
 			{
@@ -342,7 +342,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object time(object err, PHP.Core.PhpStack stack)
+		public static object time(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount - 0)
 			{
@@ -361,7 +361,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object date_sunrise(object err, PHP.Core.PhpStack stack)
+		public static object date_sunrise(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount)
 			{
@@ -431,7 +431,7 @@ namespace PHP.Dynamic
 		}
 
 
-		public static object date_sunset(object err, PHP.Core.PhpStack stack)
+		public static object date_sunset(object instance, PHP.Core.PhpStack stack)
 		{
 			switch (stack.ArgCount)
 			{
