@@ -18,108 +18,108 @@ namespace PHP.Library
 		[ImplementsFunction("exif_imagetype")]
 		public static int exif_imagetype(string filename)
 		{
-			object[] __args__ = new object[] { filename};
-			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_exif", "exif_imagetype", ref __args__, null));
+			object[] args = new object[] { filename};
+			return Core.Convert.ObjectToInteger(Externals.InvokeFunction("php_exif", "exif_imagetype", ref args, null));
 		}
 
 		[ImplementsFunction("exif_read_data")]
 		public static PhpArray exif_read_data(string filename, string sections, bool arrays, bool thumbnails)
 		{
-			object[] __args__ = new object[] { filename, sections, arrays, thumbnails};
-			return Externals.InvokeFunction("php_exif", "exif_read_data", ref __args__, null) as PhpArray;
+			object[] args = new object[] { filename, sections, arrays, thumbnails};
+			return Externals.InvokeFunction("php_exif", "exif_read_data", ref args, null) as PhpArray;
 		}
 		
 		[ImplementsFunction("exif_read_data")]
 		public static PhpArray exif_read_data(string filename, string sections, bool arrays)
 		{
-			object[] __args__ = new object[] { filename, sections, arrays};
-			return Externals.InvokeFunction("php_exif", "exif_read_data", ref __args__, null) as PhpArray;
+			object[] args = new object[] { filename, sections, arrays};
+			return Externals.InvokeFunction("php_exif", "exif_read_data", ref args, null) as PhpArray;
 		}
 		
 		[ImplementsFunction("exif_read_data")]
 		public static PhpArray exif_read_data(string filename, string sections)
 		{
-			object[] __args__ = new object[] { filename, sections};
-			return Externals.InvokeFunction("php_exif", "exif_read_data", ref __args__, null) as PhpArray;
+			object[] args = new object[] { filename, sections};
+			return Externals.InvokeFunction("php_exif", "exif_read_data", ref args, null) as PhpArray;
 		}
 		
 		[ImplementsFunction("exif_read_data")]
 		public static PhpArray exif_read_data(string filename)
 		{
-			object[] __args__ = new object[] { filename};
-			return Externals.InvokeFunction("php_exif", "exif_read_data", ref __args__, null) as PhpArray;
+			object[] args = new object[] { filename};
+			return Externals.InvokeFunction("php_exif", "exif_read_data", ref args, null) as PhpArray;
 		}
 
 		[ImplementsFunction("exif_tagname")]
 		public static object exif_tagname(object index)
 		{
-			object[] __args__ = new object[] { index};
-			return Externals.InvokeFunction("php_exif", "exif_tagname", ref __args__, null);
+			object[] args = new object[] { index};
+			return Externals.InvokeFunction("php_exif", "exif_tagname", ref args, null);
 		}
 
 		[ImplementsFunction("exif_thumbnail")]
 		public static string exif_thumbnail(string filename, out int width, out int height, out int imagetype)
 		{
-			object[] __args__ = new object[] { filename, null, null, null};
-			object __r__ = Externals.InvokeFunction("php_exif", "exif_thumbnail", ref __args__, new int[] { 1, 2, 3});
-			width = Core.Convert.ObjectToInteger(__args__[1]);
-			height = Core.Convert.ObjectToInteger(__args__[2]);
-			imagetype = Core.Convert.ObjectToInteger(__args__[3]);
-			return Core.Convert.ObjectToString(__r__);
+			object[] args = new object[] { filename, null, null, null};
+			object result = Externals.InvokeFunction("php_exif", "exif_thumbnail", ref args, new int[] { 1, 2, 3});
+			width = Core.Convert.ObjectToInteger(args[1]);
+			height = Core.Convert.ObjectToInteger(args[2]);
+			imagetype = Core.Convert.ObjectToInteger(args[3]);
+			return Core.Convert.ObjectToString(result);
 		}
 		
 		[ImplementsFunction("exif_thumbnail")]
 		public static string exif_thumbnail(string filename, out int width, out int height)
 		{
-			object[] __args__ = new object[] { filename, null, null};
-			object __r__ = Externals.InvokeFunction("php_exif", "exif_thumbnail", ref __args__, new int[] { 1, 2});
-			width = Core.Convert.ObjectToInteger(__args__[1]);
-			height = Core.Convert.ObjectToInteger(__args__[2]);
-			return Core.Convert.ObjectToString(__r__);
+			object[] args = new object[] { filename, null, null};
+			object result = Externals.InvokeFunction("php_exif", "exif_thumbnail", ref args, new int[] { 1, 2});
+			width = Core.Convert.ObjectToInteger(args[1]);
+			height = Core.Convert.ObjectToInteger(args[2]);
+			return Core.Convert.ObjectToString(result);
 		}
 		
 		[ImplementsFunction("exif_thumbnail")]
 		public static string exif_thumbnail(string filename, out int width)
 		{
-			object[] __args__ = new object[] { filename, null};
-			object __r__ = Externals.InvokeFunction("php_exif", "exif_thumbnail", ref __args__, new int[] { 1});
-			width = Core.Convert.ObjectToInteger(__args__[1]);
-			return Core.Convert.ObjectToString(__r__);
+			object[] args = new object[] { filename, null};
+			object result = Externals.InvokeFunction("php_exif", "exif_thumbnail", ref args, new int[] { 1});
+			width = Core.Convert.ObjectToInteger(args[1]);
+			return Core.Convert.ObjectToString(result);
 		}
 		
 		[ImplementsFunction("exif_thumbnail")]
 		public static string exif_thumbnail(string filename)
 		{
-			object[] __args__ = new object[] { filename};
-			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_exif", "exif_thumbnail", ref __args__, null));
+			object[] args = new object[] { filename};
+			return Core.Convert.ObjectToString(Externals.InvokeFunction("php_exif", "exif_thumbnail", ref args, null));
 		}
 
 		[ImplementsFunction("read_exif_data")]
 		public static PhpArray read_exif_data(string filename, string sections, bool arrays, bool thumbnails)
 		{
-			object[] __args__ = new object[] { filename, sections, arrays, thumbnails};
-			return Externals.InvokeFunction("php_exif", "read_exif_data", ref __args__, null) as PhpArray;
+			object[] args = new object[] { filename, sections, arrays, thumbnails};
+			return Externals.InvokeFunction("php_exif", "read_exif_data", ref args, null) as PhpArray;
 		}
 		
 		[ImplementsFunction("read_exif_data")]
 		public static PhpArray read_exif_data(string filename, string sections, bool arrays)
 		{
-			object[] __args__ = new object[] { filename, sections, arrays};
-			return Externals.InvokeFunction("php_exif", "read_exif_data", ref __args__, null) as PhpArray;
+			object[] args = new object[] { filename, sections, arrays};
+			return Externals.InvokeFunction("php_exif", "read_exif_data", ref args, null) as PhpArray;
 		}
 		
 		[ImplementsFunction("read_exif_data")]
 		public static PhpArray read_exif_data(string filename, string sections)
 		{
-			object[] __args__ = new object[] { filename, sections};
-			return Externals.InvokeFunction("php_exif", "read_exif_data", ref __args__, null) as PhpArray;
+			object[] args = new object[] { filename, sections};
+			return Externals.InvokeFunction("php_exif", "read_exif_data", ref args, null) as PhpArray;
 		}
 		
 		[ImplementsFunction("read_exif_data")]
 		public static PhpArray read_exif_data(string filename)
 		{
-			object[] __args__ = new object[] { filename};
-			return Externals.InvokeFunction("php_exif", "read_exif_data", ref __args__, null) as PhpArray;
+			object[] args = new object[] { filename};
+			return Externals.InvokeFunction("php_exif", "read_exif_data", ref args, null) as PhpArray;
 		}
 	}
 
